@@ -1,0 +1,17 @@
+using ValroDor.Oil.Domain.Entities;
+using System.Windows;
+using CoordTrans;
+
+namespace ValroDor.Controls.WPF.EmissionSimulation
+{
+    /// <summary>
+    /// Holds no state; construction has no side effects.
+    /// </summary>
+    public class KMLReader
+    {
+        public KMLReader()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,351 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.IO;
+using ValroDor.TimeSeries.Domain;
+
+namespace ValroDor.ModelFiles.DAL.Models.SWMM
+{
+    /// <summary>
+    /// Reads element blocks from a text report file and turns their rows into time series. Numbers
+    /// are parsed with the en-US culture.
+    /// </summary>
+    public class SwmmResults
+    {
+        public enum SubcatchmentVariables
+        {
+            Precipitation = 2,
+            Losses = 3,
+            Runoff = 4
+        }
+
+        public enum LinkVariables
+        {
+            Flow = 2,
+            Velocity = 3,
+            Depth = 4,
+            Percent = 5
+        }
+
+        public enum NodeVariables
+        {
+            Inflow = 2,
+            Flooding = 3,
+            Depth = 4,
+            Head = 5
+        }
+
+        /// <summary>
+        /// The en-US culture is used so that a point is always read as the decimal separator.
+        /// </summary>
+        private CultureInfo swimCulture = new CultureInfo("en-US");
+
+        public List<TimeSerie> GetAllTimeSeries(string pathToFile, string elementID, string category)
+        {
+            List<TimeSerie> finalTS = new List<TimeSerie>();
+            // The whole report is loaded into memory before searching for a block.
+            string fileText = File.ReadAllText(pathToFile);
+
+            // The block is found by the text "<category> <elementID>". The category match is
+            // case-insensitive, and the first match in the file wins.
+            string currentBlock = this.getSwimBlock(fileText, category + " " + elementID);
+            string[] blockValues = this.splitValues(currentBlock);
+            // The category comparison is case-sensitive. Any other category returns an empty list.
+            if (category.Equals("Subcatchment"))
+            {
+                finalTS = this.subcatchmentResults(blockValues);
+            }
+            else if (category.Equals("Link"))
+            {
+                finalTS = this.linkResults(blockValues);
+            }
+            else if (category.Equals("Node"))
+            {
+                finalTS = this.nodeResults(blockValues);
+            }
+            return finalTS;
+        }
+
+        public TimeSerie GetSpecificTimeSerie(string pathToFile, string elementID, string category, string variable)
+        {
+            TimeSerie finalTS = new TimeSerie();
+            // Any failure, including a missing file, a parse error, or an unknown variable, is
+            // swallowed, and finalTS is returned empty or partly filled.
+            try
+            {
+                string fileText = File.ReadAllText(pathToFile);
+                string currentBlock = this.getSwimBlock(fileText, category + " " + elementID);
+                string[] blockValues = this.splitValues(currentBlock);
+                if (category.Equals("Subcatchment"))
+                {
+                    // Subcatchment rows have 5 fields: date, time and three values. Link and node
+                    // rows have 6.
+                    finalTS = this.specificTimeSerie(blockValues, variable, category, 5);
+                    finalTS.Name = variable;
+                }
+                else if (category.Equals("Link"))
+                {
+                    finalTS = this.specificTimeSerie(blockValues, variable, category, 6);
+                    finalTS.Name = variable;
+                }
+                else if (category.Equals("Node"))
+                {
+                    finalTS = this.specificTimeSerie(blockValues, variable, category, 6);
+                    finalTS.Name = variable;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return finalTS;
+        }
+
+        /// <summary>
+        /// Processes the results for subcatchments: Precipitation, Runnoff and Losses
+        /// </summary>
+        /// <param name="results"></param>
+        /// <returns></returns>
+        private List<TimeSerie> subcatchmentResults(string[] results)
+        {
+            // This changes the calling thread's culture permanently and not only for this method.
+            // Convert.ToDateTime relies on it.
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            List<TimeSerie> finalTSList = new List<TimeSerie>();
+            TimeSerie timeSeriesPrecipitation = new TimeSerie() { Name = "Precipitation" };
+            TimeSerie timeSeriesLosses = new TimeSerie() { Name = "Losses" };
+            TimeSerie timeSeriesRunoff = new TimeSerie() { Name = "Runoff" };
+            string currentDate = string.Empty;
+            string precipitation = string.Empty;
+            string losses = string.Empty;
+            string runoff = string.Empty;
+            // Tokens 0 to 12 are the block's heading text, and data rows start at token 13. An
+            // incomplete last row makes results[i+k] throw.
+            int start = 13;
+            //The first four ararys match date, time, rainfall and snowdepth
+            for (int i = start; i < results.Length; i = i + 5)
+            {
+                TimeSerieValue precitationValue = new TimeSerieValue();
+                TimeSerieValue lossesValue = new TimeSerieValue();
+                TimeSerieValue runoffValue = new TimeSerieValue();
+                // The date and time are separate tokens and are rejoined with a space so they can
+                // be parsed together.
+                currentDate = results[i] + " " + results[i + 1];
+                precipitation = results[i + 2];
+                losses = results[i + 3];
+                runoff = results[i + 4];
+                DateTime TSdate = Convert.ToDateTime(currentDate);
+                precitationValue.DateTime = TSdate;
+                // string.ToString(IFormatProvider) returns the same string. The parse culture
+                // actually comes from the thread culture set above.
+                precitationValue.Value = Convert.ToDouble(precipitation.ToString(this.swimCulture));
+                lossesValue.DateTime = TSdate;
+                lossesValue.Value = Convert.ToDouble(losses.ToString(this.swimCulture));
+                runoffValue.DateTime = TSdate;
+                runoffValue.Value = Convert.ToDouble(runoff.ToString(this.swimCulture));
+                timeSeriesPrecipitation.AddSeriesValue(precitationValue);
+                timeSeriesLosses.AddSeriesValue(lossesValue);
+                timeSeriesRunoff.AddSeriesValue(runoffValue);
+            }
+            finalTSList.Add(timeSeriesPrecipitation);
+            finalTSList.Add(timeSeriesLosses);
+            finalTSList.Add(timeSeriesRunoff);
+            return finalTSList;
+        }
+
+        /// <summary>
+        /// Processes the results for links
+        /// </summary>
+        /// <param name="results"></param>
+        /// <returns></returns>
+        private List<TimeSerie> linkResults(string[] results)
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US"); 
+            List<TimeSerie> finalTSList = new List<TimeSerie>();
+            TimeSerie timeSeriesFlow = new TimeSerie() { Name = "Flow" };
+            TimeSerie timeSeriesVelocity = new TimeSerie() { Name = "Velocity" };
+            TimeSerie timeSeriesDepth = new TimeSerie() { Name = "Depth" };
+            TimeSerie timeSeriesPercent = new TimeSerie() { Name = "Percent" };
+            string currentDate = string.Empty;
+            string flow = string.Empty;
+            string velocity = string.Empty;
+            string depth = string.Empty;
+            string percent = string.Empty;
+            // Link and node blocks have 15 heading tokens, two more than subcatchment blocks.
+            int start = 15;
+            for (int i = start; i < results.Length; i = i + 6)
+            {
+                TimeSerieValue flowValue = new TimeSerieValue();
+                TimeSerieValue velocityValue = new TimeSerieValue();
+                TimeSerieValue depthValue = new TimeSerieValue();
+                TimeSerieValue percentValue = new TimeSerieValue();
+                currentDate = results[i] + " " + results[i + 1];
+                flow = results[i + 2];
+                velocity = results[i + 3];
+                depth = results[i + 4];
+                percent = results[i + 5];
+                DateTime TSdate = Convert.ToDateTime(currentDate);
+                flowValue.DateTime = TSdate;
+                flowValue.Value = Convert.ToDouble(flow.ToString(this.swimCulture));
+                velocityValue.DateTime = TSdate;
+                velocityValue.Value = Convert.ToDouble(velocity.ToString(this.swimCulture));
+                depthValue.DateTime = TSdate;
+                depthValue.Value = Convert.ToDouble(depth.ToString(this.swimCulture));
+                percentValue.DateTime = TSdate;
+                percentValue.Value = Convert.ToDouble(percent.ToString(this.swimCulture));
+                timeSeriesFlow.AddSeriesValue(flowValue);
+                timeSeriesVelocity.AddSeriesValue(velocityValue);
+                timeSeriesDepth.AddSeriesValue(depthValue);
+                timeSeriesPercent.AddSeriesValue(percentValue);
+            }
+            finalTSList.Add(timeSeriesFlow);
+            finalTSList.Add(timeSeriesVelocity);
+            finalTSList.Add(timeSeriesDepth);
+            finalTSList.Add(timeSeriesPercent);
+            return finalTSList;
+        }
+
+        /// <summary>
+        /// Processes results for nodes
+        /// </summary>
+        /// <param name="results"></param>
+        /// <returns></returns>
+        private List<TimeSerie> nodeResults(string[] results)
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US"); 
+            List<TimeSerie> finalTSList = new List<TimeSerie>();
+            TimeSerie timeSeriesInflow = new TimeSerie() { Name = "Inflow" };
+            TimeSerie timeSeriesFlood = new TimeSerie() { Name = "Flooding" };
+            TimeSerie timeSeriesDepth = new TimeSerie() { Name = "Depth" };
+            TimeSerie timeSeriesHead = new TimeSerie() { Name = "Head" };
+            string currentDate = string.Empty;
+            string inflow = string.Empty;
+            string flood = string.Empty;
+            string depth = string.Empty;
+            string hydaulic = string.Empty;
+            // Node rows share the link layout: 15 heading tokens and 6 fields per row.
+            int start = 15;
+            for (int i = start; i < results.Length; i = i + 6)
+            {
+                TimeSerieValue inflowValue = new TimeSerieValue();
+                TimeSerieValue floodValue = new TimeSerieValue();
+                TimeSerieValue depthValue = new TimeSerieValue();
+                TimeSerieValue headValue = new TimeSerieValue();
+                currentDate = results[i] + " " + results[i + 1];
+                inflow = results[i + 2];
+                flood = results[i + 3];
+                depth = results[i + 4];
+                hydaulic = results[i + 5];
+                DateTime TSdate = Convert.ToDateTime(currentDate);
+                inflowValue.DateTime = TSdate;
+                inflowValue.Value = Convert.ToDouble(inflow.ToString(this.swimCulture));
+                floodValue.DateTime = TSdate;
+                floodValue.Value = Convert.ToDouble(flood.ToString(this.swimCulture));
+                depthValue.DateTime = TSdate;
+                depthValue.Value = Convert.ToDouble(depth.ToString(this.swimCulture));
+                headValue.DateTime = TSdate;
+                headValue.Value = Convert.ToDouble(hydaulic.ToString(this.swimCulture));
+                timeSeriesInflow.AddSeriesValue(inflowValue);
+                timeSeriesFlood.AddSeriesValue(floodValue);
+                timeSeriesDepth.AddSeriesValue(depthValue);
+                timeSeriesHead.AddSeriesValue(headValue);
+            }
+            finalTSList.Add(timeSeriesInflow);
+            finalTSList.Add(timeSeriesFlood);
+            finalTSList.Add(timeSeriesDepth);
+            finalTSList.Add(timeSeriesHead);
+            return finalTSList;
+        }
+
+        private TimeSerie specificTimeSerie(string[] results, string variable, string category, int jump)
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US"); 
+            TimeSerie finalTS = new TimeSerie();
+            int variableType = this.determineVariableType(category, variable);
+            string currentDate = string.Empty;
+            string currentVariable = string.Empty;
+            // The heading length is inferred from the row width, so only jumps of 5 and 6 are
+            // valid.
+            int firstPosition = (jump == 5) ? 13 : 15;
+            for (int i = firstPosition; i < results.Length; i = i + jump)
+            {
+                TimeSerieValue currentTSval = new TimeSerieValue();
+                currentDate = results[i] + " " + results[i + 1];
+                // The enum value is the field's offset within a row, after date and time. An
+                // unknown variable gives -1, which reads the token before the row.
+                currentVariable = results[i + variableType];
+                DateTime TSdate = Convert.ToDateTime(currentDate);
+                currentTSval.DateTime = TSdate;
+                currentTSval.Value = Convert.ToDouble(currentVariable.ToString(this.swimCulture));
+                finalTS.AddSeriesValue(currentTSval);
+            }
+            return finalTS;
+        }
+
+        /// <summary>
+        /// Get the array of results (as string) within the time window for a key word
+        /// </summary>
+        /// <param name="fileText"></param>
+        /// <param name="keyword"></param>
+        /// <returns></returns>
+        private string getSwimBlock(string fileText, string keyword)
+        {
+            // The match runs from the keyword up to the first '<' or '*', which marks the end of
+            // the block.
+            string fileBlock = Regex.Match(fileText, Regex.Escape(keyword) +
+                                                  @"[^\<*]+", RegexOptions.IgnoreCase).Value.Trim();
+            return fileBlock;
+        }
+
+        private string[] splitValues(string input) 
+        {   
+            // Substitute breaks by spaces
+            input = Regex.Replace(input, @"(\r?\n)", " "); 
+            // Get rid of some spaces
+            input = Regex.Replace(input, @"\s+", " ");
+            // From now splitting should be as usual
+            return input.Split(' '); 
+        }
+
+        /// <summary>
+        /// Maps a variable name, matched case-sensitively against the enum names, to its field
+        /// offset. Returns -1 when there is no match.
+        /// </summary>
+        private int determineVariableType(string category, string var)
+        {
+            if(category.Equals("Link"))
+            {
+                if(var.Equals(LinkVariables.Flow.ToString()))
+                    return (int)LinkVariables.Flow;
+                if(var.Equals(LinkVariables.Velocity.ToString()))
+                    return (int)LinkVariables.Velocity;
+                if(var.Equals(LinkVariables.Depth.ToString()))
+                    return (int)LinkVariables.Depth;
+                if(var.Equals(LinkVariables.Percent.ToString()))
+                    return (int)LinkVariables.Percent;
+            }
+            if(category.Equals("Subcatchment"))
+            {
+                if(var.Equals(SubcatchmentVariables.Precipitation.ToString()))
+                    return (int)SubcatchmentVariables.Precipitation;
+                if(var.Equals(SubcatchmentVariables.Losses.ToString()))
+                    return (int)SubcatchmentVariables.Losses;
+                if(var.Equals(SubcatchmentVariables.Runoff.ToString()))
+                    return (int)SubcatchmentVariables.Runoff;
+            }
+            if(category.Equals("Node"))
+            {
+                if(var.Equals(NodeVariables.Inflow.ToString()))
+                    return (int)NodeVariables.Inflow;
+                if(var.Equals(NodeVariables.Flooding.ToString()))
+                    return (int)NodeVariables.Flooding;
+                if(var.Equals(NodeVariables.Depth.ToString()))
+                    return (int)NodeVariables.Depth;
+                if(var.Equals(NodeVariables.Head.ToString()))
+                    return (int)NodeVariables.Head;
+            }
+            return -1;
+        }
+    }
+}

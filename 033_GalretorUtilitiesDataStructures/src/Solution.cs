@@ -1,0 +1,12 @@
+using Galretor.Utilities.DataStructures.Interfaces;
+
+namespace Galretor.Utilities.DataStructures
+{
+    public class Solution: ISolution
+    {
+        /// <summary>
+        /// Name starts null; nothing here rejects null or empty names.
+        /// </summary>
+        public string Name { get; set; }
+    }
+}
