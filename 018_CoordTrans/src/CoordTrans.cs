@@ -231,7 +231,7 @@ namespace CoordTrans
         point p;
         p.ght = dot.ght;
         p.geo = WGSToMP_Geo(dot.geo);
-        p.rect = MP_GeoToMP_Rect(dot.geo);
+        p.rect = MP_GeoToMP_Rect(p.geo);
         return p;
       }
 
