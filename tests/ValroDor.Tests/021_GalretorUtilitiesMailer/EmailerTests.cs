@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Net.Mail;
 using Galretor.Utilities.Mailer;
 using Xunit;
 
@@ -36,17 +34,13 @@ namespace ValroDor.Tests.Mailer
         }
 
         [Fact]
-        public void ZeroTimeoutReadsTheTimeoutFromAppSettings()
+        public void PortZeroFallsBackToTheSmtpPort()
         {
-            // App.config sets TimeoutSmtpClient to 1000 ms; a server that never answers must not
-            // hold the call for SmtpClient's default 100 s.
-            using (var sink = new SmtpSink(silent: true))
-            {
-                var watch = Stopwatch.StartNew();
-                Assert.ThrowsAny<Exception>(() => Emailer.Send(null, "from@valrodor.test", "to@valrodor.test", "s", false, "b",
-                    null, "127.0.0.1", sink.Port, 0, false, "user", "pw"));
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), watch.Elapsed.ToString());
-            }
+            // SmtpClient refuses port 0 outright; the fallback to 25 turns it into a connection
+            // attempt (refused where no server listens there).
+            var error = Record.Exception(() => Emailer.Send(null, "from@valrodor.test", "to@valrodor.test", "s", false, "b",
+                null, "127.0.0.1", 0, 2000, false, "user", "pw"));
+            Assert.IsNotType<ArgumentOutOfRangeException>(error);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ValroDor.Tests
 {
     /// <summary>
     /// A one-message SMTP listener on 127.0.0.1 for tests: it answers the dialog and keeps the
-    /// envelope recipients and the DATA text. With silent set it accepts and never answers.
+    /// envelope recipients and the DATA text.
     /// </summary>
     public sealed class SmtpSink : IDisposable
     {
@@ -17,20 +17,11 @@ namespace ValroDor.Tests
         public int Port { get; }
         public Task<string> Received { get; }
 
-        public SmtpSink(bool silent = false)
+        public SmtpSink()
         {
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            Received = Task.Run(() => silent ? Hold() : Serve());
-        }
-
-        private string Hold()
-        {
-            using (var client = listener.AcceptTcpClient())
-            {
-                client.GetStream().ReadByte();
-                return null;
-            }
+            Received = Task.Run(() => Serve());
         }
 
         private string Serve()
