@@ -59,6 +59,15 @@ namespace MOHID.Utils
 
        
         
+        /// <summary>
+        /// Takes over a file that the caller has already opened (for writing as well); Dispose closes it.
+        /// </summary>
+        protected HDFReader(H5FileId openFile, string HDFFileName)
+        {
+            this.fileName = HDFFileName;
+            this.fileId = openFile;
+            isOpen = true;
+        }
 
         public double[] LoadDataSetDouble1D(string path)
         {
@@ -430,7 +439,7 @@ namespace MOHID.Utils
         /// <summary>
         /// Only the dataspace is opened; no data is read.
         /// </summary>
-        private int DataSetRank(string path)
+        protected int DataSetRank(string path)
         {
             string pathGroup = path.Substring(0, path.LastIndexOf("/"));
             string dataSetName = path.Substring(path.LastIndexOf("/") + 1, path.Length - path.LastIndexOf("/") - 1);
@@ -464,7 +473,7 @@ namespace MOHID.Utils
         /// Returns dims[0] of a rank-3 dataset. That is also the highest slice number the loaders
         /// accept.
         /// </summary>
-        private int SurfaceSlice(string path)
+        protected int SurfaceSlice(string path)
         {
             string pathGroup = path.Substring(0, path.LastIndexOf("/"));
             string dataSetName = path.Substring(path.LastIndexOf("/") + 1, path.Length - path.LastIndexOf("/") - 1);

@@ -56,6 +56,14 @@ namespace MOHID.Utils
 		}
 		
 		/// <summary>
+		/// Writes into a file that the caller has opened and closes; Close leaves it open.
+		/// </summary>
+		public HDFWriter(H5FileId openFile)
+		{
+			this.fileId = openFile;
+		}
+
+		/// <summary>
 		/// Close the file.
 		/// </summary>
 		public void Close()
