@@ -20,9 +20,9 @@ namespace ValroDor.Tests.Topology
         public void GetGridPoint_FindsTheCellHoldingThePoint_NullOutside()
         {
             Grid grid = UnitGrid();
-            GridPoint cell = grid.GetGridPoint(new Point(1.5, 0.25));
-            Assert.Equal(0, cell.I);
-            Assert.Equal(1, cell.J);
+            GridPoint cell = grid.GetGridPoint(new Point(0.5, 1.25));
+            Assert.Equal(1, cell.I);
+            Assert.Equal(0, cell.J);
             Assert.Null(grid.GetGridPoint(new Point(2.5, 0.5)));
         }
 
