@@ -1,7 +1,4 @@
 using ValroDor.MetaData.Domain.HDFS;
-using ValroDor.MetaData.Domain.SpatialGrids;
-using ValroDor.TimeSeries.Domain.SPT;
-using ValroDor.Topology.Domain.Network;
 using ValroDor.MetaData.Domain.Networks;
 using ValroDor.TimeSeries.Domain;
 

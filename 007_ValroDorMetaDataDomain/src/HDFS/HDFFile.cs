@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ValroDor.TimeSeries.Domain;
-using MOHID.Utils.Date;
 using ValroDor.Topology.Domain;
 using System.Collections;
 

@@ -1,4 +1,3 @@
-using ValroDor.TimeSeries.Domain.TimeSeries;
 
 namespace ValroDor.MetaData.Domain.Networks
 {
