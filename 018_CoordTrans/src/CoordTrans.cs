@@ -23,7 +23,45 @@ namespace CoordTrans
       /// <summary>
       /// Opção para converter de WGS84 para projeção esférica de mercator e vice versa
       /// </summary>
-      SphericalMercator
+      SphericalMercator,
+      /// <summary>003: UTM zone 29N metres (WGS84, central meridian 9°W).</summary>
+      utm29n,
+      /// <summary>008: SWMM/SewerGEMS x/y in metres of ETRS89 / PT-TM06 (EPSG:3763), taken into rect.</summary>
+      WGS84_ETRS,
+      /// <summary>008: ETRS89 latitude/longitude (equal to WGS84 within a metre) of a PT-TM06 point, into geo.</summary>
+      ETRS_TM06_HGT,
+      /// <summary>019: longitude/latitude in degrees, read as WGS84.</summary>
+      spWGSLL = WGS84,
+      /// <summary>019: web Mercator metres (EPSG:900913), the map's SphericalMercator.</summary>
+      spWebMr = SphericalMercator,
+      /// <summary>003: GPS longitude/latitude in degrees, read as WGS84.</summary>
+      wgs84 = WGS84,
+      /// <summary>003: decimal longitude/latitude of a spill point, read as WGS84.</summary>
+      Latlon_Dec = WGS84,
+      /// <summary>003: the map's plane metres that spill points are drawn in, i.e. SphericalMercator.</summary>
+      NAD83_W9comp = SphericalMercator,
+      /// <summary>003: a clicked map point in the map's metres, i.e. SphericalMercator.</summary>
+      LCC = SphericalMercator,
+      /// <summary>003: WKT vertex in degrees, read as WGS84 (the caller reads back geo).</summary>
+      GeographicDegrees = WGS84,
+      /// <summary>003: the map's metres, i.e. SphericalMercator.</summary>
+      WGS84Meters = SphericalMercator,
+      /// <summary>003: spill point in the map's metres, i.e. SphericalMercator.</summary>
+      M = SphericalMercator,
+      /// <summary>003: WGS84 degrees for KML.</summary>
+      Deg = WGS84,
+      /// <summary>003: decimal degrees, parsed into geo as WGS84.</summary>
+      dec = WGS84,
+      /// <summary>003: the degrees/minutes/seconds of geo, as a WGS84 destination leaves them.</summary>
+      gd = WGS84,
+      /// <summary>027: geographic degrees, read as WGS84.</summary>
+      Geographical = WGS84,
+      /// <summary>027: the map's rectangular metres, i.e. SphericalMercator.</summary>
+      Rectangular = SphericalMercator,
+      /// <summary>004: ETRS89 longitude/latitude in degrees, read as WGS84.</summary>
+      ETRS_89_GEODETIC = WGS84,
+      /// <summary>004: the map's local grid metres, i.e. SphericalMercator.</summary>
+      Local_Rectificado = SphericalMercator
     };
 
     /// <summary>
@@ -180,6 +218,7 @@ namespace CoordTrans
             dot.rect.y = y;
             break;
           case Conversions.MiliTaresPort:
+          case Conversions.WGS84_ETRS:
             dot.rect.x = x;
             dot.rect.y = y;
             break;
@@ -209,6 +248,12 @@ namespace CoordTrans
             break;
           case Conversions.SphericalMercator:
             dot.rect = coordtrans.convertWGSToSM(dot.geo);
+            break;
+          case Conversions.utm29n:
+            dot.rect = coordtrans.WGSToUTM(dot.geo);
+            break;
+          case Conversions.ETRS_TM06_HGT:
+            dot.geo = coordtrans.TM06_RectToETRS(dot.rect);
             break;
           case Conversions.WGS84:
             // For a WGS84 origin neither branch runs, so dot.geo is returned as parsed.
@@ -392,6 +437,23 @@ namespace CoordTrans
         double xlamn = coordtrans.degtor(pmc);
         g = coordtrans.invtr(dfe, dfn, xlamn, pk, rect.x, rect.y);
         return g;
+      }
+
+      /// <summary>
+      /// PT-TM06 (EPSG:3763) metres to ETRS89 latitude/longitude: GRS80, origin 39°40'05.73"N
+      /// 8°07'59.19"W, scale 1, no false easting or northing.
+      /// </summary>
+      private static geograficas TM06_RectToETRS(rectangulares rect)
+      {
+        ggmmss lat0 = new ggmmss { graus = 39, minutos = 40, segundos = 5.73 };
+        ggmmss pmc = new ggmmss { graus = -8, minutos = -7, segundos = -59.19 };
+
+        eixo_a = 6378137.000;
+        e2 = 0.006694380022900;
+
+        // trans adds dfn to the meridian arc, so the origin's arc is taken off to put y = 0 there.
+        coordtrans.arcmer(coordtrans.degtor(lat0));
+        return coordtrans.invtr(0, -sigma, coordtrans.degtor(pmc), 1, rect.x, rect.y);
       }
 
       private static rectangulares convertWGSToSM(geograficas geo)

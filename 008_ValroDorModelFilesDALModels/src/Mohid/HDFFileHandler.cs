@@ -1984,7 +1984,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                 {
                     double nodeX = linkCoordinates[description][k];
                     double nodeY = linkCoordinates[description][k + 1];
-                    point coord1 = coordtrans.Convert(nodeX, nodeY, Conversions.WGS84_ETRS, Conversions.ETRS_TM06_HGT);
+                    CoordTrans.point coord1 = coordtrans.Convert(nodeX, nodeY, Conversions.WGS84_ETRS, Conversions.ETRS_TM06_HGT);
                     double Lat_grau = coord1.geo.latitude.graus + (coord1.geo.latitude.minutos / 60) + (coord1.geo.latitude.segundos / 3600);
                     double Ton_grau = coord1.geo.longitude.graus + (coord1.geo.longitude.minutos / 60) + (coord1.geo.longitude.segundos / 3600);
                     coordinates[i, 0] = Convert.ToSingle(Ton_grau);
