@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -18,6 +19,13 @@ namespace WFSBrowser
         private CultureInfo USFormat = new CultureInfo("en-us");
 
         /// <summary>
+        /// Base addresses of the capabilities server and of the spill data server, from appSettings
+        /// "LayersServer" and "SpillServer" (e.g. http://127.0.0.1:8080/geoserver).
+        /// </summary>
+        public static string LayersServer = ConfigurationManager.AppSettings["LayersServer"];
+        public static string SpillServer = ConfigurationManager.AppSettings["SpillServer"];
+
+        /// <summary>
         /// List all the layer on the server
         /// </summary>
         public IList<LayerDescription> GetDescriptions()
@@ -34,7 +42,7 @@ namespace WFSBrowser
         {
             // Capabilities are asked of a different host than the spill data, using WFS 1.0.0
             // rather than 1.1.0.
-            string url = "http://layers-server.example:8080/geoserver/wfs";
+            string url = LayersServer + "/wfs";
             string data = "<GetCapabilities service=\"WFS\" version=\"1.0.0\" xmlns=\"http://www.opengis.net/wfs\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.opengis.net/wfs http://schemas.opengis.net/wfs/1.0.0/WFS-basic.xsd\"/>";
             var httpWebRequest = (HttpWebRequest) WebRequest.Create(url);
             httpWebRequest.ContentType = "text/xml";
@@ -189,7 +197,7 @@ namespace WFSBrowser
         {
             // All spill feature queries share this endpoint and differ only in the requested
             // typeName.
-            string url = "http://spill-server.example:8080/geoserver/wfs";
+            string url = SpillServer + "/wfs";
             string data = "<wfs:GetFeature service=\"WFS\" version=\"1.1.0\" xmlns:topp=\"http://www.openplans.org/topp\" xmlns:wfs=\"http://www.opengis.net/wfs\" xmlns:ogc=\"http://www.opengis.net/ogc\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.opengis.net/wfs http://schemas.opengis.net/wfs/1.1.0/wfs.xsd\"><wfs:Query typeName=\"SPI:obs_pol\"></wfs:Query></wfs:GetFeature>";
             var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
             httpWebRequest.ContentType = "text/xml";
@@ -215,7 +223,7 @@ namespace WFSBrowser
 		/// </summary>
 		public XElement GetModelledSpillPoints()
 		{
-			string url = "http://spill-server.example:8080/geoserver/wfs";
+			string url = SpillServer + "/wfs";
             string data = "<wfs:GetFeature service=\"WFS\" version=\"1.1.0\" xmlns:topp=\"http://www.openplans.org/topp\" xmlns:wfs=\"http://www.opengis.net/wfs\" xmlns:ogc=\"http://www.opengis.net/ogc\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.opengis.net/wfs http://schemas.opengis.net/wfs/1.1.0/wfs.xsd\"><wfs:Query typeName=\"SPI:mod_pt\"></wfs:Query></wfs:GetFeature>";
 			var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
 			httpWebRequest.ContentType = "text/xml";
@@ -241,7 +249,7 @@ namespace WFSBrowser
 		/// </summary>
 		public XElement GetModelledSpillMultiPoints()
 		{
-			string url = "http://spill-server.example:8080/geoserver/wfs";
+			string url = SpillServer + "/wfs";
             string data = "<wfs:GetFeature service=\"WFS\" version=\"1.1.0\" xmlns:topp=\"http://www.openplans.org/topp\" xmlns:wfs=\"http://www.opengis.net/wfs\" xmlns:ogc=\"http://www.opengis.net/ogc\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.opengis.net/wfs http://schemas.opengis.net/wfs/1.1.0/wfs.xsd\"><wfs:Query typeName=\"SPI:mod_mpt\"></wfs:Query></wfs:GetFeature>";
 			var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
 			httpWebRequest.ContentType = "text/xml";
@@ -267,7 +275,7 @@ namespace WFSBrowser
 		/// </summary>
 		public XElement GetModelledSpillPolygons()
 		{
-			string url = "http://spill-server.example:8080/geoserver/wfs";
+			string url = SpillServer + "/wfs";
             string data = "<wfs:GetFeature service=\"WFS\" version=\"1.1.0\" xmlns:topp=\"http://www.openplans.org/topp\" xmlns:wfs=\"http://www.opengis.net/wfs\" xmlns:ogc=\"http://www.opengis.net/ogc\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.opengis.net/wfs http://schemas.opengis.net/wfs/1.1.0/wfs.xsd\"><wfs:Query typeName=\"SPI:mod_pol\"></wfs:Query></wfs:GetFeature>";
 			var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
 			httpWebRequest.ContentType = "text/xml";
@@ -355,7 +363,7 @@ namespace WFSBrowser
             {
                 // This request is posted to the wms path, while the other feature queries go to
                 // wfs.
-                string url = "http://spill-server.example:8080/geoserver/wms";
+                string url = SpillServer + "/wms";
                 string data = "<wfs:GetFeature service=\"WFS\" version=\"1.1.0\" xmlns:topp=\"http://www.openplans.org/topp\" xmlns:wfs=\"http://www.opengis.net/wfs\" xmlns:ogc=\"http://www.opengis.net/ogc\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.opengis.net/wfs http://schemas.opengis.net/wfs/1.1.0/wfs.xsd\"><wfs:Query typeName=\"SPI:mod_pt\"></wfs:Query></wfs:GetFeature>";
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
                 httpWebRequest.ContentType = "text/xml";
@@ -490,7 +498,7 @@ namespace WFSBrowser
             IList<ModeledMultiPoint> pol = new List<ModeledMultiPoint>();
             try {
                 // Posted to the wms path, like the other unfiltered modelled queries.
-                string url = "http://spill-server.example:8080/geoserver/wms";
+                string url = SpillServer + "/wms";
                 string data = "<wfs:GetFeature service=\"WFS\" version=\"1.1.0\" xmlns:topp=\"http://www.openplans.org/topp\" xmlns:wfs=\"http://www.opengis.net/wfs\" xmlns:ogc=\"http://www.opengis.net/ogc\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.opengis.net/wfs http://schemas.opengis.net/wfs/1.1.0/wfs.xsd\"><wfs:Query typeName=\"SPI:mod_mpt\"></wfs:Query></wfs:GetFeature>";
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
                 httpWebRequest.ContentType = "text/xml";
@@ -643,7 +651,7 @@ namespace WFSBrowser
             try
             {
                 // Posted to the wms path with no spill filter.
-                string url = "http://spill-server.example:8080/geoserver/wms";
+                string url = SpillServer + "/wms";
                 string data = "<wfs:GetFeature service=\"WFS\" version=\"1.1.0\" xmlns:topp=\"http://www.openplans.org/topp\" xmlns:wfs=\"http://www.opengis.net/wfs\" xmlns:ogc=\"http://www.opengis.net/ogc\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.opengis.net/wfs http://schemas.opengis.net/wfs/1.1.0/wfs.xsd\"><wfs:Query typeName=\"SPI:mod_pol\"></wfs:Query></wfs:GetFeature>";
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
                 httpWebRequest.ContentType = "text/xml";
@@ -736,7 +744,7 @@ namespace WFSBrowser
             inicialCoords = inicialCoords.Replace("POLYGON ((", "");
             inicialCoords = inicialCoords.Replace("))", "");
             inicialCoords = inicialCoords.Replace(",", "");
-            string url = "http://spill-server.example:8080/geoserver/wfs";
+            string url = SpillServer + "/wfs";
             // Each value spliced into the request is passed through SecurityElement.Escape so that
             // &, <, > and quotes in names or dates cannot break the XML. Both obsTime and modTime
             // are filled from ModelationDateString, and Id is always sent as 1.

@@ -152,10 +152,15 @@ namespace WFSBrowser
                 var pointlist = (from d in value.Split(' ')
                                 select d).ToList();
                 // Stepping by two up to Count-1 drops a trailing unpaired value; an empty string
-                // yields "POLYGON (())".
+                // yields "POLYGON (())". The same pairs fill CoordinatesX/Y (x = longitude), which
+                // GetSpillPolygons converts for EPSG 900913.
+                CoordinatesX = new List<double>();
+                CoordinatesY = new List<double>();
                 for (int i = 0; i < pointlist.Count-1; i+=2)
                 {
                     Geometry += pointlist[i + 1] + " " + pointlist[i] + ", ";
+                    CoordinatesX.Add(Convert.ToDouble(pointlist[i + 1], USFormat));
+                    CoordinatesY.Add(Convert.ToDouble(pointlist[i], USFormat));
                 }
                 Geometry = Geometry.TrimEnd(' ');
                 // Trailing space is trimmed first so the final comma can be removed.
