@@ -42,9 +42,10 @@ namespace devDept.Eyeshot.Entities
         public Point3D BoxMin { get; private set; }
         public Point3D BoxMax { get; private set; }
 
-        protected abstract IList<Point3D> DrawnVertices { get; }
+        /// <summary>The points Draw and DrawEdges send to gl; none unless a subclass says.</summary>
+        protected virtual IList<Point3D> DrawnVertices { get { return new Point3D[0]; } }
 
-        protected abstract int DrawMode { get; }
+        protected virtual int DrawMode { get { return gl.POINTS; } }
 
         public virtual void Draw(float screenToWorld, float[] pattern, Dictionary<char, CharData> charDefs)
         {
