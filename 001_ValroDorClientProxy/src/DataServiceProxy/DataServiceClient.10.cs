@@ -41,11 +41,11 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         private void OnUploadReportTemplateFileCompleted(object state) {
             // If nobody subscribed to the event, the completed result is dropped. This includes
             // any error or returned stream.
-            if ((this.UploadReportTemplateFileCompleted != null)) {
+            if ((this.uploadReportTemplateFileCompleted != null)) {
                 // ClientBase.InvokeAsync always passes its own InvokeAsyncCompletedEventArgs as
                 // the state, so the cast here cannot fail.
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.UploadReportTemplateFileCompleted(this, new UploadReportTemplateFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.uploadReportTemplateFileCompleted(this, new UploadReportTemplateFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void UploadReportTemplateFileAsync(System.DateTime ExpirationDate, string FileName, long Length, string PreviousFile, System.IO.Stream FileByteStream) {
@@ -148,11 +148,11 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// when there is at least one subscriber.
         /// </summary>
         private void OnUploadFileWithDestinationCompleted(object state) {
-            if ((this.UploadFileWithDestinationCompleted != null)) {
+            if ((this.uploadFileWithDestinationCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
                 // Only the error, the cancellation flag and the user state reach handlers, because
                 // e.Results is null for this operation.
-                this.UploadFileWithDestinationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.uploadFileWithDestinationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         public void UploadFileWithDestinationAsync(string DestinationPath, System.DateTime ExpirationDate, string FileName, long Length, string PreviousFile, System.IO.Stream FileByteStream) {
@@ -200,9 +200,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
                     retVal};
         }
         private void OnGetPublisherWorkingDirectoryCompleted(object state) {
-            if ((this.GetPublisherWorkingDirectoryCompleted != null)) {
+            if ((this.getPublisherWorkingDirectoryCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetPublisherWorkingDirectoryCompleted(this, new GetPublisherWorkingDirectoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getPublisherWorkingDirectoryCompleted(this, new GetPublisherWorkingDirectoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         /// <summary>
@@ -304,9 +304,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// nothing closes it.
         /// </summary>
         private void OnDownloadMetafileCompleted(object state) {
-            if ((this.DownloadMetafileCompleted != null)) {
+            if ((this.downloadMetafileCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DownloadMetafileCompleted(this, new DownloadMetafileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.downloadMetafileCompleted(this, new DownloadMetafileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void DownloadMetafileAsync(long Id) {
@@ -349,9 +349,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
                     retVal};
         }
         private void OnGetReportCreatorsCompleted(object state) {
-            if ((this.GetReportCreatorsCompleted != null)) {
+            if ((this.getReportCreatorsCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetReportCreatorsCompleted(this, new GetReportCreatorsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getReportCreatorsCompleted(this, new GetReportCreatorsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void GetReportCreatorsAsync() {
@@ -389,9 +389,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
                     retVal};
         }
         private void OnGetExecutionReportCreatorsCompleted(object state) {
-            if ((this.GetExecutionReportCreatorsCompleted != null)) {
+            if ((this.getExecutionReportCreatorsCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetExecutionReportCreatorsCompleted(this, new GetExecutionReportCreatorsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getExecutionReportCreatorsCompleted(this, new GetExecutionReportCreatorsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void GetExecutionReportCreatorsAsync() {
@@ -429,9 +429,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
                     retVal};
         }
         private void OnGetExportDataReportCreatorsCompleted(object state) {
-            if ((this.GetExportDataReportCreatorsCompleted != null)) {
+            if ((this.getExportDataReportCreatorsCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetExportDataReportCreatorsCompleted(this, new GetExportDataReportCreatorsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getExportDataReportCreatorsCompleted(this, new GetExportDataReportCreatorsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void GetExportDataReportCreatorsAsync() {
@@ -479,9 +479,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
                     retVal};
         }
         private void OnValidateReportMarkersCompleted(object state) {
-            if ((this.ValidateReportMarkersCompleted != null)) {
+            if ((this.validateReportMarkersCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ValidateReportMarkersCompleted(this, new ValidateReportMarkersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.validateReportMarkersCompleted(this, new ValidateReportMarkersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void ValidateReportMarkersAsync(ValroDor.Reporting.Domain.ReportCreatorDescription rcreator, string file, System.Collections.Generic.List<ValroDor.Reporting.Domain.ReportMarkerID> reportMarkers) {
@@ -533,9 +533,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// when the result is read from a call that failed or was cancelled.
         /// </summary>
         private void OnGetAllReportsCompleted(object state) {
-            if ((this.GetAllReportsCompleted != null)) {
+            if ((this.getAllReportsCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetAllReportsCompleted(this, new GetAllReportsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAllReportsCompleted(this, new GetAllReportsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         /// <summary>

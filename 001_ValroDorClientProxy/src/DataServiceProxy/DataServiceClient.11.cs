@@ -72,12 +72,12 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// handler, the result and any error from the call are dropped without being rethrown.
         /// </summary>
         private void OnGetAllPublishersCompleted(object state) {
-            if ((this.GetAllPublishersCompleted != null)) {
+            if ((this.getAllPublishersCompleted != null)) {
                 // The state is the InvokeAsyncCompletedEventArgs that ClientBase.InvokeAsync
                 // builds from the end delegate's output, so Results holds the one-element array
                 // made in OnEndGetAllPublishers.
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetAllPublishersCompleted(this, new GetAllPublishersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAllPublishersCompleted(this, new GetAllPublishersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -136,9 +136,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnGetExistingReportTemplatesCompleted(object state) {
-            if ((this.GetExistingReportTemplatesCompleted != null)) {
+            if ((this.getExistingReportTemplatesCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetExistingReportTemplatesCompleted(this, new GetExistingReportTemplatesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getExistingReportTemplatesCompleted(this, new GetExistingReportTemplatesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -247,9 +247,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// the ReportCreationInfo.
         /// </summary>
         private void OnCreateReportCompleted(object state) {
-            if ((this.CreateReportCompleted != null)) {
+            if ((this.createReportCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateReportCompleted(this, new CreateReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createReportCompleted(this, new CreateReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -379,9 +379,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// it as is.
         /// </summary>
         private void OnDownloadExistingReportCompleted(object state) {
-            if ((this.DownloadExistingReportCompleted != null)) {
+            if ((this.downloadExistingReportCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DownloadExistingReportCompleted(this, new DownloadExistingReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.downloadExistingReportCompleted(this, new DownloadExistingReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -450,11 +450,11 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnRemoveReportTempDirCompleted(object state) {
-            if ((this.RemoveReportTempDirCompleted != null)) {
+            if ((this.removeReportTempDirCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
                 // Only Error, Cancelled and UserState are passed on; this operation has no result
                 // to read.
-                this.RemoveReportTempDirCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.removeReportTempDirCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -516,9 +516,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnIsSourceExecutingCompleted(object state) {
-            if ((this.IsSourceExecutingCompleted != null)) {
+            if ((this.isSourceExecutingCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.IsSourceExecutingCompleted(this, new IsSourceExecutingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.isSourceExecutingCompleted(this, new IsSourceExecutingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -579,9 +579,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnIsModelSourceCompleted(object state) {
-            if ((this.IsModelSourceCompleted != null)) {
+            if ((this.isModelSourceCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.IsModelSourceCompleted(this, new IsModelSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.isModelSourceCompleted(this, new IsModelSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -638,9 +638,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnGetSimpleSourcesCompleted(object state) {
-            if ((this.GetSimpleSourcesCompleted != null)) {
+            if ((this.getSimpleSourcesCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetSimpleSourcesCompleted(this, new GetSimpleSourcesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSimpleSourcesCompleted(this, new GetSimpleSourcesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -700,9 +700,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnGetModelSourcesCompleted(object state) {
-            if ((this.GetModelSourcesCompleted != null)) {
+            if ((this.getModelSourcesCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetModelSourcesCompleted(this, new GetModelSourcesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getModelSourcesCompleted(this, new GetModelSourcesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

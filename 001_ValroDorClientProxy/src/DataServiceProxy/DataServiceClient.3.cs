@@ -15,7 +15,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             add {
                 // Read the field once into a local. Every retry then works from a single snapshot,
                 // and never from a value that another thread may change halfway through.
-                System.EventHandler<GetFieldDataCompletedEventArgs> inValue = this.gd;
+                System.EventHandler<GetFieldDataCompletedEventArgs> inValue = this.getFieldDataCompleted;
                 System.EventHandler<GetFieldDataCompletedEventArgs> previous;
                 do {
                     // Remember the snapshot this attempt is based on. CompareExchange writes only
@@ -31,14 +31,14 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
                     // thread subscribed or unsubscribed since the read, that newer list comes
                     // back, nothing is written, and the next pass combines onto it instead.
                     // Without this, one of two racing subscriptions could be lost.
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gd, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getFieldDataCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             // Removal follows the same retry rule as add. A handler added twice needs two removals
             // before it stops running.
             remove {
-                System.EventHandler<GetFieldDataCompletedEventArgs> inValue = this.gd;
+                System.EventHandler<GetFieldDataCompletedEventArgs> inValue = this.getFieldDataCompleted;
                 System.EventHandler<GetFieldDataCompletedEventArgs> previous;
                 do {
                     previous = inValue;
@@ -49,7 +49,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
                     System.EventHandler<GetFieldDataCompletedEventArgs> removed = ((System.EventHandler<GetFieldDataCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
                     // Publish the shortened list only if nothing changed since the read. Otherwise
                     // retry from the list that is there now, so a concurrent add is not dropped.
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gd, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getFieldDataCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -63,22 +63,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             add {
                 // Same single-read snapshot as in the accessors above. Each retry starts from the
                 // value CompareExchange returned, not from a fresh read.
-                System.EventHandler<GetGridDataDataCompletedEventArgs> inValue = this.ge;
+                System.EventHandler<GetGridDataDataCompletedEventArgs> inValue = this.getGridDataDataCompleted;
                 System.EventHandler<GetGridDataDataCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetGridDataDataCompletedEventArgs> combined = ((System.EventHandler<GetGridDataDataCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.ge, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getGridDataDataCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetGridDataDataCompletedEventArgs> inValue = this.ge;
+                System.EventHandler<GetGridDataDataCompletedEventArgs> inValue = this.getGridDataDataCompleted;
                 System.EventHandler<GetGridDataDataCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetGridDataDataCompletedEventArgs> removed = ((System.EventHandler<GetGridDataDataCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.ge, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getGridDataDataCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -90,22 +90,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<DownloadFileCompletedEventArgs> DownloadFileCompleted {
             add {
-                System.EventHandler<DownloadFileCompletedEventArgs> inValue = this.gf;
+                System.EventHandler<DownloadFileCompletedEventArgs> inValue = this.downloadFileCompleted;
                 System.EventHandler<DownloadFileCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<DownloadFileCompletedEventArgs> combined = ((System.EventHandler<DownloadFileCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gf, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.downloadFileCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<DownloadFileCompletedEventArgs> inValue = this.gf;
+                System.EventHandler<DownloadFileCompletedEventArgs> inValue = this.downloadFileCompleted;
                 System.EventHandler<DownloadFileCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<DownloadFileCompletedEventArgs> removed = ((System.EventHandler<DownloadFileCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gf, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.downloadFileCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -118,22 +118,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UploadFileCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.gg;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.uploadFileCompleted;
                 System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> combined = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gg, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.uploadFileCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.gg;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.uploadFileCompleted;
                 System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> removed = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gg, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.uploadFileCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -145,22 +145,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<UploadReportTemplateFileCompletedEventArgs> UploadReportTemplateFileCompleted {
             add {
-                System.EventHandler<UploadReportTemplateFileCompletedEventArgs> inValue = this.gh;
+                System.EventHandler<UploadReportTemplateFileCompletedEventArgs> inValue = this.uploadReportTemplateFileCompleted;
                 System.EventHandler<UploadReportTemplateFileCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<UploadReportTemplateFileCompletedEventArgs> combined = ((System.EventHandler<UploadReportTemplateFileCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gh, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.uploadReportTemplateFileCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<UploadReportTemplateFileCompletedEventArgs> inValue = this.gh;
+                System.EventHandler<UploadReportTemplateFileCompletedEventArgs> inValue = this.uploadReportTemplateFileCompleted;
                 System.EventHandler<UploadReportTemplateFileCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<UploadReportTemplateFileCompletedEventArgs> removed = ((System.EventHandler<UploadReportTemplateFileCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gh, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.uploadReportTemplateFileCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -173,22 +173,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UploadFileWithDestinationCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.gi;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.uploadFileWithDestinationCompleted;
                 System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> combined = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gi, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.uploadFileWithDestinationCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.gi;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.uploadFileWithDestinationCompleted;
                 System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> removed = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gi, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.uploadFileWithDestinationCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -200,22 +200,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> GetPublisherWorkingDirectoryCompleted {
             add {
-                System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> inValue = this.gj;
+                System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> inValue = this.getPublisherWorkingDirectoryCompleted;
                 System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> combined = ((System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gj, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getPublisherWorkingDirectoryCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> inValue = this.gj;
+                System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> inValue = this.getPublisherWorkingDirectoryCompleted;
                 System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs> removed = ((System.EventHandler<GetPublisherWorkingDirectoryCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gj, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getPublisherWorkingDirectoryCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -227,22 +227,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<DownloadMetafileCompletedEventArgs> DownloadMetafileCompleted {
             add {
-                System.EventHandler<DownloadMetafileCompletedEventArgs> inValue = this.gk;
+                System.EventHandler<DownloadMetafileCompletedEventArgs> inValue = this.downloadMetafileCompleted;
                 System.EventHandler<DownloadMetafileCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<DownloadMetafileCompletedEventArgs> combined = ((System.EventHandler<DownloadMetafileCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gk, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.downloadMetafileCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<DownloadMetafileCompletedEventArgs> inValue = this.gk;
+                System.EventHandler<DownloadMetafileCompletedEventArgs> inValue = this.downloadMetafileCompleted;
                 System.EventHandler<DownloadMetafileCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<DownloadMetafileCompletedEventArgs> removed = ((System.EventHandler<DownloadMetafileCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gk, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.downloadMetafileCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -254,22 +254,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetReportCreatorsCompletedEventArgs> GetReportCreatorsCompleted {
             add {
-                System.EventHandler<GetReportCreatorsCompletedEventArgs> inValue = this.gl;
+                System.EventHandler<GetReportCreatorsCompletedEventArgs> inValue = this.getReportCreatorsCompleted;
                 System.EventHandler<GetReportCreatorsCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetReportCreatorsCompletedEventArgs> combined = ((System.EventHandler<GetReportCreatorsCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gl, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getReportCreatorsCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetReportCreatorsCompletedEventArgs> inValue = this.gl;
+                System.EventHandler<GetReportCreatorsCompletedEventArgs> inValue = this.getReportCreatorsCompleted;
                 System.EventHandler<GetReportCreatorsCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetReportCreatorsCompletedEventArgs> removed = ((System.EventHandler<GetReportCreatorsCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gl, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getReportCreatorsCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -281,22 +281,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> GetExecutionReportCreatorsCompleted {
             add {
-                System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> inValue = this.gm;
+                System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> inValue = this.getExecutionReportCreatorsCompleted;
                 System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> combined = ((System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gm, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getExecutionReportCreatorsCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> inValue = this.gm;
+                System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> inValue = this.getExecutionReportCreatorsCompleted;
                 System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs> removed = ((System.EventHandler<GetExecutionReportCreatorsCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gm, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getExecutionReportCreatorsCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -308,22 +308,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> GetExportDataReportCreatorsCompleted {
             add {
-                System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> inValue = this.gn;
+                System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> inValue = this.getExportDataReportCreatorsCompleted;
                 System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> combined = ((System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gn, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getExportDataReportCreatorsCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> inValue = this.gn;
+                System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> inValue = this.getExportDataReportCreatorsCompleted;
                 System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs> removed = ((System.EventHandler<GetExportDataReportCreatorsCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gn, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getExportDataReportCreatorsCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -335,22 +335,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<ValidateReportMarkersCompletedEventArgs> ValidateReportMarkersCompleted {
             add {
-                System.EventHandler<ValidateReportMarkersCompletedEventArgs> inValue = this.go;
+                System.EventHandler<ValidateReportMarkersCompletedEventArgs> inValue = this.validateReportMarkersCompleted;
                 System.EventHandler<ValidateReportMarkersCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<ValidateReportMarkersCompletedEventArgs> combined = ((System.EventHandler<ValidateReportMarkersCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.go, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.validateReportMarkersCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<ValidateReportMarkersCompletedEventArgs> inValue = this.go;
+                System.EventHandler<ValidateReportMarkersCompletedEventArgs> inValue = this.validateReportMarkersCompleted;
                 System.EventHandler<ValidateReportMarkersCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<ValidateReportMarkersCompletedEventArgs> removed = ((System.EventHandler<ValidateReportMarkersCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.go, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.validateReportMarkersCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -362,22 +362,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetAllReportsCompletedEventArgs> GetAllReportsCompleted {
             add {
-                System.EventHandler<GetAllReportsCompletedEventArgs> inValue = this.gp;
+                System.EventHandler<GetAllReportsCompletedEventArgs> inValue = this.getAllReportsCompleted;
                 System.EventHandler<GetAllReportsCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetAllReportsCompletedEventArgs> combined = ((System.EventHandler<GetAllReportsCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gp, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getAllReportsCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetAllReportsCompletedEventArgs> inValue = this.gp;
+                System.EventHandler<GetAllReportsCompletedEventArgs> inValue = this.getAllReportsCompleted;
                 System.EventHandler<GetAllReportsCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetAllReportsCompletedEventArgs> removed = ((System.EventHandler<GetAllReportsCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gp, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getAllReportsCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -389,22 +389,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetAllPublishersCompletedEventArgs> GetAllPublishersCompleted {
             add {
-                System.EventHandler<GetAllPublishersCompletedEventArgs> inValue = this.gq;
+                System.EventHandler<GetAllPublishersCompletedEventArgs> inValue = this.getAllPublishersCompleted;
                 System.EventHandler<GetAllPublishersCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetAllPublishersCompletedEventArgs> combined = ((System.EventHandler<GetAllPublishersCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gq, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getAllPublishersCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetAllPublishersCompletedEventArgs> inValue = this.gq;
+                System.EventHandler<GetAllPublishersCompletedEventArgs> inValue = this.getAllPublishersCompleted;
                 System.EventHandler<GetAllPublishersCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetAllPublishersCompletedEventArgs> removed = ((System.EventHandler<GetAllPublishersCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gq, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getAllPublishersCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -416,22 +416,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> GetExistingReportTemplatesCompleted {
             add {
-                System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> inValue = this.gr;
+                System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> inValue = this.getExistingReportTemplatesCompleted;
                 System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> combined = ((System.EventHandler<GetExistingReportTemplatesCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gr, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getExistingReportTemplatesCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> inValue = this.gr;
+                System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> inValue = this.getExistingReportTemplatesCompleted;
                 System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetExistingReportTemplatesCompletedEventArgs> removed = ((System.EventHandler<GetExistingReportTemplatesCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gr, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getExistingReportTemplatesCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -442,22 +442,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<CreateReportCompletedEventArgs> CreateReportCompleted {
             add {
-                System.EventHandler<CreateReportCompletedEventArgs> inValue = this.gs;
+                System.EventHandler<CreateReportCompletedEventArgs> inValue = this.createReportCompleted;
                 System.EventHandler<CreateReportCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<CreateReportCompletedEventArgs> combined = ((System.EventHandler<CreateReportCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gs, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.createReportCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<CreateReportCompletedEventArgs> inValue = this.gs;
+                System.EventHandler<CreateReportCompletedEventArgs> inValue = this.createReportCompleted;
                 System.EventHandler<CreateReportCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<CreateReportCompletedEventArgs> removed = ((System.EventHandler<CreateReportCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gs, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.createReportCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -469,22 +469,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<DownloadExistingReportCompletedEventArgs> DownloadExistingReportCompleted {
             add {
-                System.EventHandler<DownloadExistingReportCompletedEventArgs> inValue = this.gt;
+                System.EventHandler<DownloadExistingReportCompletedEventArgs> inValue = this.downloadExistingReportCompleted;
                 System.EventHandler<DownloadExistingReportCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<DownloadExistingReportCompletedEventArgs> combined = ((System.EventHandler<DownloadExistingReportCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gt, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.downloadExistingReportCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<DownloadExistingReportCompletedEventArgs> inValue = this.gt;
+                System.EventHandler<DownloadExistingReportCompletedEventArgs> inValue = this.downloadExistingReportCompleted;
                 System.EventHandler<DownloadExistingReportCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<DownloadExistingReportCompletedEventArgs> removed = ((System.EventHandler<DownloadExistingReportCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gt, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.downloadExistingReportCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -496,22 +496,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveReportTempDirCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.gu;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.removeReportTempDirCompleted;
                 System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> combined = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gu, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.removeReportTempDirCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.gu;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inValue = this.removeReportTempDirCompleted;
                 System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> removed = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gu, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.removeReportTempDirCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -523,22 +523,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<IsSourceExecutingCompletedEventArgs> IsSourceExecutingCompleted {
             add {
-                System.EventHandler<IsSourceExecutingCompletedEventArgs> inValue = this.gv;
+                System.EventHandler<IsSourceExecutingCompletedEventArgs> inValue = this.isSourceExecutingCompleted;
                 System.EventHandler<IsSourceExecutingCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<IsSourceExecutingCompletedEventArgs> combined = ((System.EventHandler<IsSourceExecutingCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gv, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.isSourceExecutingCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<IsSourceExecutingCompletedEventArgs> inValue = this.gv;
+                System.EventHandler<IsSourceExecutingCompletedEventArgs> inValue = this.isSourceExecutingCompleted;
                 System.EventHandler<IsSourceExecutingCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<IsSourceExecutingCompletedEventArgs> removed = ((System.EventHandler<IsSourceExecutingCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gv, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.isSourceExecutingCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -550,22 +550,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<IsModelSourceCompletedEventArgs> IsModelSourceCompleted {
             add {
-                System.EventHandler<IsModelSourceCompletedEventArgs> inValue = this.gw;
+                System.EventHandler<IsModelSourceCompletedEventArgs> inValue = this.isModelSourceCompleted;
                 System.EventHandler<IsModelSourceCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<IsModelSourceCompletedEventArgs> combined = ((System.EventHandler<IsModelSourceCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gw, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.isModelSourceCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<IsModelSourceCompletedEventArgs> inValue = this.gw;
+                System.EventHandler<IsModelSourceCompletedEventArgs> inValue = this.isModelSourceCompleted;
                 System.EventHandler<IsModelSourceCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<IsModelSourceCompletedEventArgs> removed = ((System.EventHandler<IsModelSourceCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gw, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.isModelSourceCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -577,22 +577,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetSimpleSourcesCompletedEventArgs> GetSimpleSourcesCompleted {
             add {
-                System.EventHandler<GetSimpleSourcesCompletedEventArgs> inValue = this.gx;
+                System.EventHandler<GetSimpleSourcesCompletedEventArgs> inValue = this.getSimpleSourcesCompleted;
                 System.EventHandler<GetSimpleSourcesCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetSimpleSourcesCompletedEventArgs> combined = ((System.EventHandler<GetSimpleSourcesCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gx, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getSimpleSourcesCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetSimpleSourcesCompletedEventArgs> inValue = this.gx;
+                System.EventHandler<GetSimpleSourcesCompletedEventArgs> inValue = this.getSimpleSourcesCompleted;
                 System.EventHandler<GetSimpleSourcesCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetSimpleSourcesCompletedEventArgs> removed = ((System.EventHandler<GetSimpleSourcesCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gx, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getSimpleSourcesCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }
@@ -604,22 +604,22 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         /// </summary>
         public event System.EventHandler<GetModelSourcesCompletedEventArgs> GetModelSourcesCompleted {
             add {
-                System.EventHandler<GetModelSourcesCompletedEventArgs> inValue = this.gy;
+                System.EventHandler<GetModelSourcesCompletedEventArgs> inValue = this.getModelSourcesCompleted;
                 System.EventHandler<GetModelSourcesCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetModelSourcesCompletedEventArgs> combined = ((System.EventHandler<GetModelSourcesCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gy, combined, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getModelSourcesCompleted, combined, previous);
                 }
                 while ((inValue != previous));
             }
             remove {
-                System.EventHandler<GetModelSourcesCompletedEventArgs> inValue = this.gy;
+                System.EventHandler<GetModelSourcesCompletedEventArgs> inValue = this.getModelSourcesCompleted;
                 System.EventHandler<GetModelSourcesCompletedEventArgs> previous;
                 do {
                     previous = inValue;
                     System.EventHandler<GetModelSourcesCompletedEventArgs> removed = ((System.EventHandler<GetModelSourcesCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    inValue = System.Threading.Interlocked.CompareExchange(ref this.gy, removed, previous);
+                    inValue = System.Threading.Interlocked.CompareExchange(ref this.getModelSourcesCompleted, removed, previous);
                 }
                 while ((inValue != previous));
             }

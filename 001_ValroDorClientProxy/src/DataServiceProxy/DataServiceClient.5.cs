@@ -3,17 +3,8 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
     using System.Diagnostics;
     using System.ComponentModel;
     using System.ServiceModel;
-    using ValroDor.Domain.Models.TimeSeries;
-    using ValroDor.Domain.Models.DataSources.Base;
-    using ValroDor.Domain.Models.WaterCad;
-    using ValroDor.Domain.Models.WaterGems;
-    using ValroDor.Domain.Models.RiskManagement;
-    using ValroDor.Domain.Models.Reporting;
-    using ValroDor.Domain.Models.MetaData;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class DataServiceClient : System.ServiceModel.ClientBase<IDataService>, IDataService {
         
         public event System.EventHandler<GetWaterCadObjectsCompletedEventArgs> GetWaterCadObjectsCompleted;

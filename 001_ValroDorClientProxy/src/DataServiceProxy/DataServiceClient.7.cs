@@ -1,6 +1,4 @@
 namespace ValroDor.Client.Proxy.DataServiceProxy {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class DataServiceClient : System.ServiceModel.ClientBase<IDataService>, IDataService {
 
         #region SaveChartDescriptionAsync

@@ -4,7 +4,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="HDFRequest", Namespace="http://schemas.datacontract.org/2004/07/ValroDor.Domain")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="HDFRequest", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
     [System.SerializableAttribute()]
     public partial class HDFRequest : object, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -33,7 +33,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public long DomainID {
             get {
                 return this.DomainIDField;
@@ -43,7 +43,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public System.DateTime EndDate {
             get {
                 return this.EndDateField;
@@ -53,7 +53,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public System.Collections.Generic.List<long> Properties {
             get {
                 return this.PropertiesField;
@@ -63,7 +63,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public System.DateTime StartDate {
             get {
                 return this.StartDateField;
@@ -76,7 +76,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RemoteGridFileInfo", Namespace="http://schemas.datacontract.org/2004/07/ValroDor.Domain")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="RemoteGridFileInfo", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
     [System.SerializableAttribute()]
     public partial class RemoteGridFileInfo : object, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -111,7 +111,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public System.DateTime ExpirationDate {
             get {
                 return this.ExpirationDateField;
@@ -121,7 +121,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public System.IO.Stream FileByteStream {
             get {
                 return this.FileByteStreamField;
@@ -131,7 +131,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public string FileName {
             get {
                 return this.FileNameField;
@@ -141,7 +141,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public long Length {
             get {
                 return this.LengthField;
@@ -151,7 +151,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public System.Collections.Generic.List<ValroDor.TimeSeries.Domain.ParameterUnits> ParametersInFile {
             get {
                 return this.ParametersInFileField;
@@ -161,7 +161,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public string PreviousFile {
             get {
                 return this.PreviousFileField;
@@ -174,7 +174,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="DownloadRequest", Namespace="http://schemas.datacontract.org/2004/07/ValroDor.Domain")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="DownloadRequest", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
     [System.SerializableAttribute()]
     public partial class DownloadRequest : object, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -194,7 +194,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public string FileName {
             get {
                 return this.FileNameField;
@@ -207,7 +207,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RemoteFileInfo", Namespace="http://schemas.datacontract.org/2004/07/ValroDor.Domain")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="RemoteFileInfo", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
     [System.SerializableAttribute()]
     public partial class RemoteFileInfo : object, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -239,7 +239,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public System.DateTime ExpirationDate {
             get {
                 return this.ExpirationDateField;
@@ -249,7 +249,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public System.IO.Stream FileByteStream {
             get {
                 return this.FileByteStreamField;
@@ -259,7 +259,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public string FileName {
             get {
                 return this.FileNameField;
@@ -269,7 +269,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public long Length {
             get {
                 return this.LengthField;
@@ -279,7 +279,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
         public string PreviousFile {
             get {
                 return this.PreviousFileField;
@@ -292,7 +292,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="UploadFileResponse", Namespace="http://schemas.datacontract.org/2004/07/ValroDor.Domain")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="UploadFileResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
     [System.SerializableAttribute()]
     public partial class UploadFileResponse : object, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -312,7 +312,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public bool success {
             get {
                 return this.successField;
@@ -325,7 +325,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="UpLoadedFileInfo", Namespace="http://schemas.datacontract.org/2004/07/ValroDor.Domain")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="UpLoadedFileInfo", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
     [System.SerializableAttribute()]
     public partial class UpLoadedFileInfo : object, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -348,7 +348,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public string Error {
             get {
                 return this.ErrorField;
@@ -358,7 +358,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/")]
         public string NewFileName {
             get {
                 return this.NewFileNameField;
@@ -581,9 +581,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnGetFieldDataCompleted(object state) {
-            if ((this.GetFieldDataCompleted != null)) {
+            if ((this.getFieldDataCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.GetFieldDataCompleted(this, new GetFieldDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getFieldDataCompleted(this, new GetFieldDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -609,7 +609,7 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
             return base.Channel.GetGridDataData(request);
         }
         
-        public System.DateTime GetGridDataData(long DomainID, System.DateTime EndDate, System.Collections.Generic.List<long> Properties, System.DateTime StartDate, out string FileName, out long Length, out System.Collections.Generic.List<ValroDor.TimeSeries.Domain.ParameterUnits> ParametersInFile, out string PreviousFile, out System.IO.Stream FileByteStream) {
+        public System.DateTime GetGridDataData(long DomainID, System.DateTime EndDate, System.Collections.Generic.List<long> Properties, System.DateTime StartDate, ref string FileName, ref long Length, ref System.Collections.Generic.List<ValroDor.TimeSeries.Domain.ParameterUnits> ParametersInFile, ref string PreviousFile, ref System.IO.Stream FileByteStream) {
             ValroDor.Client.Proxy.DataServiceProxy.HDFRequest inValue = new ValroDor.Client.Proxy.DataServiceProxy.HDFRequest();
             inValue.DomainID = DomainID;
             inValue.EndDate = EndDate;
@@ -680,9 +680,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnGetGridDataDataCompleted(object state) {
-            if ((this.GetGridDataDataCompleted != null)) {
+            if ((this.getGridDataDataCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.GetGridDataDataCompleted(this, new GetGridDataDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getGridDataDataCompleted(this, new GetGridDataDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -770,9 +770,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnDownloadFileCompleted(object state) {
-            if ((this.DownloadFileCompleted != null)) {
+            if ((this.downloadFileCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.DownloadFileCompleted(this, new DownloadFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.downloadFileCompleted(this, new DownloadFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -850,9 +850,9 @@ namespace ValroDor.Client.Proxy.DataServiceProxy {
         }
         
         private void OnUploadFileCompleted(object state) {
-            if ((this.UploadFileCompleted != null)) {
+            if ((this.uploadFileCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.UploadFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.uploadFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -211,7 +211,7 @@ namespace ValroDor.Client.Proxy.LuceneDataServiceProxy {
             return base.Channel.GetFile(request);
         }
         
-        public ValroDor.Client.Proxy.LuceneDataServiceProxy.FileMetaData GetFile(System.Nullable<int> FileNumber, ref ValroDor.Client.Proxy.LuceneDataServiceProxy.RequestId RequestId, out int ResultFiles, out System.IO.Stream FileByteStream) {
+        public ValroDor.Client.Proxy.LuceneDataServiceProxy.FileMetaData GetFile(System.Nullable<int> FileNumber, ref ValroDor.Client.Proxy.LuceneDataServiceProxy.RequestId RequestId, ref int ResultFiles, ref System.IO.Stream FileByteStream) {
             ValroDor.Client.Proxy.LuceneDataServiceProxy.FileResultMessage inValue = new ValroDor.Client.Proxy.LuceneDataServiceProxy.FileResultMessage();
             inValue.FileNumber = FileNumber;
             inValue.RequestId = RequestId;

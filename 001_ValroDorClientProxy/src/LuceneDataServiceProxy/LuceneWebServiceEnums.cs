@@ -22,6 +22,8 @@ namespace ValroDor.Client.Proxy.LuceneDataServiceProxy {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Unequal = 5,
+        
+        EQ = Equal,
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="CoordinateSystem", Namespace="http://schemas.datacontract.org/2004/07/Galretor.Utilities.DataStructures")]
@@ -33,6 +35,8 @@ namespace ValroDor.Client.Proxy.LuceneDataServiceProxy {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         GoogleSphericalMercator = 1,
+        
+        LatLon = WGS84,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

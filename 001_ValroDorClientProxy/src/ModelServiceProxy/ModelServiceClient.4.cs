@@ -145,12 +145,12 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         /// dropped without an error.
         /// </summary>
         private void OnCheckIfCyclicSourceIdRunningCompleted(object state) {
-            if ((this.d != null)) {
+            if ((this.CheckIfCyclicSourceIdRunningCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
                 // Results holds the single-element array built by
                 // OnEndCheckIfCyclicSourceIdRunning, so the boolean sits at index 0. A server
                 // fault arrives in Error instead, and reading the result then throws.
-                this.d(this, new CheckIfCyclicSourceIdRunningCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.CheckIfCyclicSourceIdRunningCompleted(this, new CheckIfCyclicSourceIdRunningCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

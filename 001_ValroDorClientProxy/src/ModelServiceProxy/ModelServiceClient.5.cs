@@ -11,14 +11,14 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         private void OnStartSingleOPCDataTransferCompleted(object state) {
             // Raised only when a handler is attached. Without one, a failed start is never
             // reported, because the error lives only in e.Error.
-            if ((this.StartSingleOPCDataTransferCompleted != null)) {
+            if ((this.q != null)) {
                 // The state posted by InvokeAsync is always an InvokeAsyncCompletedEventArgs, so
                 // this cast holds for every callback registered through
                 // StartSingleOPCDataTransferAsync.
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // A void operation has no results to carry, so the plain AsyncCompletedEventArgs
                 // is enough. Error, Cancelled and UserState are copied over unchanged.
-                this.StartSingleOPCDataTransferCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.q(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -95,10 +95,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnStopSingleOPCDataTransferCompleted(object state) {
-            if ((this.StopSingleOPCDataTransferCompleted != null)) {
+            if ((this.r != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // Void result, so only Error, Cancelled and UserState reach the handler.
-                this.StopSingleOPCDataTransferCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.r(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -163,9 +163,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnStartCustomModelRunCompleted(object state) {
-            if ((this.StartCustomModelRunCompleted != null)) {
+            if ((this.s != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StartCustomModelRunCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.s(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -229,9 +229,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDownloadCustomRunCompleted(object state) {
-            if ((this.DownloadCustomRunCompleted != null)) {
+            if ((this.t != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DownloadCustomRunCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.t(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -294,9 +294,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateWgemsScenarioCompleted(object state) {
-            if ((this.CreateWgemsScenarioCompleted != null)) {
+            if ((this.u != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateWgemsScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.u(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -357,9 +357,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteScenarioCompleted(object state) {
-            if ((this.DeleteScenarioCompleted != null)) {
+            if ((this.v != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.v(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -412,9 +412,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnStartScenarioCompleted(object state) {
-            if ((this.StartScenarioCompleted != null)) {
+            if ((this.w != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StartScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.w(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -463,9 +463,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnStopScenarioCompleted(object state) {
-            if ((this.StopScenarioCompleted != null)) {
+            if ((this.x != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StopScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.x(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -522,9 +522,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnExecuteScenarioCompleted(object state) {
-            if ((this.ExecuteScenarioCompleted != null)) {
+            if ((this.y != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ExecuteScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.y(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -589,12 +589,12 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         private void OnGetOPCServersCompleted(object state) {
             // With no subscriber the completion is dropped, and so is any error it carried.
             // Nothing is rethrown to the caller of the Async method.
-            if ((this.GetOPCServersCompleted != null)) {
+            if ((this.z != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // Service faults and transport exceptions raised by EndGetOPCServers arrive here
                 // as e.Error rather than being thrown. Reading the result from the event args when
                 // Error is set throws.
-                this.GetOPCServersCompleted(this, new ValroDor.Client.Proxy.ModelServiceProxy.GetOPCServersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.z(this, new ValroDor.Client.Proxy.ModelServiceProxy.GetOPCServersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -2,14 +2,12 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ModelServiceClient : System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>, ValroDor.Client.Proxy.ModelServiceProxy.IModelService {
         
         private void OnGetOPCSignalsCompleted(object state) {
-            if ((this.GetOPCSignalsCompleted != null)) {
+            if ((this.aa != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetOPCSignalsCompleted(this, new GetOPCSignalsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.aa(this, new GetOPCSignalsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -59,9 +57,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnBatchImportOPCCompleted(object state) {
-            if ((this.BatchImportOPCCompleted != null)) {
+            if ((this.ab != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.BatchImportOPCCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.ab(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -110,9 +108,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateModelSourceCompleted(object state) {
-            if ((this.CreateModelSourceCompleted != null)) {
+            if ((this.ac != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateModelSourceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.ac(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -159,9 +157,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteDataSourceCompleted(object state) {
-            if ((this.DeleteDataSourceCompleted != null)) {
+            if ((this.ad != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteDataSourceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.ad(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -211,9 +209,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateCyclicTimeSeriesCompleted(object state) {
-            if ((this.CreateCyclicTimeSeriesCompleted != null)) {
+            if ((this.ae != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateCyclicTimeSeriesCompleted(this, new CreateCyclicTimeSeriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ae(this, new CreateCyclicTimeSeriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -263,9 +261,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnGetDataBaseTablesCompleted(object state) {
-            if ((this.GetDataBaseTablesCompleted != null)) {
+            if ((this.af != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetDataBaseTablesCompleted(this, new GetDataBaseTablesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.af(this, new GetDataBaseTablesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -314,9 +312,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnGetDataTableColumnsCompleted(object state) {
-            if ((this.GetDataTableColumnsCompleted != null)) {
+            if ((this.ag != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetDataTableColumnsCompleted(this, new GetDataTableColumnsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ag(this, new GetDataTableColumnsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -367,9 +365,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnGetDataBaseSignalsCompleted(object state) {
-            if ((this.GetDataBaseSignalsCompleted != null)) {
+            if ((this.ah != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetDataBaseSignalsCompleted(this, new GetDataBaseSignalsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ah(this, new GetDataBaseSignalsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -420,9 +418,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateOPCDataSourceCompleted(object state) {
-            if ((this.CreateOPCDataSourceCompleted != null)) {
+            if ((this.ai != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateOPCDataSourceCompleted(this, new CreateOPCDataSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ai(this, new CreateOPCDataSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -471,9 +469,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateDataSourceCompleted(object state) {
-            if ((this.CreateDataSourceCompleted != null)) {
+            if ((this.aj != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateDataSourceCompleted(this, new CreateDataSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.aj(this, new CreateDataSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -32,13 +32,13 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         private void OnDeletePumpOperatorsCompleted(object state) {
             // With no subscriber the outcome is dropped, including any error from
             // EndDeletePumpOperators. The caller then never learns that the call failed.
-            if ((this.DeletePumpOperatorsCompleted != null)) {
+            if ((this.av != null)) {
                 // The cast holds because ClientBase.InvokeAsync always passes its
                 // InvokeAsyncCompletedEventArgs as the state of the completion callback.
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // An exception thrown by the end delegate is caught by InvokeAsync and arrives
                 // here as e.Error instead of propagating to the caller.
-                this.DeletePumpOperatorsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.av(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -103,11 +103,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSavePumpGroupCompleted(object state) {
-            if ((this.SavePumpGroupCompleted != null)) {
+            if ((this.aw != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results is the array from OnEndSavePumpGroup. When e.Error is set, that array
                 // was never produced.
-                this.SavePumpGroupCompleted(this, new SavePumpGroupCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.aw(this, new SavePumpGroupCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -161,9 +161,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeletePumpGroupCompleted(object state) {
-            if ((this.DeletePumpGroupCompleted != null)) {
+            if ((this.ax != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeletePumpGroupCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.ax(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -220,11 +220,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveOrUpdatePublisherCompleted(object state) {
-            if ((this.SaveOrUpdatePublisherCompleted != null)) {
+            if ((this.ay != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results holds the SavedPublisher from OnEndSaveOrUpdatePublisher, or nothing
                 // usable when e.Error is set.
-                this.SaveOrUpdatePublisherCompleted(this, new SaveOrUpdatePublisherCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ay(this, new SaveOrUpdatePublisherCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -281,9 +281,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeletePublishersCompleted(object state) {
-            if ((this.DeletePublishersCompleted != null)) {
+            if ((this.az != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeletePublishersCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.az(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -339,10 +339,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSendTestEMailCompleted(object state) {
-            if ((this.SendTestEMailCompleted != null)) {
+            if ((this.ba != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results carries the reply string from OnEndSendTestEMail.
-                this.SendTestEMailCompleted(this, new SendTestEMailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ba(this, new SendTestEMailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -398,10 +398,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateDistributionCompleted(object state) {
-            if ((this.CreateDistributionCompleted != null)) {
+            if ((this.bb != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results holds the boxed long from OnEndCreateDistribution.
-                this.CreateDistributionCompleted(this, new CreateDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bb(this, new CreateDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -457,9 +457,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnUpdateDistributionCompleted(object state) {
-            if ((this.UpdateDistributionCompleted != null)) {
+            if ((this.bc != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.UpdateDistributionCompleted(this, new UpdateDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bc(this, new UpdateDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -512,9 +512,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteDistributionCompleted(object state) {
-            if ((this.DeleteDistributionCompleted != null)) {
+            if ((this.bd != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteDistributionCompleted(this, new DeleteDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bd(this, new DeleteDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -567,9 +567,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveReportTemplateCompleted(object state) {
-            if ((this.SaveReportTemplateCompleted != null)) {
+            if ((this.be != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveReportTemplateCompleted(this, new SaveReportTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.be(this, new SaveReportTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -621,11 +621,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleReportTemplatesCompleted(object state) {
-            if ((this.DeleReportTemplatesCompleted != null)) {
+            if ((this.bf != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // Only Error, Cancelled and UserState are forwarded, because a void operation has
                 // no results.
-                this.DeleReportTemplatesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bf(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -100,10 +100,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 		{
 			// With no subscriber, both the result and any error of the asynchronous call are
 			// dropped without notice.
-			if ((this.SaveReportCompleted != null))
+			if ((this.bg != null))
 			{
 				InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-				this.SaveReportCompleted(this, new SaveReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.bg(this, new SaveReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 
@@ -187,10 +187,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 		/// </summary>
 		private void OnDeleteReportsCompleted(object state)
 		{
-			if ((this.DeleteReportsCompleted != null))
+			if ((this.bh != null))
 			{
 				InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-				this.DeleteReportsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+				this.bh(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
 			}
 		}
 
@@ -264,10 +264,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 		/// </summary>
 		private void OnSavePublicationCompleted(object state)
 		{
-			if ((this.SavePublicationCompleted != null))
+			if ((this.bi != null))
 			{
 				InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-				this.SavePublicationCompleted(this, new SavePublicationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.bi(this, new SavePublicationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 
@@ -342,10 +342,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 		/// </summary>
 		private void OnDeletePublicationsCompleted(object state)
 		{
-			if ((this.DeletePublicationsCompleted != null))
+			if ((this.bj != null))
 			{
 				InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-				this.DeletePublicationsCompleted(this, new DeletePublicationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.bj(this, new DeletePublicationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 
@@ -416,10 +416,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnCreateParametersCompleted(object state)
         {
-            if ((this.CreateParametersCompleted != null))
+            if ((this.bk != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.CreateParametersCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bk(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -483,10 +483,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnDeleteParametersCompleted(object state)
         {
-            if ((this.DeleteParametersCompleted != null))
+            if ((this.bl != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteParametersCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bl(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -554,10 +554,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnCreateParameterUnitsCompleted(object state)
         {
-            if ((this.CreateParameterUnitsCompleted != null))
+            if ((this.bm != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.CreateParameterUnitsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bm(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -622,10 +622,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnDeleteParameterUnitsCompleted(object state)
         {
-            if ((this.DeleteParameterUnitsCompleted != null))
+            if ((this.bn != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteParameterUnitsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bn(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -700,10 +700,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// </summary>
         private void OnSaveOrUpdateProgramCompleted(object state)
         {
-            if ((this.SaveOrUpdateProgramCompleted != null))
+            if ((this.bo != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.SaveOrUpdateProgramCompleted(this, new SaveOrUpdateProgramCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.bo(this, new SaveOrUpdateProgramCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -767,10 +767,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnDeleteProgramsCompleted(object state)
         {
-            if ((this.DeleteProgramsCompleted != null))
+            if ((this.bp != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteProgramsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.bp(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -389,6 +389,130 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private System.Threading.SendOrPostCallback onDeleteProgramsCompletedDelegate;
 
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> f;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> g;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> h;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> i;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> j;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> k;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> l;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> m;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> n;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> o;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> p;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> q;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> r;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> s;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> t;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> u;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> v;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> w;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> x;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> y;
+        
+        private System.EventHandler<GetOPCServersCompletedEventArgs> z;
+        
+        private System.EventHandler<GetOPCSignalsCompletedEventArgs> aa;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ab;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ac;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ad;
+        
+        private System.EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> ae;
+        
+        private System.EventHandler<GetDataBaseTablesCompletedEventArgs> af;
+        
+        private System.EventHandler<GetDataTableColumnsCompletedEventArgs> ag;
+        
+        private System.EventHandler<GetDataBaseSignalsCompletedEventArgs> ah;
+        
+        private System.EventHandler<CreateOPCDataSourceCompletedEventArgs> ai;
+        
+        private System.EventHandler<CreateDataSourceCompletedEventArgs> aj;
+        
+        private System.EventHandler<CreatePointerTimeSeriesCompletedEventArgs> ak;
+        
+        private System.EventHandler<SaveEnergySchedulleCompletedEventArgs> al;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> am;
+        
+        private System.EventHandler<SaveRiskCompletedEventArgs> an;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ao;
+        
+        private System.EventHandler<SaveMonitoringLocationCompletedEventArgs> ap;
+        
+        private System.EventHandler<DeleteLocationsCompletedEventArgs> aq;
+        
+        private System.EventHandler<SaveMonitoringStationCompletedEventArgs> ar;
+        
+        private System.EventHandler<DeleteMonitoringStationsCompletedEventArgs> at;
+        
+        private System.EventHandler<SavePumpOperatorCompletedEventArgs> au;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> av;
+        
+        private System.EventHandler<SavePumpGroupCompletedEventArgs> aw;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ax;
+        
+        private System.EventHandler<SaveOrUpdatePublisherCompletedEventArgs> ay;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> az;
+        
+        private System.EventHandler<SendTestEMailCompletedEventArgs> ba;
+        
+        private System.EventHandler<CreateDistributionCompletedEventArgs> bb;
+        
+        private System.EventHandler<UpdateDistributionCompletedEventArgs> bc;
+        
+        private System.EventHandler<DeleteDistributionCompletedEventArgs> bd;
+        
+        private System.EventHandler<SaveReportTemplateCompletedEventArgs> be;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bf;
+        
+        private System.EventHandler<SaveReportCompletedEventArgs> bg;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bh;
+        
+        private System.EventHandler<SavePublicationCompletedEventArgs> bi;
+        
+        private System.EventHandler<DeletePublicationsCompletedEventArgs> bj;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bk;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bl;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bm;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bn;
+        
+        private System.EventHandler<SaveOrUpdateProgramCompletedEventArgs> bo;
+        
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bp;
+        
         public ModelServiceClient()
         {
         }

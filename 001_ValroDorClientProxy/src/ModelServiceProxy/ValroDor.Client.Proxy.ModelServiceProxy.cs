@@ -102,9 +102,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStartCyclicDataSourceCompleted(object state) {
-            if ((this.StartCyclicDataSourceCompleted != null)) {
+            if ((this.f != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StartCyclicDataSourceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.f(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -158,9 +158,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStopCyclicDataSourceCompleted(object state) {
-            if ((this.StopCyclicDataSourceCompleted != null)) {
+            if ((this.g != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StopCyclicDataSourceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.g(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -223,9 +223,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// That includes an invalid cast of the date argument.
         /// </summary>
         private void OnStartCustomCyclicDataSourceRunCompleted(object state) {
-            if ((this.StartCustomCyclicDataSourceRunCompleted != null)) {
+            if ((this.h != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StartCustomCyclicDataSourceRunCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.h(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -291,9 +291,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// StartModelsAsync.
         /// </summary>
         private void OnStartModelsCompleted(object state) {
-            if ((this.StartModelsCompleted != null)) {
+            if ((this.i != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StartModelsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.i(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         }
         
         private void OnStopModelsCompleted(object state) {
-            if ((this.StopModelsCompleted != null)) {
+            if ((this.j != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StopModelsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.j(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -395,9 +395,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStartFTPCompleted(object state) {
-            if ((this.StartFTPCompleted != null)) {
+            if ((this.k != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StartFTPCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.k(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -442,9 +442,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         }
         
         private void OnStopFTPCompleted(object state) {
-            if ((this.StopFTPCompleted != null)) {
+            if ((this.l != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StopFTPCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.l(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -496,9 +496,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStartHttpCompleted(object state) {
-            if ((this.StartHttpCompleted != null)) {
+            if ((this.m != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StartHttpCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.m(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -543,9 +543,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         }
         
         private void OnStopHttpCompleted(object state) {
-            if ((this.StopHttpCompleted != null)) {
+            if ((this.n != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StopHttpCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.n(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -598,9 +598,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStartOPCDataTransferCompleted(object state) {
-            if ((this.StartOPCDataTransferCompleted != null)) {
+            if ((this.o != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StartOPCDataTransferCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.o(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -649,9 +649,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStopOPCDataTransferCompleted(object state) {
-            if ((this.StopOPCDataTransferCompleted != null)) {
+            if ((this.p != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.StopOPCDataTransferCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.p(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

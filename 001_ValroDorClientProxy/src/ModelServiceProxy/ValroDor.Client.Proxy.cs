@@ -53,11 +53,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         /// in e.Error.
         /// </summary>
         private void OnCreatePointerTimeSeriesCompleted(object state) {
-            if ((this.CreatePointerTimeSeriesCompleted != null)) {
+            if ((this.ak != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // A failure from the end call arrives here in e.Error rather than as a thrown
                 // exception. Handlers should check Error and Cancelled before using the result.
-                this.CreatePointerTimeSeriesCompleted(this, new CreatePointerTimeSeriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ak(this, new CreatePointerTimeSeriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -124,9 +124,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         /// subscriber is attached.
         /// </summary>
         private void OnSaveEnergySchedulleCompleted(object state) {
-            if ((this.SaveEnergySchedulleCompleted != null)) {
+            if ((this.al != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveEnergySchedulleCompleted(this, new SaveEnergySchedulleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.al(this, new SaveEnergySchedulleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -193,11 +193,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteEnergySchedulleCompleted(object state) {
-            if ((this.DeleteEnergySchedulleCompleted != null)) {
+            if ((this.am != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // This uses plain AsyncCompletedEventArgs because the operation returns nothing.
                 // Only Error, Cancelled and UserState reach the handler.
-                this.DeleteEnergySchedulleCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.am(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -257,9 +257,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveRiskCompleted(object state) {
-            if ((this.SaveRiskCompleted != null)) {
+            if ((this.an != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveRiskCompleted(this, new SaveRiskCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.an(this, new SaveRiskCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -315,10 +315,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteRiskCompleted(object state) {
-            if ((this.DeleteRiskCompleted != null)) {
+            if ((this.ao != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // AsyncCompletedEventArgs is used because DeleteRisk has no result.
-                this.DeleteRiskCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.ao(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveMonitoringLocationCompleted(object state) {
-            if ((this.SaveMonitoringLocationCompleted != null)) {
+            if ((this.ap != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveMonitoringLocationCompleted(this, new SaveMonitoringLocationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ap(this, new SaveMonitoringLocationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -435,9 +435,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteLocationsCompleted(object state) {
-            if ((this.DeleteLocationsCompleted != null)) {
+            if ((this.aq != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteLocationsCompleted(this, new DeleteLocationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.aq(this, new DeleteLocationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -491,9 +491,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveMonitoringStationCompleted(object state) {
-            if ((this.SaveMonitoringStationCompleted != null)) {
+            if ((this.ar != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveMonitoringStationCompleted(this, new SaveMonitoringStationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ar(this, new SaveMonitoringStationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -547,9 +547,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteMonitoringStationsCompleted(object state) {
-            if ((this.DeleteMonitoringStationsCompleted != null)) {
+            if ((this.at != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteMonitoringStationsCompleted(this, new DeleteMonitoringStationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.at(this, new DeleteMonitoringStationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -604,9 +604,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSavePumpOperatorCompleted(object state) {
-            if ((this.SavePumpOperatorCompleted != null)) {
+            if ((this.au != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SavePumpOperatorCompleted(this, new SavePumpOperatorCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.au(this, new SavePumpOperatorCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
