@@ -8,10 +8,10 @@ namespace ValroDor.Client.Proxy.LuceneDataServiceProxy {
     public enum AggregationType : int {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Include = 0,
+        And = 0,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Exclude = 1,
+        Or = 1,
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="EqualityType", Namespace="http://schemas.datacontract.org/2004/07/Galretor.Utilities.DataStructures")]
