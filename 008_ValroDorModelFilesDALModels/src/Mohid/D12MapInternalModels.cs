@@ -166,5 +166,11 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
         public event PropertyChangedEventHandler PropertyChanged;
     }
+    /// <summary>
+    /// A hot-start file found by MohidImporter.GetHotStartFiles.
+    /// </summary>
+    public class HotstartFileName
+    {
+    }
 
 }

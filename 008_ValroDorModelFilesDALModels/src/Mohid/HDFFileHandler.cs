@@ -24,7 +24,6 @@ using ValroDor.SewerGems.DataLibrary;
 using ValroDor.WaterGems.DataLib;
 using ValroDor.MetaData.Domain.DrainageNetwork;
 using System.Globalization;
-using GisSharpBlog.NetTopologySuite.Operation.Union;
 using CoordTrans;
 namespace ValroDor.ModelFiles.DAL.Models.Mohid
 {
@@ -1062,7 +1061,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         {
                             flowResLink[i] = resFile.GetTimeSerieValue(i, "Flow", SwmmBinaryResults.StructureTypes.Link, t);
                             velResLink[i] = resFile.GetTimeSerieValue(i, "Velocity", SwmmBinaryResults.StructureTypes.Link, t);
-                            depthResLink[i] = resFile.GetTimeSerieValue(i, "Depth", SwmmBinaryResults.StructureTypes.Link, t);
+                            depthResLink[i] = resFile.GetTimeSerieValue(i, "DepthLink", SwmmBinaryResults.StructureTypes.Link, t);
                             percentResLink[i] = resFile.GetTimeSerieValue(i, "Percent", SwmmBinaryResults.StructureTypes.Link, t);
                             if (pollutantsNames.Count > 0)
                             {
@@ -1095,7 +1094,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
                         for (int i = 0; i < nodesList.Count; i++)
                         {
-                            depResNode[i] = resFile.GetTimeSerieValue(i, "Depth", SwmmBinaryResults.StructureTypes.Node, t);
+                            depResNode[i] = resFile.GetTimeSerieValue(i, "DepthNode", SwmmBinaryResults.StructureTypes.Node, t);
                             headResNode[i] = resFile.GetTimeSerieValue(i, "Head", SwmmBinaryResults.StructureTypes.Node, t);
                             inflowResNode[i] = resFile.GetTimeSerieValue(i, "Inflow", SwmmBinaryResults.StructureTypes.Node, t);
                             flooResNode[i] = resFile.GetTimeSerieValue(i, "Flooding", SwmmBinaryResults.StructureTypes.Node, t);
@@ -1890,8 +1889,6 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         {
                             flowResLink[i] = resFile.GetTimeSerieValue(i, "Flow", SwmmBinaryResults.StructureTypes.Link, t);
                             velResLink[i] = resFile.GetTimeSerieValue(i, "Velocity", SwmmBinaryResults.StructureTypes.Link, t);
-                            // The result variable names here are "DepthLink" and "DepthNode",
-                            // whereas the older writer asks for "Depth".
                             depthResLink[i] = resFile.GetTimeSerieValue(i, "DepthLink", SwmmBinaryResults.StructureTypes.Link, t);
                             percentResLink[i] = resFile.GetTimeSerieValue(i, "Percent", SwmmBinaryResults.StructureTypes.Link, t);
                             if (pollutantsNames.Count > 0)

@@ -156,7 +156,8 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                 {
                     FileName = file.PathToFile,
                     MohidPropertyName = g.Key,
-                    ModuleName = g.First().LevelName,
+                    ModuleName = g.First().ModuleName,
+                    LevelName = g.First().LevelName,
                     Aplications = g.Select(a => a.LevelName + " " + a.ModuleName).ToList()
                 });
                 file.Properties = new List<MOHIDInitializationFileProperty>(props);

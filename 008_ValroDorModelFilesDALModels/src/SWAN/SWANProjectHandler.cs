@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.IO;
 using System.Globalization;
-using ValroDor.MetaData.Domain.Entities.MyDomainModel;
 
 namespace ValroDor.ModelFiles.DAL.Models.SWAN
 {

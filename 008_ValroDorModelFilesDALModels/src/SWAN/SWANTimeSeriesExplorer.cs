@@ -109,7 +109,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
                     {
                         if ((seriesDict[j]).Parameter != null)
                             seriesDict[j].AddSeriesValue(new TimeSerieValue(date,
-                                                                 double.Parse(values[j + 1], USFormat)));
+                                                                 double.Parse(values[j], USFormat)));
                     }
 
                 }

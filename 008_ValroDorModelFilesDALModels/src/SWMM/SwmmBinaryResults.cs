@@ -107,12 +107,17 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             for (int i = 0; i < conduits.Count; i++)
                 this.stucturemap[StructureTypes.Link].Add(conduits[i].Description, i);
 
-            // Conduits, pumps and weirs share one link index space in that order. Example: 10
-            // conduits and 3 pumps put the first weir at index 13.
+            // Conduits, pumps, orifices and weirs share one link index space in that order. Example:
+            // 10 conduits, 3 pumps and 2 orifices put the first weir at index 15.
             var pipeCounter = this.stucturemap[StructureTypes.Link].Count;
             IList<Pump> pumps = swim.ReadPumps(inputContent, nodes);
             for (int i = 0; i < pumps.Count; i++)
                 this.stucturemap[StructureTypes.Link].Add(pumps[i].Description, pipeCounter + i);
+
+            pipeCounter = this.stucturemap[StructureTypes.Link].Count;
+            IList<Orifice> orifices = swim.ReadOrifices(inputContent, nodes);
+            for (int i = 0; i < orifices.Count; i++)
+                this.stucturemap[StructureTypes.Link].Add(orifices[i].Description, pipeCounter + i);
 
             pipeCounter = this.stucturemap[StructureTypes.Link].Count;
             IList<Weir> weirs = swim.ReadWeirs(inputContent, nodes);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ValroDor.ModelFiles.DAL.Models.Results;
 using ValroDor.TimeSeries.Domain;
 using System.Diagnostics;
 using System.IO;

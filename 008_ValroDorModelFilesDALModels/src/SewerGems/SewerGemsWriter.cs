@@ -108,6 +108,26 @@ namespace ValroDor.ModelFiles.DAL.Models.SewerGems
                 hotstartout = "SAVE  HOTSTART   " + outputHotstart;
         }
 
+        /// <summary>
+        /// The series a SewerGEMS run takes is its storm event.
+        /// </summary>
+        public void WriteTimeSerie(TimeSerie timeSerie)
+        {
+            WriteStormEvent(timeSerie);
+        }
+
+        /// <summary>
+        /// The helper program has no action for run times or hot-start files, so these two
+        /// leave the model as it is.
+        /// </summary>
+        public void WriteTimeControll(DateTime startTime, DateTime endTime)
+        {
+        }
+
+        public void SaveHotsartFile(DateTime dateTime, string fromFile, string toFile)
+        {
+        }
+
         public void Close()
         {
             if (existingTS != null)
