@@ -17,7 +17,6 @@ using Galretor.HDF5Helper;
 using ValroDor.Topology.Domain;
 using MOHID.Utils;
 using ProjNet;
-using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 using ValroDor.ModelFiles.DAL.Models.SWMM;
 using ValroDor.SewerGems.DataLibrary;
