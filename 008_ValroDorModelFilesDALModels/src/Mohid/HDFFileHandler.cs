@@ -1006,11 +1006,11 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                     TimeSpan step = resFile.GetReportStep();
                     int count = 0;
                     // One time dataset is written per report step from start to end inclusive,
-                    // numbered from 0. The count of steps also sets how many result instants are
+                    // numbered from 1. The count of steps also sets how many result instants are
                     // written. For example, a 0 to 1 h span with a 15 min step gives 5 instants.
                     for (DateTime date = startDate; date <= endDate; date += step)
                     {
-                        file.WriteDataSet("Time/", "Time_" + count.ToString("00000"), createHDFTime(date));
+                        file.WriteDataSet("Time/", "Time_" + (count + 1).ToString("00000"), createHDFTime(date));
                         count++;
                     }
 
@@ -1047,8 +1047,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         }
 
                     }
-                    // Result datasets are numbered from 0 ("_00000"), unlike the grid files, which
-                    // start at 1.
+                    // Result datasets are numbered from 1 ("_00001"), as in the grid files.
                     for (int t = 0; t < count; t++)
                     {
                         float[] flowResLink = new float[elementIdsList.Count + 1];
@@ -1072,16 +1071,16 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
 
                         }
-                        file.WriteDataSet("ResultsLinks/Flow/", "Flow_" + t.ToString("00000"), flowResLink);
-                        file.WriteDataSet("ResultsLinks/DepthLink/", "DepthLink_" + t.ToString("00000"), depthResLink);
-                        file.WriteDataSet("ResultsLinks/Velocity/", "Velocity_" + t.ToString("00000"), velResLink);
-                        file.WriteDataSet("ResultsLinks/Percent/", "Percent_" + t.ToString("00000"), percentResLink);
+                        file.WriteDataSet("ResultsLinks/Flow/", "Flow_" + (t + 1).ToString("00000"), flowResLink);
+                        file.WriteDataSet("ResultsLinks/DepthLink/", "DepthLink_" + (t + 1).ToString("00000"), depthResLink);
+                        file.WriteDataSet("ResultsLinks/Velocity/", "Velocity_" + (t + 1).ToString("00000"), velResLink);
+                        file.WriteDataSet("ResultsLinks/Percent/", "Percent_" + (t + 1).ToString("00000"), percentResLink);
                         if (pollutantsNames.Count > 0)
                         {
                             for (int i = 0; i < pollutantsNames.Count; i++)
                             {
                                 string description = pollutantsNames[i];
-                                file.WriteDataSet("ResultsLinks/" + description + "/", description + "_" + t.ToString("00000"), qualResLink[i]);
+                                file.WriteDataSet("ResultsLinks/" + description + "/", description + "_" + (t + 1).ToString("00000"), qualResLink[i]);
                             }
                         }
 
@@ -1106,17 +1105,17 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                                 }
                             }
                         }
-                        file.WriteDataSet("ResultsNodes/DepthNode", "DepthNode_" + t.ToString("00000"), depResNode);
-                        file.WriteDataSet("ResultsNodes/Head", "Head_" + t.ToString("00000"), headResNode);
-                        file.WriteDataSet("ResultsNodes/Inflow", "Inflow_" + t.ToString("00000"), inflowResNode);
-                        file.WriteDataSet("ResultsNodes/Flooding", "Flooding_" + t.ToString("00000"), flooResNode);
-                        file.WriteDataSet("ResultsNodes/LateralInflow", "LateralInflow_" + t.ToString("00000"), volResNode);
+                        file.WriteDataSet("ResultsNodes/DepthNode", "DepthNode_" + (t + 1).ToString("00000"), depResNode);
+                        file.WriteDataSet("ResultsNodes/Head", "Head_" + (t + 1).ToString("00000"), headResNode);
+                        file.WriteDataSet("ResultsNodes/Inflow", "Inflow_" + (t + 1).ToString("00000"), inflowResNode);
+                        file.WriteDataSet("ResultsNodes/Flooding", "Flooding_" + (t + 1).ToString("00000"), flooResNode);
+                        file.WriteDataSet("ResultsNodes/LateralInflow", "LateralInflow_" + (t + 1).ToString("00000"), volResNode);
                         if (pollutantsNames.Count > 0)
                         {
                             for (int i = 0; i < pollutantsNames.Count; i++)
                             {
                                 string description = pollutantsNames[i];
-                                file.WriteDataSet("ResultsNodes/" + description + "/", description + "_" + t.ToString("00000"), qualResNode[i]);
+                                file.WriteDataSet("ResultsNodes/" + description + "/", description + "_" + (t + 1).ToString("00000"), qualResNode[i]);
                             }
                         }
 
@@ -1845,7 +1844,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                     int count = 0;
                     for (DateTime date = startDate; date <= endDate; date += step)
                     {
-                        file.WriteDataSet("Time/", "Time_" + count.ToString("00000"), createHDFTime(date));
+                        file.WriteDataSet("Time/", "Time_" + (count + 1).ToString("00000"), createHDFTime(date));
                         count++;
                     }
 
@@ -1900,16 +1899,16 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
 
                         }
-                        file.WriteDataSet("ResultsLinks/Flow/", "Flow_" + t.ToString("00000"), flowResLink);
-                        file.WriteDataSet("ResultsLinks/DepthLink/", "DepthLink_" + t.ToString("00000"), depthResLink);
-                        file.WriteDataSet("ResultsLinks/Velocity/", "Velocity_" + t.ToString("00000"), velResLink);
-                        file.WriteDataSet("ResultsLinks/Percent/", "Percent_" + t.ToString("00000"), percentResLink);
+                        file.WriteDataSet("ResultsLinks/Flow/", "Flow_" + (t + 1).ToString("00000"), flowResLink);
+                        file.WriteDataSet("ResultsLinks/DepthLink/", "DepthLink_" + (t + 1).ToString("00000"), depthResLink);
+                        file.WriteDataSet("ResultsLinks/Velocity/", "Velocity_" + (t + 1).ToString("00000"), velResLink);
+                        file.WriteDataSet("ResultsLinks/Percent/", "Percent_" + (t + 1).ToString("00000"), percentResLink);
                         if (pollutantsNames.Count > 0)
                         {
                             for (int i = 0; i < pollutantsNames.Count; i++)
                             {
                                 string description = pollutantsNames[i];
-                                file.WriteDataSet("ResultsLinks/" + description + "/", description + "_" + t.ToString("00000"), qualResLink[i]);
+                                file.WriteDataSet("ResultsLinks/" + description + "/", description + "_" + (t + 1).ToString("00000"), qualResLink[i]);
                             }
                         }
 
@@ -1934,17 +1933,17 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                                 }
                             }
                         }
-                        file.WriteDataSet("ResultsNodes/DepthNode", "DepthNode_" + t.ToString("00000"), depResNode);
-                        file.WriteDataSet("ResultsNodes/Head", "Head_" + t.ToString("00000"), headResNode);
-                        file.WriteDataSet("ResultsNodes/Inflow", "Inflow_" + t.ToString("00000"), inflowResNode);
-                        file.WriteDataSet("ResultsNodes/Flooding", "Flooding_" + t.ToString("00000"), flooResNode);
-                        file.WriteDataSet("ResultsNodes/LateralInflow", "LateralInflow_" + t.ToString("00000"), volResNode);
+                        file.WriteDataSet("ResultsNodes/DepthNode", "DepthNode_" + (t + 1).ToString("00000"), depResNode);
+                        file.WriteDataSet("ResultsNodes/Head", "Head_" + (t + 1).ToString("00000"), headResNode);
+                        file.WriteDataSet("ResultsNodes/Inflow", "Inflow_" + (t + 1).ToString("00000"), inflowResNode);
+                        file.WriteDataSet("ResultsNodes/Flooding", "Flooding_" + (t + 1).ToString("00000"), flooResNode);
+                        file.WriteDataSet("ResultsNodes/LateralInflow", "LateralInflow_" + (t + 1).ToString("00000"), volResNode);
                         if (pollutantsNames.Count > 0)
                         {
                             for (int i = 0; i < pollutantsNames.Count; i++)
                             {
                                 string description = pollutantsNames[i];
-                                file.WriteDataSet("ResultsNodes/" + description + "/", description + "_" + t.ToString("00000"), qualResNode[i]);
+                                file.WriteDataSet("ResultsNodes/" + description + "/", description + "_" + (t + 1).ToString("00000"), qualResNode[i]);
                             }
                         }
                     }
@@ -2343,7 +2342,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                     // is the number of steps plus one. For example, 0 to 2 h hourly gives 3.
                     for (DateTime date = firstDate; date <= lastDate; date += step)
                     {
-                        file.WriteDataSet("Time/", "Time_" + count.ToString("00000"), createHDFTime(date));
+                        file.WriteDataSet("Time/", "Time_" + (count + 1).ToString("00000"), createHDFTime(date));
                         count++;
                     }
                     file.CreateGroup("/", "ResultsLinks");
@@ -2437,10 +2436,10 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                             }
                             else qualLink[i2] = 0;
                         }
-                        file.WriteDataSet("ResultsLinks/Flow/", "Flow_" + t.ToString("00000"), flowLink);
-                        file.WriteDataSet("ResultsLinks/Headloss/", "Headloss_" + t.ToString("00000"), headlossLink);
-                        file.WriteDataSet("ResultsLinks/Velocity/", "Velocity_" + t.ToString("00000"), velLink);
-                        file.WriteDataSet("ResultsLinks/WaterQualityLink/", "WaterQualityLink_" + t.ToString("00000"), qualLink);
+                        file.WriteDataSet("ResultsLinks/Flow/", "Flow_" + (t + 1).ToString("00000"), flowLink);
+                        file.WriteDataSet("ResultsLinks/Headloss/", "Headloss_" + (t + 1).ToString("00000"), headlossLink);
+                        file.WriteDataSet("ResultsLinks/Velocity/", "Velocity_" + (t + 1).ToString("00000"), velLink);
+                        file.WriteDataSet("ResultsLinks/WaterQualityLink/", "WaterQualityLink_" + (t + 1).ToString("00000"), qualLink);
 
                         float[] demandNode = new float[nodesTemp.Count + 1];
                         float[] hydraulicGradeNode = new float[nodesTemp.Count + 1];
@@ -2462,10 +2461,10 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                             }
                             else qualNode[i2] = 0;
                         }
-                        file.WriteDataSet("ResultsNodes/Demand", "Demand_" + t.ToString("00000"), demandNode);
-                        file.WriteDataSet("ResultsNodes/HydraulicGrade", "HydraulicGrade_" + t.ToString("00000"), hydraulicGradeNode);
-                        file.WriteDataSet("ResultsNodes/Pressure", "Pressure_" + t.ToString("00000"), pressureNode);
-                        file.WriteDataSet("ResultsNodes/WaterQualityNode", "WaterQualityNode_" + t.ToString("00000"), qualNode);
+                        file.WriteDataSet("ResultsNodes/Demand", "Demand_" + (t + 1).ToString("00000"), demandNode);
+                        file.WriteDataSet("ResultsNodes/HydraulicGrade", "HydraulicGrade_" + (t + 1).ToString("00000"), hydraulicGradeNode);
+                        file.WriteDataSet("ResultsNodes/Pressure", "Pressure_" + (t + 1).ToString("00000"), pressureNode);
+                        file.WriteDataSet("ResultsNodes/WaterQualityNode", "WaterQualityNode_" + (t + 1).ToString("00000"), qualNode);
 
                     }
                 }
@@ -2660,7 +2659,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                     int count = 0;
                     for (DateTime date = firstDate; date <= lastDate; date += step)
                     {
-                        file.WriteDataSet("Time/", "Time_" + count.ToString("00000"), createHDFTime(date));
+                        file.WriteDataSet("Time/", "Time_" + (count + 1).ToString("00000"), createHDFTime(date));
                         count++;
                     }
                     file.CreateGroup("/", "ResultsLinks");
@@ -2787,11 +2786,11 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                             TimeSerie auxSerie5 = linkCapacityRes[m];
                             capacityLink[m] = (float)auxSerie5.Values[t].Value;
                         }
-                        file.WriteDataSet("ResultsLinks/Flow/", "Flow_" + t.ToString("00000"), flowLink);
-                        file.WriteDataSet("ResultsLinks/Velocity/", "Velocity_" + t.ToString("00000"), velLink);
-                        file.WriteDataSet("ResultsLinks/DepthLink/", "DepthLink_" + t.ToString("00000"), depthLink);
-                        file.WriteDataSet("ResultsLinks/FroudeNumber/", "FroudeNumber_" + t.ToString("00000"), froudeLink);
-                        file.WriteDataSet("ResultsLinks/Capacity/", "Capacity_" + t.ToString("00000"), capacityLink);
+                        file.WriteDataSet("ResultsLinks/Flow/", "Flow_" + (t + 1).ToString("00000"), flowLink);
+                        file.WriteDataSet("ResultsLinks/Velocity/", "Velocity_" + (t + 1).ToString("00000"), velLink);
+                        file.WriteDataSet("ResultsLinks/DepthLink/", "DepthLink_" + (t + 1).ToString("00000"), depthLink);
+                        file.WriteDataSet("ResultsLinks/FroudeNumber/", "FroudeNumber_" + (t + 1).ToString("00000"), froudeLink);
+                        file.WriteDataSet("ResultsLinks/Capacity/", "Capacity_" + (t + 1).ToString("00000"), capacityLink);
 
                         float[] depthNode = new float[nodesTemp.Count + 1];
                         float[] headNode = new float[nodesTemp.Count + 1];
@@ -2812,11 +2811,11 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                             TimeSerie auxSerie5 = nodeFloodingRes[m];
                             floodingNode[m] = (float)auxSerie5.Values[t].Value;
                         }
-                        file.WriteDataSet("ResultsNodes/DepthNode", "DepthNode_" + t.ToString("00000"), depthNode);
-                        file.WriteDataSet("ResultsNodes/Head", "Head_" + t.ToString("00000"), headNode);
-                        file.WriteDataSet("ResultsNodes/Volume", "Volume_" + t.ToString("00000"), volumeNode);
-                        file.WriteDataSet("ResultsNodes/Inflow", "Inflow_" + t.ToString("00000"), inflowNode);
-                        file.WriteDataSet("ResultsNodes/Flooding", "Flooding_" + t.ToString("00000"), floodingNode);
+                        file.WriteDataSet("ResultsNodes/DepthNode", "DepthNode_" + (t + 1).ToString("00000"), depthNode);
+                        file.WriteDataSet("ResultsNodes/Head", "Head_" + (t + 1).ToString("00000"), headNode);
+                        file.WriteDataSet("ResultsNodes/Volume", "Volume_" + (t + 1).ToString("00000"), volumeNode);
+                        file.WriteDataSet("ResultsNodes/Inflow", "Inflow_" + (t + 1).ToString("00000"), inflowNode);
+                        file.WriteDataSet("ResultsNodes/Flooding", "Flooding_" + (t + 1).ToString("00000"), floodingNode);
                     }
                 }
                 finally
@@ -3175,7 +3174,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         int count = 0;
                         for (DateTime date = firstDate; date <= lastDate; date += step)
                         {
-                            file.WriteDataSet("Time/", "Time_" + count.ToString("00000"), createHDFTime(date));
+                            file.WriteDataSet("Time/", "Time_" + (count + 1).ToString("00000"), createHDFTime(date));
                             count++;
                         }
                         file.CreateGroup("/", "ResultsLinks");
@@ -3202,7 +3201,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                                 auxSerie1.Values.Add(dummySerie1.Values[0]);
                                 depthLink[i2] = (float)auxSerie1.Values[0].Value;
                             }
-                            file.WriteDataSet("ResultsLinks/DepthLink/", "DepthLink_" + t.ToString("00000"), depthLink);
+                            file.WriteDataSet("ResultsLinks/DepthLink/", "DepthLink_" + (t + 1).ToString("00000"), depthLink);
 
                             float[] pressureNode = new float[nodesTemp.Count + 1];
 
@@ -3212,7 +3211,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                                 auxSerie1.Values.Add(dummySerie1.Values[0]);
                                 pressureNode[i2] = (float)auxSerie1.Values[0].Value;
                             }
-                            file.WriteDataSet("ResultsNodes/Pressure", "Pressure_" + t.ToString("00000"), pressureNode);
+                            file.WriteDataSet("ResultsNodes/Pressure", "Pressure_" + (t + 1).ToString("00000"), pressureNode);
                         }
                     }
                     finally
