@@ -109,6 +109,9 @@ namespace ValroDor.HydraulicStructures.Domain
     }
 
     [Serializable]
+    public class SurgeValve : Valve { }
+
+    [Serializable]
     public class TCV : Valve { }
 
     [Serializable]

@@ -51,28 +51,28 @@ namespace Galretor.Maps.Base.Geometries
                 // These four quads are the left, right, top and bottom halves of one square of
                 // half-side CornerWidth, so every pixel is filled twice. CornerWidth 3 gives a 6
                 // by 6 square.
-                OpenGL.gl.Begin(OpenGL.GL_QUADS);
+                OpenGL.gl.Begin(OpenGL.gl.QUADS);
                 new devDept.Geometry.Point3D(-hydrantGeometry.CornerWidth, -hydrantGeometry.CornerWidth, 0).DrawGL();
                 new devDept.Geometry.Point3D(-hydrantGeometry.CornerWidth, hydrantGeometry.CornerWidth, 0).DrawGL();
                 new devDept.Geometry.Point3D(0, hydrantGeometry.CornerWidth, 0).DrawGL();
                 new devDept.Geometry.Point3D(0, -hydrantGeometry.CornerWidth, 0).DrawGL();
                 OpenGL.gl.End();
 
-                OpenGL.gl.Begin(OpenGL.GL_QUADS);
+                OpenGL.gl.Begin(OpenGL.gl.QUADS);
                 new devDept.Geometry.Point3D(hydrantGeometry.CornerWidth, -hydrantGeometry.CornerWidth, 0).DrawGL();
                 new devDept.Geometry.Point3D(hydrantGeometry.CornerWidth, hydrantGeometry.CornerWidth, 0).DrawGL();
                 new devDept.Geometry.Point3D(0, hydrantGeometry.CornerWidth, 0).DrawGL();
                 new devDept.Geometry.Point3D(0, -hydrantGeometry.CornerWidth, 0).DrawGL();
                 OpenGL.gl.End();
 
-                OpenGL.gl.Begin(OpenGL.GL_QUADS);
+                OpenGL.gl.Begin(OpenGL.gl.QUADS);
                 new devDept.Geometry.Point3D(-hydrantGeometry.CornerWidth, 0, 0).DrawGL();
                 new devDept.Geometry.Point3D(-hydrantGeometry.CornerWidth, hydrantGeometry.CornerWidth, 0).DrawGL();
                 new devDept.Geometry.Point3D(hydrantGeometry.CornerWidth, hydrantGeometry.CornerWidth, 0).DrawGL();
                 new devDept.Geometry.Point3D(hydrantGeometry.CornerWidth, 0, 0).DrawGL();
                 OpenGL.gl.End();
 
-                OpenGL.gl.Begin(OpenGL.GL_QUADS);
+                OpenGL.gl.Begin(OpenGL.gl.QUADS);
                 new devDept.Geometry.Point3D(-hydrantGeometry.CornerWidth,0 , 0).DrawGL();
                 new devDept.Geometry.Point3D(hydrantGeometry.CornerWidth,0 , 0).DrawGL();
                 new devDept.Geometry.Point3D(hydrantGeometry.CornerWidth, -hydrantGeometry.CornerWidth, 0).DrawGL();

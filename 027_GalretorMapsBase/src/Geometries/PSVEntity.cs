@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
+using devDept.Eyeshot;
 using ValroDor.HydraulicStructures.Domain;
 using System.Collections;
 using OpenGL;

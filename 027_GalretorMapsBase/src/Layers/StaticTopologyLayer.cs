@@ -9,9 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using OpenGL;
 using Point = devDept.Eyeshot.Entities.Point;
-using Utils = Galretor.Maps.Base.Helpers.Utils;
 using CoordTrans;
-using Galretor.Maps.Base.Helpers;
 
 namespace Galretor.Maps.Base.Layers
 {
@@ -123,6 +121,23 @@ namespace Galretor.Maps.Base.Layers
 
     public void Update()
     {
+    }
+
+    // Lines, polygons and points of a topology file are not selectable: no entity is listed or selected.
+    public IList<EntityDescription> GetEntities()
+    {
+      return Entities.OfType<ISelectableEntity>().SelectMany(e => e.GetExistingData()).ToList();
+    }
+
+    public IList<EntityDescription> GetSelectedEntities()
+    {
+      return Entities.OfType<ISelectableEntity>().SelectMany(e => e.GetSelection()).ToList();
+    }
+
+    public void SelectEntities(EntityDescription entity)
+    {
+      foreach (var selectable in Entities.OfType<ISelectableEntity>())
+        selectable.SelectEntity(entity);
     }
 
     public void Dispose()

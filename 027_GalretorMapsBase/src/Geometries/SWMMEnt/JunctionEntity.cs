@@ -3,6 +3,7 @@ using System.Linq;
 using ValroDor.HydraulicStructures.Domain;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
+using devDept.Eyeshot;
 using OpenGL;
 using System.Drawing;
 

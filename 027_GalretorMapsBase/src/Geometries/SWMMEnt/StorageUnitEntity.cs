@@ -46,7 +46,7 @@ namespace Galretor.Maps.Base.Geometries.SWMMEnt
 
                 // LINE_LOOP closes the fourth corner back to the first, giving a 2·Width by
                 // 2·Heigth rectangle around the unit.
-                OpenGL.gl.Begin(OpenGL.GL_LINE_LOOP);
+                OpenGL.gl.Begin(OpenGL.gl.LINE_LOOP);
                 new devDept.Geometry.Point3D(-tankGeometry.Width, -tankGeometry.Heigth, 0).DrawGL();
                 new devDept.Geometry.Point3D(-tankGeometry.Width, tankGeometry.Heigth, 0).DrawGL();
                 new devDept.Geometry.Point3D(tankGeometry.Width, tankGeometry.Heigth, 0).DrawGL();
@@ -56,17 +56,17 @@ namespace Galretor.Maps.Base.Geometries.SWMMEnt
                 // A full-width water line, followed by two narrower ones. With the base
                 // TankGeometry at size 10, they sit at 5, about 4.35 and about 3.85, with
                 // half-widths 7, 3.5 and 1.75.
-                OpenGL.gl.Begin(OpenGL.GL_LINES);
+                OpenGL.gl.Begin(OpenGL.gl.LINES);
                 new devDept.Geometry.Point3D(-tankGeometry.Width, tankGeometry.WaterHeigth, 0).DrawGL();
                 new devDept.Geometry.Point3D(tankGeometry.Width, tankGeometry.WaterHeigth, 0).DrawGL();
                 OpenGL.gl.End();
 
-                OpenGL.gl.Begin(OpenGL.GL_LINES);
+                OpenGL.gl.Begin(OpenGL.gl.LINES);
                 new devDept.Geometry.Point3D(-tankGeometry.WaterWidth1, tankGeometry.WaterHeigth1, 0).DrawGL();
                 new devDept.Geometry.Point3D(tankGeometry.WaterWidth1, tankGeometry.WaterHeigth1, 0).DrawGL();
                 OpenGL.gl.End();
 
-                OpenGL.gl.Begin(OpenGL.GL_LINES);
+                OpenGL.gl.Begin(OpenGL.gl.LINES);
                 new devDept.Geometry.Point3D(-tankGeometry.WaterWidth2, tankGeometry.WaterHeigth2, 0).DrawGL();
                 new devDept.Geometry.Point3D(tankGeometry.WaterWidth2, tankGeometry.WaterHeigth2, 0).DrawGL();
                 OpenGL.gl.End();

@@ -137,6 +137,51 @@ namespace Galretor.Maps.Base.Layers.FieldLayers
 
     }
 
+    public void Dispose()
+    {
+    }
+
+    #region ISelectableEntity: the steps of the trajectory
+    public bool IsSelected { get { return selectedIndexes.Count > 0; } }
+    public Color SelectColor { get; set; }
+
+    public void ClearSelection()
+    {
+      selectedIndexes.Clear();
+      selectedIndexesColors.Clear();
+    }
+
+    public void SetSelection(int id)
+    {
+      selectedIndexes.Add(id);
+      selectedIndexesColors.Add(SelectColor);
+      selectedIndex = id;
+    }
+
+    public IList<EntityDescription> GetSelection()
+    {
+      return selectedIndexes.Select(describe).ToList();
+    }
+
+    public IList<EntityDescription> GetExistingData()
+    {
+      return Enumerable.Range(0, Dates == null ? 0 : Dates.Count).Select(describe).ToList();
+    }
+
+    public void SelectEntity(EntityDescription ent)
+    {
+      ClearSelection();
+      SetSelection(ent.Position);
+      RegenMode = regenType.RegenAndCompile;
+    }
+
+    private EntityDescription describe(int step)
+    {
+      string name = Dates[step].ToString("yyyy-MM-dd HH:mm");
+      return new EntityDescription { Id = step, Name = name, Description = LayerName + " " + name, Position = step };
+    }
+    #endregion
+
     /// <summary>
     /// Realiza o desenho do elemento da camada
     /// </summary>

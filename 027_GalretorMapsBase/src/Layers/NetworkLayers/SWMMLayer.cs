@@ -4,7 +4,6 @@ using Galretor.Maps.Base.Geometries;
 using Galretor.Maps.Base.Geometries.SWMMEnt;
 using Galretor.Maps.Base.Providers;
 using Galretor.Maps.Base.Providers.TimeProviders.Networks.SWMM;
-using Galretor.Maps.Base.Styles;
 using devDept.Eyeshot.Entities;
 using System;
 using System.Collections.Generic;
@@ -469,13 +468,18 @@ namespace Galretor.Maps.Base.Layers.NetworkLayers
 
         public System.Collections.Generic.IList<EntityDescription> GetEntities()
         {
-            
-            return null;
+            return Entities.OfType<ISelectableEntity>().SelectMany(e => e.GetExistingData()).ToList();
+        }
+
+        public System.Collections.Generic.IList<EntityDescription> GetSelectedEntities()
+        {
+            return Entities.OfType<ISelectableEntity>().SelectMany(e => e.GetSelection()).ToList();
         }
 
         public void SelectEntities(Geometries.EntityDescription entity)
         {
-            
+            foreach (var selectable in Entities.OfType<ISelectableEntity>())
+                selectable.SelectEntity(entity);
         }
         #endregion
     }

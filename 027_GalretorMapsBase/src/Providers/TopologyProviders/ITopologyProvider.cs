@@ -21,5 +21,9 @@ namespace Galretor.Maps.Base.Providers.TopologyProviders
         /// List of points
         /// </summary>
         IList<Point3D> Points { get; }
+        /// <summary>
+        /// The file the topology was read from
+        /// </summary>
+        string ProjectionFile { get; }
     }
 }

@@ -144,6 +144,6 @@ namespace Galretor.Maps.Base.Providers.TimeProviders.Networks.WaterGems
         /// <param name="filename">The source filename</param>
         /// <param name="activeStructure">The final structure type to return the values</param>
         /// <param name="statoperator">The statistical operator (sum, avg, etc...)</param>
-        void UpdateProviderSource(string filename, ValroDor.HidraulicStructures.Domain.WaterGemsNodeTypes activeStructure , Layers.NetworkLayers.RenderingStatisticOperator statoperator);
+        void UpdateProviderSource(string filename, ValroDor.HidraulicStructures.Domain.WaterGemsNodeTypes activeStructure , ValroDor.Operational.Domain.RenderingStatisticOperator statoperator);
     }
 }
