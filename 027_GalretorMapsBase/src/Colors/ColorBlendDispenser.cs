@@ -38,7 +38,17 @@ namespace Galretor.Maps.Base.Colors
         public ColorBlend GetScaleByName(string name)
         {
             ColorBlend blend = Blends.FirstOrDefault(b => string.Equals(b.Name, name, StringComparison.InvariantCultureIgnoreCase));
-            return blend == null ? null : ColorBlend.LoadFromBin(blend.SaveToBin());
+            if (blend == null)
+                return null;
+            return new ColorBlend(blend.Name, (Color[])blend.Colors.Clone(), (float[])blend.Positions?.Clone())
+            {
+                BelowMinColor = blend.BelowMinColor,
+                AboveMaxColor = blend.AboveMaxColor,
+                MinValue = blend.MinValue,
+                MaxValue = blend.MaxValue,
+                OffSet = blend.OffSet,
+                UseLogScale = blend.UseLogScale
+            };
         }
     }
 }

@@ -112,7 +112,7 @@ namespace Galretor.Maps.Base.Layers
       {
         // This conversion is not inside a try. A failure here ends the call, keeping only the
         // entities added so far.
-        var convertedp = coordtrans.Convert(point.X, point.Y, Conversions.Rectangular, Conversions.Geographical);
+        var convertedp = coordtrans.Convert(point.X, point.Y, Conversions.Geographical, Conversions.Rectangular);
         var p = new Point3D(convertedp.rect.x, convertedp.rect.y);
         var ptEnt = new Point(p);
         Entities.Add(ptEnt);
