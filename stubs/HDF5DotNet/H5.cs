@@ -13,12 +13,18 @@ namespace HDF5DotNet
 
         public static H5FileId open(string name, OpenMode mode)
         {
-            return new H5FileId(Native.Check(Native.H5Fopen(name, (uint)mode, 0), "H5Fopen " + name));
+            return new H5FileId(Native.Check(Native.H5Fopen(NativePath(name), (uint)mode, 0), "H5Fopen " + name));
+        }
+
+        /// <summary>The Windows library took backslash paths; the native library here needs the platform's separator.</summary>
+        private static string NativePath(string name)
+        {
+            return name.Replace('\\', System.IO.Path.DirectorySeparatorChar);
         }
 
         public static H5FileId create(string name, CreateMode mode)
         {
-            return new H5FileId(Native.Check(Native.H5Fcreate(name, (uint)mode, 0, 0), "H5Fcreate " + name));
+            return new H5FileId(Native.Check(Native.H5Fcreate(NativePath(name), (uint)mode, 0, 0), "H5Fcreate " + name));
         }
 
         public static void close(H5FileId id) { Native.Check(Native.H5Fclose(id.Id), "H5Fclose"); }

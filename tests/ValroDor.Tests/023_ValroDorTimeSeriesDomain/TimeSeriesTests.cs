@@ -6,6 +6,7 @@ using Xunit;
 
 namespace ValroDor.Tests.TimeSeries
 {
+    [Collection("ModelParameterManager")]
     public class TimeSeriesTests
     {
         private static ModelParameterContainer SwanMap()
