@@ -171,12 +171,14 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
             else if (outlong.StartsWith("End of the run"))
             {
-                var estimatedRun = outlong[1] + ":" +
-                                   outlong[2] + ":" +
-                                   outlong[3] + ":" +
-                                   outlong[4] + ":" +
-                                   outlong[5] + ":" +
-                                   outlong[6];
+                // "End of the run : 2026 01 02 05 00 00": the tokens after the colon.
+                var token = outlong.Substring("End of the run".Length).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                var estimatedRun = token[1] + ":" +
+                                   token[2] + ":" +
+                                   token[3] + ":" +
+                                   token[4] + ":" +
+                                   token[5] + ":" +
+                                   token[6];
                 DateTime output2;
                 if (
                     DateTime.TryParseExact(estimatedRun, "yyyy:MM:dd:HH:mm:ss",

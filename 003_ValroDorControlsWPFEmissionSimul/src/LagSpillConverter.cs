@@ -48,9 +48,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             this.GetLastDates();
 
             MohidHdfHelper helper = new MohidHdfHelper();
-            // The dataset number is one less than what GetDateIndex returns. It is zero-padded to
-            // five digits, so 7 becomes "Longitude_00007".
-            int idx = helper.GetDateIndex(date, dates) - 1;
+            // The dataset number is what GetDateIndex returns (1-based, as the file's Time_NNNNN).
+            // It is zero-padded to five digits, so 7 becomes "Longitude_00007".
+            int idx = helper.GetDateIndex(date, dates);
 
             String optionsLon = "Results/spill/Longitude/Longitude_" + idx.ToString("00000");
             String optionsLat = "Results/spill/Latitude/Latitude_" + idx.ToString("00000");
@@ -93,6 +93,51 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             return points;
         }
 
+        /// <summary>
+        /// The particles of the date as a closed WKT ring, "POLYGON ((lon lat, ..., first))"; empty when unread.
+        /// </summary>
+        public string GetPointsForDate(DateTime date)
+        {
+            double[] lons = read(date, "Longitude"), lats = read(date, "Latitude");
+            if (lons == null || lons.Length == 0)
+                return string.Empty;
+            return "POLYGON ((" + string.Join(", ", lons.Select((lon, i) => lon.ToString(USFormat) + " " + lats[i].ToString(USFormat)))
+                + ", " + lons[0].ToString(USFormat) + " " + lats[0].ToString(USFormat) + "))";
+        }
+
+        /// <summary>
+        /// The mean longitude of the date's particles (NaN when unread).
+        /// </summary>
+        public double GetLon(DateTime date)
+        {
+            double[] lons = read(date, "Longitude");
+            return lons == null || lons.Length == 0 ? double.NaN : lons.Average();
+        }
+
+        public double GetLat(DateTime date)
+        {
+            double[] lats = read(date, "Latitude");
+            return lats == null || lats.Length == 0 ? double.NaN : lats.Average();
+        }
+
+        private double[] read(DateTime date, string property)
+        {
+            this.GetLastDates();
+            int idx = new MohidHdfHelper().GetDateIndex(date, dates);
+            lock (typeof(HDFIO))
+            {
+                try
+                {
+                    using (HDFIO io = new HDFIO(this.file))
+                        return io.LoadDataSetDouble1D("Results/spill/" + property + "/" + property + "_" + idx.ToString("00000"));
+                }
+                catch (Exception)
+                {
+                    return null;
+                }
+            }
+        }
+
         public List<String> GetPoints()
         {
             List<String> wkts = new List<String>();
@@ -109,7 +154,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             // list, and positions no longer match dates.
             foreach(DateTime date in dates)
             {
-                idx = helper.GetDateIndex(date, dates) - 1;
+                idx = helper.GetDateIndex(date, dates);
 
                 options1 = "Results/spill/Longitude/Longitude_" + idx.ToString("00000");
                 options2 = "Results/spill/Latitude/Latitude_" + idx.ToString("00000");
@@ -151,7 +196,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             this.GetLastDates();
 
             MohidHdfHelper helper = new MohidHdfHelper();
-            int idx = helper.GetDateIndex(date, dates) - 1;
+            int idx = helper.GetDateIndex(date, dates);
 
             String options = "Results/spill/Volume/Volume_" + idx.ToString("00000");
 
@@ -179,7 +224,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             this.GetLastDates();
 
             MohidHdfHelper helper = new MohidHdfHelper();
-            int idx = helper.GetDateIndex(date, dates) - 1;
+            int idx = helper.GetDateIndex(date, dates);
 
             String options = "Results/spill/Thickness/Thickness_" + idx.ToString("00000");
 
@@ -228,7 +273,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             foreach (DateTime date in dates)
             {
-                idx = helper.GetDateIndex(date, dates) - 1;
+                idx = helper.GetDateIndex(date, dates);
 
                 options = "Results/spill/Thickness/Thickness_" + idx.ToString("00000");
 
@@ -270,7 +315,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             this.GetLastDates();
 
             MohidHdfHelper helper = new MohidHdfHelper();
-            int idx = helper.GetDateIndex(date, dates) - 1;
+            int idx = helper.GetDateIndex(date, dates);
 
             String options1 = "Results/spill/Longitude envelope/Longitude envelope_" + idx.ToString("00000");
             String options2 = "Results/spill/Latitude envelope/Latitude envelope_" + idx.ToString("00000");
@@ -318,7 +363,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             this.GetLastDates();
 
             MohidHdfHelper helper = new MohidHdfHelper();
-            int idx = helper.GetDateIndex(dates.Last(), dates) - 1;
+            int idx = helper.GetDateIndex(dates.Last(), dates);
 
             String options1 = "Results/spill/Longitude envelope/Longitude envelope_" + idx.ToString("00000");
             String options2 = "Results/spill/Latitude envelope/Latitude envelope_" + idx.ToString("00000");
@@ -371,7 +416,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             // dates.
             foreach (DateTime date in dates)
             {
-                idx = helper.GetDateIndex(date, dates) - 1;
+                idx = helper.GetDateIndex(date, dates);
 
                 options1 = "Results/spill/Longitude envelope/Longitude envelope_" + idx.ToString("00000");
                 options2 = "Results/spill/Latitude envelope/Latitude envelope_" + idx.ToString("00000");

@@ -13,6 +13,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
     /// stored, but Running and Finished are.
     /// </summary>
     [Serializable]
+    [XmlInclude(typeof(OilSimulation))]
+    [XmlInclude(typeof(OilSimulationPoint))]
+    [XmlInclude(typeof(OilSimulationArea))]
     public class LagrangeanSimulation : System.ComponentModel.INotifyPropertyChanged
     {
         //protocol related

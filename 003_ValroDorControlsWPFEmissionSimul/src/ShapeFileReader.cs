@@ -60,7 +60,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                 for (int i = 0; i < iRecord; i++)
                 {
-                    DateTime obj = ShapeLib.DBFReadDateAttribute(hDBF, i, index);
+                    // ShapeFileCreator writes "Date" as a string field, "yyyy-MM-dd HH:mm:ss".
+                    DateTime obj = DateTime.ParseExact(ShapeLib.DBFReadStringAttribute(hDBF, i, index), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                     ObservationTimes.Add(obj.ToString("dd-MM-yyyy hh:mm"));
                 }
             }

@@ -35,7 +35,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
             set
             {
-                InstantToSring = Instant.ToString();
+                Instant = DateTime.ParseExact(value, "dd-MM-yyyy hh:mm", System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

@@ -79,6 +79,11 @@ namespace MapTools
         [DllImport(Lib)] public static extern int DBFWriteStringAttribute(IntPtr hDBF, int iShape, int iField, string szFieldValue);
         [DllImport(Lib)] public static extern void DBFClose(IntPtr hDBF);
 
+        public static string DBFReadStringAttribute(IntPtr hDBF, int iShape, int iField)
+        {
+            return Marshal.PtrToStringAnsi(dbfReadStringAttribute(hDBF, iShape, iField));
+        }
+
         /// <summary>A date field (stored as yyyyMMdd) of a record.</summary>
         public static DateTime DBFReadDateAttribute(IntPtr hDBF, int iShape, int iField)
         {
