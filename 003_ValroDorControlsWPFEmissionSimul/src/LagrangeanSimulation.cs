@@ -288,6 +288,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             {
                 case ModelEngineExitStatus.SUCCESS:
                     Status = "Execution completed";
+                    // The local engine's results file is the run's result, so the completion handlers complete it.
+                    GeoJsonResult = new GeoJsonResult { dataFile = PathResultsFile };
                     break;
                 case ModelEngineExitStatus.EXECUTION_FAILED:
                     Status = "Error executing, check log file";
