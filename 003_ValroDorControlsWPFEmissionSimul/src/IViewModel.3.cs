@@ -89,6 +89,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         #region vars
 
+        Action<bool> bh, bi, bj, bk, bl;
+        Action<MapType> bm;
+
         /// <summary>
         /// Fixed en-US number format; the false flag ignores user overrides, so the decimal
         /// separator is always '.'.
@@ -119,7 +122,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         /// <summary>
         /// Runs on a worker thread. LoadingFile stays true until the layer has been enabled and
-        /// passed to ay. Invoke is synchronous, so LoadingFile is cleared only after the UI-thread
+        /// passed to AddLayer. Invoke is synchronous, so LoadingFile is cleared only after the UI-thread
         /// work has finished.
         /// </summary>
         private void createKMLWorld(object filePath)
@@ -144,7 +147,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             coastLayers.Add(layer);
 
-            // Enabling the layer and calling ay happen on the UI dispatcher's thread when it has
+            // Enabling the layer and calling AddLayer happen on the UI dispatcher's thread when it has
             // one. Otherwise they run on this worker thread.
             if (uiDispatcher.Thread != null)
             {
@@ -152,15 +155,15 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                                             delegate()
                                             {
                                                 layer.Enabled = true;
-                                                if (ay != null)
-                                                    ay(layer);
+                                                if (AddLayer != null)
+                                                    AddLayer(layer);
                                             }));
             }
             else
             {
                 layer.Enabled = true;
-                if (ay != null)
-                    ay(layer);
+                if (AddLayer != null)
+                    AddLayer(layer);
                
             }
 
@@ -300,7 +303,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                    
                     // Scalar layers are built and the layer selectors shown only when point or
                     // envelope results exist. Otherwise the selectors are collapsed and nothing
-                    // from this simulation is passed to ay.
+                    // from this simulation is passed to AddLayer.
                     if (pointres != null || polyres != null)
                     {
 
@@ -313,20 +316,20 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         ILayer thkLayer = createScalarLayer("Thickness", thicknessFileName, simu.PathResultsFile, 0, 1);
 
                         // Order in Results is trajectory, point cloud, envelopes, concentration,
-                        // thickness. The same order is used for the ay calls below.
+                        // thickness. The same order is used for the AddLayer calls below.
                         sima.Results.Add(trajres);
                         sima.Results.Add(pointres);
                         sima.Results.Add(polyres);
                         sima.Results.Add(conLayer);
                         sima.Results.Add(thkLayer);
 
-                        if (ay != null)
+                        if (AddLayer != null)
                         {
-                            ay(trajres);
-                            ay(pointres);
-                            ay(polyres);                           
-                            ay(conLayer);
-                            ay(thkLayer);
+                            AddLayer(trajres);
+                            AddLayer(pointres);
+                            AddLayer(polyres);                           
+                            AddLayer(conLayer);
+                            AddLayer(thkLayer);
                         }
                         
                     }
@@ -339,11 +342,11 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 Simulations.Add(sim);
                 
 
-                // The source layer starts disabled. It is passed to ay after all of its simulation
+                // The source layer starts disabled. It is passed to AddLayer after all of its simulation
                 // layers.
                 sourceLayer.Enabled = false;
-                if (ay != null)
-                    ay(sourceLayer);
+                if (AddLayer != null)
+                    AddLayer(sourceLayer);
             }
 
         }

@@ -48,10 +48,11 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 //Insert to the CurrentSpillEvent the Geometry, Dates...
             CurrentSpillEvent.Spills = dates.Select(d => new SpillEventPolygon()
                 {
-                    Name = CurrentSpillEvent.ContainedEvent.SpillName,
+                    Name = CurrentSpillEvent.ContainedEvent.EventName,
                     Geometry = cter.GetPointsForDate(d),
                     ObserVationDateString = d.ToString("dd/MM/yyyy"),
                     ModelationDateString = d.ToString("dd/MM/yyyy"),
+                    ModelationDate = d,
                     SpillLength = 10,
                     SpillWidth = 10,
                 }).ToList();
@@ -60,7 +61,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 // and VolumeOil are set to 0.
                 CurrentSpillEvent.SpillsPoints = dates.Select(d => new SpillEventPoint()
                 {
-                    Name = CurrentSpillEvent.ContainedEvent.SpillName,
+                    Name = CurrentSpillEvent.ContainedEvent.EventName,
                     ObserVationDate = d,
                     ModelationDate = d,
                     Longitude = cter.GetLon(d),
@@ -114,11 +115,11 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             SpillEvent spill;
             // Observed events are searched first, so a name found in both lists is imported as
             // observed. A name found in neither list does nothing and shows no message.
-            spill = ObservedSpillEvents.Where(e => e.SpillName.Equals(eventName)).FirstOrDefault();
+            spill = ObservedSpillEvents.Where(e => e.EventName.Equals(eventName)).FirstOrDefault();
 
             if (spill == null)
             {
-                spill = ModelledSpillEvents.Where(e => e.SpillName.Equals(eventName)).FirstOrDefault();
+                spill = ModelledSpillEvents.Where(e => e.EventName.Equals(eventName)).FirstOrDefault();
                 if (spill != null)
                     importModelledSpill(eventName, spill);
             }
@@ -142,6 +143,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             {
                 SpillEventBinder spillbind = new SpillEventBinder(spill, polygons);
                 ProjectSpills.Add(spillbind);
+                DataManager.Current.Data.ImportedSpills.Add(spillbind);
 
                 // LayerID is set to EventID so that removeSpill can find this layer again by ID.
                 StaticTopologyLayer spillLayer = new StaticTopologyLayer() { LayerName = eventName, LayerID = spillbind.ContainedEvent.EventID };
@@ -161,12 +163,12 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 sim.SpillSource = spillLayer;
                 this.Simulations.Add(sim);
 
-                // The layer starts disabled. It is passed to ay only after its simulation group
+                // The layer starts disabled. It is passed to AddLayer only after its simulation group
                 // has been added.
                 spillLayer.Enabled = false;
 
-                if (ay != null)
-                    ay(spillLayer);
+                if (AddLayer != null)
+                    AddLayer(spillLayer);
 
                 // Data sources are saved only when the import succeeds.
                 DataManager.Current.SaveDataSources();
@@ -199,6 +201,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 {
                     SpillEventBinder spillbind = new SpillEventBinder(spill, polygons);
                     ProjectSpills.Add(spillbind);
+                    DataManager.Current.Data.ImportedSpills.Add(spillbind);
 
                     StaticTopologyLayer spillLayer = new StaticTopologyLayer() { LayerName = eventName, LayerID = spillbind.ContainedEvent.EventID };
                     foreach (var modPoint in modPoints)
@@ -217,8 +220,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                     spillLayer.Enabled = false;
 
-                    if (ay != null)
-                        ay(spillLayer);
+                    if (AddLayer != null)
+                        AddLayer(spillLayer);
 
                     DataManager.Current.SaveDataSources();
                 }
@@ -256,6 +259,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 {
                     SpillEventBinder spillbind = new SpillEventBinder(spill, polygons);
                     ProjectSpills.Add(spillbind);
+                    DataManager.Current.Data.ImportedSpills.Add(spillbind);
 
                     StaticTopologyLayer spillLayer = new StaticTopologyLayer() { LayerName = eventName, LayerID = spillbind.ContainedEvent.EventID };
 
@@ -276,8 +280,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                     spillLayer.Enabled = false;
 
-                    if (ay != null)
-                        ay(spillLayer);
+                    if (AddLayer != null)
+                        AddLayer(spillLayer);
 
                     DataManager.Current.SaveDataSources();
                 }
@@ -309,6 +313,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 {
                     SpillEventBinder spillbind = new SpillEventBinder(spill, polygons);
                     ProjectSpills.Add(spillbind);
+                    DataManager.Current.Data.ImportedSpills.Add(spillbind);
 
                     StaticTopologyLayer spillLayer = new StaticTopologyLayer() { LayerName = eventName, LayerID = spillbind.ContainedEvent.EventID };
 
@@ -328,8 +333,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                     spillLayer.Enabled = false;
 
-                    if (ay != null)
-                        ay(spillLayer);
+                    if (AddLayer != null)
+                        AddLayer(spillLayer);
 
                     DataManager.Current.SaveDataSources();
                 }
@@ -348,20 +353,23 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             if (ProjectSpills.Contains(CurrentSpillEvent))
             {
                 ProjectSpills.Remove(CurrentSpillEvent);
+                DataManager.Current.Data.ImportedSpills.Remove(CurrentSpillEvent);
+                DataManager.Current.Data.CreatedPointSpills.Remove(CurrentSpillEvent);
+                DataManager.Current.Data.CreatedPolygonSpills.Remove(CurrentSpillEvent);
             }
 
-            bb(DetailTypes.None);
+            ChangeDetails(DetailTypes.None);
             
-            // Map and disk cleanup run only when az is set, but the saves below run either way.
-            if (az != null)
+            // Map and disk cleanup run only when RemoveLayer is set, but the saves below run either way.
+            if (RemoveLayer != null)
             {
                 //Remove from the map
                 ILayer spillLayerFound = LayersOn.Where(p => p is StaticTopologyLayer && ((StaticTopologyLayer)p).LayerID == CurrentSpillEvent.ContainedEvent.EventID).FirstOrDefault();
                 if (spillLayerFound != null)
                 {
-                    // The layer is removed from LayersOn and then passed to az.
+                    // The layer is removed from LayersOn and then passed to RemoveLayer.
                     LayersOn.Remove(spillLayerFound);
-                    az(spillLayerFound);
+                    RemoveLayer(spillLayerFound);
                 }
                 else
                 {
@@ -482,8 +490,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// <param name="obj"></param>
         private void addDischargePoint(object obj)
         {
-            if (aw != null)
-                aw(true);
+            if (CreateDischarge != null)
+                CreateDischarge(true);
         }
 
         /// <summary>

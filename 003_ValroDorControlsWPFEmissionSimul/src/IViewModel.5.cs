@@ -55,8 +55,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         void newCreatePolygonDischarge(object obj)
         {
-            if(av != null)
-                av(true);
+            if(DrawPolygon != null)
+                DrawPolygon(true);
         }
 
         void drawPolygon(object obj)
@@ -150,6 +150,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 newEvent.FirstObservationDate = DateTime.Now;
                 newEvent.NumberObservations = 1;
                 newEvent.EventName = areaSimulation.SpillName;
+                newEvent.EventID = "Spill_Drawed_" + areaSimulation.SpillName;
+                areaSimulation.SpillObj = newEvent;
 
                 WFSBrowser.SpillEventPolygon spillE = new WFSBrowser.SpillEventPolygon();
                 spillE.ObservationTime = DateTime.Now;
@@ -168,6 +170,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 this.CurrentSimulation = areaSimulation;
 
                 ProjectSpills.Add(spillBinder);
+                DataManager.Current.Data.CreatedPolygonSpills.Add(spillBinder);
 
                 mapslayer = new StaticTopologyLayer();
                 mapslayer.LayerName = areaSimulation.SpillName;
@@ -231,17 +234,17 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 group.CurrentSimulation = container;
 
                 createSPillRunPopup.SpSpillNameVis = Visibility.Collapsed;
-                if (bc != null)
-                    bc(true);
+                if (FinishedDrawing != null)
+                    FinishedDrawing(true);
             }
 
             else
             {
                 createSPillRunPopup.SpSpillNameVis = Visibility.Collapsed;
-                if (bc != null)
-                    bc(true);
-                if (ba != null)
-                    ba(true);
+                if (FinishedDrawing != null)
+                    FinishedDrawing(true);
+                if (RemoveEntity != null)
+                    RemoveEntity(true);
 
             }
 
@@ -349,6 +352,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 newEvent.FirstObservationDate = DateTime.Now;
                 newEvent.NumberObservations = 1;
                 newEvent.EventName = pointSimulation.SpillName;
+                newEvent.EventID = pointSimulation.GroupID;
 
                 pointSimulation.WindCoef = pointSimulation.WindCoef / 100;
                 SpillEventBinder spillBinder = new SpillEventBinder(newEvent, new List<WFSBrowser.SpillEventPolygon>());
@@ -372,10 +376,12 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     group.SpillSource = list;
                     Simulations.Add(group);
                     ProjectSpills.Add(spillBinder);
+                    DataManager.Current.Data.CreatedPointSpills.Add(spillBinder);
                 }
 
                 DataManager.Current.SaveDataSources();
 
+                pointSimulation.SpillObj = CurrentSpillEvent.ContainedEvent;
                 pointSimulation.CompletedRun += new Action<LagrangeanSimulation>(pointSimulation_CompletedRun);
                 DataManager.Current.CreateSimulation(pointSimulation);
                 var container = new SimulationContainer(pointSimulation);
@@ -460,6 +466,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                     simulation.WindCoef = simulation.WindCoef / 100;
                     simulation.Radius = createSPillRunPopup.Radius;
+                    simulation.SpillObj = CurrentSpillEvent.ContainedEvent;
                     simulation.CompletedRun += new Action<LagrangeanSimulation>(simulation_CompletedRun);
                     // The group is looked up by layer name equal to the event name, so the event
                     // must already have its group in Simulations.
@@ -497,13 +504,13 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 // None.
                 currentContainer = obj;
                 this.CurrentSimulation = obj.Simulation;
-                bb(DetailTypes.Simulation);
+                ChangeDetails(DetailTypes.Simulation);
             }
             else
             {
                 currentContainer = null;
                 this.CurrentSimulation = null;
-                bb(DetailTypes.None);
+                ChangeDetails(DetailTypes.None);
             }
         }
 
@@ -520,8 +527,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     obj.PreviousState = obj.GeoJsonResult.previousState;
                     obj.SimulationRunStatus = Status.Completed;
 
-                    if (ba != null)
-                        ba(true);
+                    if (RemoveEntity != null)
+                        RemoveEntity(true);
 
                     // The group is matched on GroupID, so this only succeeds if the group was
                     // given the simulation's GroupID when the run was created. If no group
@@ -556,10 +563,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     obj.PreviousState = obj.GeoJsonResult.previousState;
                     obj.SimulationRunStatus = Status.Completed;
                    
-                    // Drawn polygon runs raise bc on completion, while point and event runs raise
-                    // ba.
-                    if (bc != null)
-                        bc(true);
+                    // Drawn polygon runs raise FinishedDrawing on completion, while point and event runs raise
+                    // RemoveEntity.
+                    if (FinishedDrawing != null)
+                        FinishedDrawing(true);
 
 
                     var group = Simulations.Where(s => s.GroupID == obj.GroupID).FirstOrDefault();
@@ -590,8 +597,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     obj.PreviousState = obj.GeoJsonResult.previousState;
                     obj.SimulationRunStatus = Status.Completed;
 
-                    if (ba != null)
-                        ba(true);
+                    if (RemoveEntity != null)
+                        RemoveEntity(true);
 
                     var group = Simulations.Where(s => s.GroupID == obj.GroupID).FirstOrDefault();
 

@@ -206,11 +206,11 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
 
             // Result layers leave the map before their files are deleted.
-            if (RemovedResult != null)
+            if (RemoveLayer != null)
             {
                 foreach (ILayer ply in CurrentContainer.Results)
                 {
-                    RemovedResult(ply);
+                    RemoveLayer(ply);
                 }
             }
 
@@ -227,8 +227,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             group.Simulations.Remove(CurrentContainer);
 
-            if (ShowDetails != null)
-                ShowDetails(DetailTypes.None);
+            if (ChangeDetails != null)
+                ChangeDetails(DetailTypes.None);
 
             // Saved last so the stored list matches the in-memory removal.
             data.SaveSimulations();
@@ -247,8 +247,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 //remove current coastlines
                 foreach(StaticTopologyLayer ply in coastLayers)
                 {
-                    if(RemovedResult!=null)
-                        RemovedResult(ply);
+                    if(RemoveLayer!=null)
+                        RemoveLayer(ply);
                 }
 
                 //show selected coastline
@@ -264,8 +264,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                         if (clyer != null)
                         {
-                            if (ActivateLayer != null)
-                                ActivateLayer(clyer);
+                            if (AddLayer != null)
+                                AddLayer(clyer);
                         }
                         else
                         {
@@ -284,8 +284,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                             // Cached before activation so the next toggle finds it instead of
                             // building another layer.
                             coastLayers.Add(clyer);
-                            if (ActivateLayer != null)
-                                ActivateLayer(clyer);
+                            if (AddLayer != null)
+                                AddLayer(clyer);
 
                         }
                     }
@@ -299,8 +299,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         {
             if (result)
             {
-                if (SwitchBackground != null)
-                    SwitchBackground(BackgroundSelector.SelectedBackGround.Tipe);
+                if (bm != null)
+                    bm(BackgroundSelector.SelectedBackGround.Tipe);
             }
         }
         #endregion
@@ -363,8 +363,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                 OnPropertyChanged("CurrentLayerdata");
 
-                if (RefreshView != null)
-                    RefreshView(true);
+                if (bh != null)
+                    bh(true);
 
             }
 
@@ -426,8 +426,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 CurrentLayer.ColorProvider = colorSelectorDialog.FinalColor;
                 OnPropertyChanged("CurrentLayerdata");
 
-                if (RefreshView != null)
-                    RefreshView(true);
+                if (bh != null)
+                    bh(true);
 
             }
 
@@ -467,8 +467,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 // runs.
                 timeValueChangedByKey = true;
                 TimeValue += 1;
-                if (Updateview != null)
-                    Updateview(true);
+                if (bh != null)
+                    bh(true);
 
                 refreshTableChartValues();
             }
@@ -482,8 +482,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 // runs.
                 timeValueChangedByKey = true;
                 TimeValue -= 1;
-                if (Updateview != null)
-                    Updateview(true);
+                if (bh != null)
+                    bh(true);
 
                 refreshTableChartValues();
             }
@@ -600,8 +600,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         #region Chart methods
         public void ChangeChartTimeSerie()
         {
-            if (SelectChart != null)
-                SelectChart(true);
+            if (ChangeChartSerie != null)
+                ChangeChartSerie(true);
         }
 
         /// <summary>
@@ -721,16 +721,16 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         #region LayerDetails
         private void showLayerDetails()
         {
-            if (selectedLayer != null && ShowDetails!=null)
+            if (selectedLayer != null && ChangeDetails!=null)
             {
                 if (selectedLayer is StaticTopologyLayer)
                 {
                     // Same ID and name match as in createChart.
                     CurrentSpillEvent = ProjectSpills.Where(p => p.ContainedEvent.EventID==((StaticTopologyLayer)selectedLayer).LayerID && p.ContainedEvent.EventName==((StaticTopologyLayer)selectedLayer).LayerName).FirstOrDefault();
-                    ShowDetails(DetailTypes.SpillEvent);
+                    ChangeDetails(DetailTypes.SpillEvent);
                 }
                 else
-                    ShowDetails(DetailTypes.None);
+                    ChangeDetails(DetailTypes.None);
 
             }
         }

@@ -19,17 +19,6 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
     public partial class IViewModel : INotifyPropertyChanged
     {
 
-        public string openFilePath;
-        public System.Windows.Threading.Dispatcher uiDispatcher;
-
-        public List<DownloadFile> Layers { get; set; }
-
-        public ObservableCollection<DownloadLayer> DlayersOn { get; set; }
-        public ObservableCollection<ILayer> LayersOn { get; set; }
-        public ObservableCollection<TimeSerie> ChartTimeSeries { get; set; }
-        public ObservableCollection<TableChartData> TableChartValues { get; set; }
-        public DateTime? DisplayDate { get; set; }
-        public bool LoadingFile { get; set; }
 
         private void openFilesDialog(object obj)
         {
@@ -89,8 +78,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         // A user-loaded layer starts hidden and disabled; Enabled is only set
                         // after the layer is in the collections.
                         layer.Enabled = false;
-                        if (this.EmissionLayerUpdated != null)
-                            this.EmissionLayerUpdated(layer);
+                        if (this.AddLayer != null)
+                            this.AddLayer(layer);
                     });
             else
             {
@@ -102,8 +91,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 });
                 this.LayersOn.Insert(0, (Galretor.Maps.Base.Layers.ILayer)layer);
                 layer.Enabled = false;
-                if (this.EmissionLayerUpdated != null)
-                    this.EmissionLayerUpdated(layer);
+                if (this.AddLayer != null)
+                    this.AddLayer(layer);
                 this.LoadingFile = false;
             }
 
@@ -134,8 +123,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         });
                         this.LayersOn.Insert(0, (Galretor.Maps.Base.Layers.ILayer)layer);
                         layer.Enabled = false;
-                        if (this.EmissionLayerUpdated != null)
-                            this.EmissionLayerUpdated(layer);
+                        if (this.AddLayer != null)
+                            this.AddLayer(layer);
                     });
             else
             {
@@ -147,8 +136,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 });
                 this.LayersOn.Insert(0, (Galretor.Maps.Base.Layers.ILayer)layer);
                 layer.Enabled = false;
-                if (this.EmissionLayerUpdated != null)
-                    this.EmissionLayerUpdated(layer);
+                if (this.AddLayer != null)
+                    this.AddLayer(layer);
                 this.LoadingFile = false;
             }
 
@@ -182,8 +171,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         });
                         this.LayersOn.Insert(0, (Galretor.Maps.Base.Layers.ILayer)layer);
                         layer.Enabled = true;
-                        if (this.EmissionLayerUpdated != null)
-                            this.EmissionLayerUpdated(layer);
+                        if (this.AddLayer != null)
+                            this.AddLayer(layer);
                     });
             else
             {
@@ -195,8 +184,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 });
                 this.LayersOn.Insert(0, (Galretor.Maps.Base.Layers.ILayer)layer);
                 layer.Enabled = true;
-                if (this.EmissionLayerUpdated != null)
-                    this.EmissionLayerUpdated(layer);
+                if (this.AddLayer != null)
+                    this.AddLayer(layer);
                 this.LoadingFile = false;
             }
         }
@@ -204,10 +193,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         private void timeSliderUpdate(object obj)
         {
 
-            // Listeners to SliderTimeChanged run before the table is rebuilt and before
+            // Listeners to RefreshDataLayer run before the table is rebuilt and before
             // TimeSliderUpdated fires.
-            if (this.SliderTimeChanged != null)
-                this.SliderTimeChanged(true);
+            if (this.bh != null)
+                this.bh(true);
             this.refreshTableChartValues();
         }
 
@@ -295,7 +284,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 // TimeSliderUpdated fires after every row has been added, so handlers see the
                 // complete table.
                 if (this.TimeSliderUpdated != null)
-                    this.TimeSliderUpdated(this.DisplayDate.Value);
+                    this.TimeSliderUpdated(true);
             };
             this.uiDispatcher.Invoke(action);
         }
@@ -324,15 +313,15 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         {
             // The map type switches to OpenStreetMap first; the coast layers are then raised again
             // on the UI thread.
-            if (this.MapTypeChanged != null)
-                this.MapTypeChanged(GMap.NET.MapType.OpenStreetMap);
+            if (this.bm != null)
+                this.bm(GMap.NET.MapType.OpenStreetMap);
             Action action = delegate
             {
                 // The foreach casts each entry, so every item in coastLayers must be a
                 // StaticTopologyLayer or the loop throws.
                 foreach (Galretor.Maps.Base.Layers.StaticTopologyLayer layer in this.coastLayers)
                 {
-                    if (this.CoastLayerUpdated != null) this.CoastLayerUpdated(layer);
+                    if (this.AddLayer != null) this.AddLayer(layer);
                 }
 
             };

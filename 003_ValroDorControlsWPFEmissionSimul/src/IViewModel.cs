@@ -42,38 +42,14 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// These public fields are read and written directly. Only the wrapped properties below
         /// raise PropertyChanged, so replacing a field does not refresh bindings.
         /// </summary>
-        public ObservableCollection<DownloadLayer> bathymetryFiles = new ObservableCollection<DownloadLayer>();
-        public ObservableCollection<DownloadLayer> currentsFiles = new ObservableCollection<DownloadLayer>();
-        public ObservableCollection<DownloadLayer> windFiles = new ObservableCollection<DownloadLayer>();
-
-        private ObservableCollection<DownloadLayer> atmosphereFiles = new ObservableCollection<DownloadLayer>();
-        public ObservableCollection<DownloadLayer> waterTemperatureFiles = new ObservableCollection<DownloadLayer>();
-        public ObservableCollection<DownloadLayer> wavesFiles = new ObservableCollection<DownloadLayer>();
 
 
-        public ObservableCollection<DownloadFile> bathymetryRunFiles = new ObservableCollection<DownloadFile>();
-        public ObservableCollection<DownloadFile> currentsRunFiles = new ObservableCollection<DownloadFile>();
-        public ObservableCollection<DownloadFile> windRunFiles = new ObservableCollection<DownloadFile>();
-        public ObservableCollection<DownloadFile> salinTempRunFiles = new ObservableCollection<DownloadFile>();
-        public ObservableCollection<DownloadFile> wavesRunFiles = new ObservableCollection<DownloadFile>();
-        /// <summary>
-        /// This has no initializer, so it stays null until assigned, unlike the other run-file
-        /// collections, which start empty.
-        /// </summary>
-        public ObservableCollection<DownloadFile> atmosphereRunFiles { get; set; }
+
         
         public ObservableCollection<DownloadLayer> dlayersOn = new ObservableCollection<DownloadLayer>();
 
-        public ObservableCollection<TimeSerie> chartTimeSeries = new ObservableCollection<TimeSerie>();
-        public ObservableCollection<TimeSerie> chartTimeSerie = new ObservableCollection<TimeSerie>();
 
-        public ObservableCollection<TableChartData> tableChartValues = new ObservableCollection<TableChartData>();
-        public ObservableCollection<TableChartData> currentChartData = new ObservableCollection<TableChartData>();
 
-        /// <summary>
-        /// This stays null until a plot model is assigned, so readers must check it first.
-        /// </summary>
-        public PlotModel plotterModel = null;
 
         /// <summary>
         /// Each bound raises its notification on every set, even when the value is unchanged.
@@ -177,8 +153,6 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
         }
 
-        public ILayer currentLayer;
-        public LayerData currentLayerdata;
 
         /// <summary>
         /// Replacing the collection raises "DlayersOn" so bindings move to the new instance.
@@ -194,44 +168,16 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
         }
 
-        public bool loading = false;
-        public bool loadingSpills = false;
-        public bool loadingFile = false;
-        public bool loadingProperties = false;
-        public bool rigthPanelMinimized = false;
-        public int timeStep = 1800000;
-        public int timeValue = 0;
-        public int timeStepCurrentLayer = 1800000;
-        public int timeValueCurrentLayer = 0;
         public bool timeValueChangedByKey = false;
-        public double windDrag = 0.035;
-        public bool changeWindDrag = false;
-
-        public System.Nullable<DateTime> minDate;
-        public System.Nullable<DateTime> maxDate;
-        public System.Nullable<DateTime> displayDate;
         public ColorEditorSelector colorSelectorDialog;
 
-        public LagrangeanSimulation currentSimulation = null;
-        public SimulationContainer currentContainer = null;
 
         public List<DownloadFile> layers;
-        public List<OilDescription> oilDescriptions = new List<OilDescription>();
-        public  List<SpillEvent> observedSpillEvents = new List<SpillEvent>();
-        public List<SpillEvent> modelledSpillEvents = new List<SpillEvent>();
         public string openFilePath;
 
         public WFSHandler wfs;
-        
-        /// <summary>
-        /// 3600000 ms is one hour. The timeStep fields above start at 1800000, half that figure.
-        /// </summary>
-        public TimeSpan stepTime = TimeSpan.FromMilliseconds(3600000);
         public Dispatcher uiDispatcher;
 
-        public PointLatLng currentPosition = new PointLatLng();
-        public double latCurrentPosition;
-        public double longCurrentPosition;
 
         public SpillEventBinder currentSpillEvent;
 
@@ -239,8 +185,6 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         public CreateRun createRunPopUp = null;
         public CreateSpillRun createSPillRunPopup;
 
-        public Visibility scalarDetailsVisibility = Visibility.Visible;
-        public Visibility vectorDetailsVisibility = Visibility.Visible;
 
 
         #region Layer
@@ -255,23 +199,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         public double uRightX = 0;
         public double uRightY = 0;
 
-        /// <summary>
-        /// Null here means the bound is not set, which stays distinct from 0. The plain lLeftX to
-        /// uRightY fields above cannot show that and start at 0.
-        /// </summary>
-        public double? lowerLeftX = null;
-        public double? lowerLeftY = null;
-        public double? upperRightX = null;
-        public double? upperRightY = null;
-
         public int hindc = 30;
         public int forec = 2;
-
-        /// <summary>
-        /// Null means unset here as well, while hindc and forec start at 30 and 2.
-        /// </summary>
-        public int? hindcast = null;
-        public int? forecast = null;
         #endregion
 
         public bool loadingLocalLayers = false;

@@ -30,6 +30,12 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         public List<PointLatLng> Points { get; set; }
 
         public long Id { get; set; }
+        public long SimulationID { get; set; }
+        public WFSBrowser.SpillEvent SpillObj { get; set; }
+        public Status SimulationRunStatus { get; set; }
+        public GeoJsonResult GeoJsonResult { get; set; }
+        public string GeoJsonPath { get; set; }
+        public string PreviousState { get; set; }
         public bool FromPoint { get; set; }
         public string SpillName { get; set; }
         public string GroupID { get; set; }

@@ -200,8 +200,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             glMap.SetDisplaydate(dt);
             glMap.Refresh();
 
-            OxyPlot.LineAnnotation la = new OxyPlot.LineAnnotation();
-            la.Type = OxyPlot.LineAnnotationType.Vertical;
+            OxyPlot.Annotations.LineAnnotation la = new OxyPlot.Annotations.LineAnnotation();
+            la.Type = OxyPlot.Annotations.LineAnnotationType.Vertical;
             la.Color = OxyPlot.OxyColors.Red;
             la.StrokeThickness = 2;
             DateTime dt1 = new DateTime(1900, 1, 1);
@@ -662,18 +662,18 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     t.Values.Select(tsv => new TableChartData(tsv.DateTime, elt.Property, tsv.Value, elt.Unit)).ToList().ForEach((v) => previousChartData.Add(v));
 
                     OxyPlot.PlotModel pm = new OxyPlot.PlotModel();
-                    OxyPlot.DateTimeAxis dalX = new OxyPlot.DateTimeAxis(OxyPlot.AxisPosition.Bottom);
+                    OxyPlot.Axes.DateTimeAxis dalX = new OxyPlot.Axes.DateTimeAxis { Position = OxyPlot.Axes.AxisPosition.Bottom };
                     dalX.MajorGridlineStyle = OxyPlot.LineStyle.Solid;
                     dalX.MinorGridlineStyle = OxyPlot.LineStyle.Dot;
-                    dalX.TickStyle = OxyPlot.TickStyle.Crossing;
+                    dalX.TickStyle = OxyPlot.Axes.TickStyle.Crossing;
                     dalX.StringFormat = "dd-MM-yyyy \n    HH:MM";
                     pm.Axes.Add(dalX);
-                    pm.Axes.Add(new OxyPlot.LinearAxis(OxyPlot.AxisPosition.Left));
+                    pm.Axes.Add(new OxyPlot.Axes.LinearAxis { Position = OxyPlot.Axes.AxisPosition.Left });
                     for (int j = 0; j < t.Values.Count; j++)
                     {
                         model.CurrentChartData.Add(new TableChartData(t.Values[j].DateTime, elt.Property, t.Values[j].Value, elt.Unit));
                     }
-                    OxyPlot.LineSeries ls = new OxyPlot.LineSeries();
+                    OxyPlot.Series.LineSeries ls = new OxyPlot.Series.LineSeries();
                     ls.Title = elt.Property + " [" + elt.Unit + "]";
                     ls.StrokeThickness = 2;
                     ls.MarkerSize = 2;
@@ -685,7 +685,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     ls.DataFieldY = "Value";
                     ls.MarkerStroke = OxyPlot.OxyColors.ForestGreen;
                     ls.MarkerType = OxyPlot.MarkerType.Plus;
-                    OxyPlot.Series s1 = ls;
+                    OxyPlot.Series.Series s1 = ls;
                     pm.Series.Add(s1);
                     // Copies the time marker's X into the new model, but only when the old model
                     // holds exactly the single annotation placed by model_TimeSliderUpdated. This
@@ -693,12 +693,12 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     if (model.PlotterModel != null)
                         if (model.PlotterModel.Annotations.Count == 1)
                         {
-                            OxyPlot.LineAnnotation la = new OxyPlot.LineAnnotation();
-                            la.Type = OxyPlot.LineAnnotationType.Vertical;
+                            OxyPlot.Annotations.LineAnnotation la = new OxyPlot.Annotations.LineAnnotation();
+                            la.Type = OxyPlot.Annotations.LineAnnotationType.Vertical;
                             la.Color = OxyPlot.OxyColors.Red;
                             la.StrokeThickness = 2;
                             DateTime dt1 = new DateTime(1900, 1, 1);
-                            la.X = ((OxyPlot.LineAnnotation)model.PlotterModel.Annotations[0]).X;
+                            la.X = ((OxyPlot.Annotations.LineAnnotation)model.PlotterModel.Annotations[0]).X;
                             pm.Annotations.Insert(0, la);
                         }
                     model.PlotterModel = pm;

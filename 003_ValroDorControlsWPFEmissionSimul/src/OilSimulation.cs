@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GMap.NET;
 using Galretor.MohidHandler.MohidRequestBuilders;
 using System.Xml.Serialization;
 using Galretor.MohidHandler.MohidObjects;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
 using WFSBrowser;
 
 namespace ValroDor.Controls.WPF.EmissionSimulation
@@ -19,9 +18,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         public double MaxVolume { get; set; }
 
-        public Visibility ShowMinMax { get; set; }
+        public bool ShowMinMax { get; set; }
 
-        public Visibility ShowMin { get; set; }
+        public bool ShowMin { get; set; }
 
         public string Observer { get; set; }
 
@@ -54,13 +53,13 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             // minimum.
             if (spillEvent.NumberObservations > 1)
             {
-                this.ShowMinMax = Visibility.Visible;
-                this.ShowMin = Visibility.Collapsed;
+                this.ShowMinMax = true;
+                this.ShowMin = false;
             }
             else
             {
-                this.ShowMinMax = Visibility.Collapsed;
-                this.ShowMin = Visibility.Visible;
+                this.ShowMinMax = false;
+                this.ShowMin = true;
             }
         }
     }

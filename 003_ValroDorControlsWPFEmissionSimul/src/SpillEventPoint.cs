@@ -24,6 +24,14 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             set { observationTime = value; }
         }
 
+        public string Name { get; set; }
+        public DateTime ObserVationDate { get; set; }
+        public DateTime ModelationDate { get; set; }
+        public double Longitude { get; set; }
+        public double Latitude { get; set; }
+        public double MassOil { get; set; }
+        public double VolumeOil { get; set; }
+
         public string Thickness
         {
             get { return thickness; }

@@ -21,6 +21,7 @@ namespace WFSBrowser
             get { return idSpill; }
             set { idSpill = value; }
         }
+        public System.DateTime ModDate { get; set; }
         public LatLonPoint ModPoint
         {
             get { return _Point; }

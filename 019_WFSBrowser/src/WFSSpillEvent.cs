@@ -89,6 +89,10 @@ namespace WFSBrowser
         private List<double> coordinatesX;
         private List<double> coordinatesY;
 
+        public string Name { get; set; }
+        public double SpillLength { get; set; }
+        public double SpillWidth { get; set; }
+        public DateTime ModelationDate { get; set; }
         public string PoligonID
         {
             get { return poligonID; }

@@ -3,9 +3,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ValroDor.TimeSeries.Domain;
-using ValroDor.Controls.WPF.EmissionSimulation.Maps;
-using ValroDor.Controls.WPF.Charts;
 using OxyPlot;
+using OxyPlot.Axes;
+using OxyPlot.Series;
 
 namespace ValroDor.Controls.WPF.EmissionSimulation.Charts
 {
@@ -48,7 +48,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.Charts
             // bound in XAML.
             PlotModel pm = new PlotModel();
 
-            DateTimeAxis xaxis = new DateTimeAxis(AxisPosition.Bottom);
+            DateTimeAxis xaxis = new DateTimeAxis { Position = AxisPosition.Bottom };
             xaxis.MajorGridlineStyle = LineStyle.Solid;
             xaxis.MinorGridlineStyle = LineStyle.Dot;
             xaxis.TickStyle = TickStyle.Crossing;
@@ -58,7 +58,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.Charts
             pm.Axes.Add(xaxis);
 
             // NaN minimum and maximum let the value axis scale to the data.
-            pm.Axes.Add(new LinearAxis(AxisPosition.Left, double.NaN, double.NaN));
+            pm.Axes.Add(new LinearAxis { Position = AxisPosition.Left, Minimum = double.NaN, Maximum = double.NaN });
 
             // The legend reads "Name [Unit]". Each item in Values is read through its DateTime and
             // Value properties.

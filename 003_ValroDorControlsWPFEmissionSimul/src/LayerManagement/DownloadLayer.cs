@@ -12,6 +12,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.LayerManagement
     {
         #region Properties
 
+        public string Name { get; set; }
+        public string LayerID { get; set; }
+        public string Key { get; set; }
+
         private ILayer _Layer;
 
         /// <summary>

@@ -1,0 +1,103 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using ValroDor.Controls.WPF.EmissionSimulation.DataDownloads;
+
+namespace ValroDor.Controls.WPF.EmissionSimulation
+{
+    /// <summary>
+    /// The project's data: its simulations and download data, saved in the project folder, and the folders the
+    /// downloads and runs are written to. One instance (Current) is shared by the program and the update service.
+    /// </summary>
+    public class DataManager
+    {
+        private static DataManager current;
+
+        public static DataManager Current
+        {
+            get
+            {
+                if (current == null)
+                    current = new DataManager();
+                return current;
+            }
+        }
+
+        public string ProjectFolder { get; private set; }
+        public string DownloadFolder { get; private set; }
+        public string BathymetryFolder { get; private set; }
+        public string CurrentsFolder { get; private set; }
+        public string TempSalinityFolder { get; private set; }
+        public string WindFolder { get; private set; }
+        public string WavesFolder { get; private set; }
+        public string AtmosphereFolder { get; private set; }
+        public string RunsFolder { get; private set; }
+
+        /// <summary>The MOHID template project each run copies, its working subfolder and the engine executable.</summary>
+        public string OriginalProject { get; set; }
+        public string WorkingFolder { get; set; }
+        public string EngineExecutable { get; set; }
+
+        public Simulations Simulations { get; private set; }
+        public DownloadData Data { get; private set; }
+
+        /// <summary>Runs are saved through the manager that holds them.</summary>
+        public DataManager Engine { get { return this; } }
+
+        string SimulationsFile { get { return Path.Combine(ProjectFolder, "Simulations.xml"); } }
+        string DataFile { get { return Path.Combine(ProjectFolder, "DownloadData.xml"); } }
+
+        /// <summary>
+        /// Sets the project folder (a rooted path, or a name under the common application data folder), creates its
+        /// folders and loads its saved simulations and download data.
+        /// </summary>
+        public void ConfigureProjectData(string project)
+        {
+            ProjectFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), project);
+            DownloadFolder = Path.Combine(ProjectFolder, "Downloads");
+            BathymetryFolder = Path.Combine(DownloadFolder, "Bathymetry");
+            CurrentsFolder = Path.Combine(DownloadFolder, "Currents");
+            TempSalinityFolder = Path.Combine(DownloadFolder, "TempSalinity");
+            WindFolder = Path.Combine(DownloadFolder, "Wind");
+            WavesFolder = Path.Combine(DownloadFolder, "Waves");
+            AtmosphereFolder = Path.Combine(DownloadFolder, "Atmosphere");
+            RunsFolder = Path.Combine(ProjectFolder, "Runs");
+            foreach (string folder in new[] { BathymetryFolder, CurrentsFolder, TempSalinityFolder, WindFolder, WavesFolder, AtmosphereFolder, RunsFolder })
+                Directory.CreateDirectory(folder);
+
+            OriginalProject = ConfigurationManager.AppSettings["MohidProject"] ?? Path.Combine(ProjectFolder, "MohidProject");
+            WorkingFolder = ConfigurationManager.AppSettings["MohidWorkingFolder"] ?? "MultiSolution";
+            EngineExecutable = ConfigurationManager.AppSettings["MohidEngine"] ?? Path.Combine(OriginalProject, "MohidWater.exe");
+
+            Simulations = File.Exists(SimulationsFile) ? Simulations.Load(SimulationsFile) : new Simulations();
+            Data = File.Exists(DataFile) ? DownloadData.Load(DataFile) : new DownloadData();
+        }
+
+        /// <summary>Gives the run the next id, adds it to the project and sets it up in its own run folder.</summary>
+        public void CreateSimulation(LagrangeanSimulation simulation)
+        {
+            long id = Simulations.LagrangeanSimulations.Select(s => s.Id).DefaultIfEmpty(0).Max() + 1;
+            simulation.Id = id;
+            simulation.SimulationID = id;
+            Simulations.LagrangeanSimulations.Add(simulation);
+            SaveSimulations();
+            simulation.SetUpRun(OriginalProject, WorkingFolder, RunsFolder, id, EngineExecutable);
+        }
+
+        public void RemoveSimulation(LagrangeanSimulation simulation)
+        {
+            Simulations.LagrangeanSimulations.Remove(simulation);
+        }
+
+        public void SaveSimulations()
+        {
+            Simulations.Save(SimulationsFile);
+        }
+
+        public void SaveDataSources()
+        {
+            Data.Save(DataFile);
+        }
+    }
+}
