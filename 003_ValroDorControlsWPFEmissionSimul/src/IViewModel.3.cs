@@ -596,7 +596,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         #region Simulation publish results popups
         /// <summary>
-        /// Spills is refilled with one null entry per result date, e.g. 4 dates give 4 entries, and
+        /// Spills is refilled with one envelope per result date, e.g. 4 dates give 4 entries, and
         /// the dialog receives that list. Only an explicit true result publishes; cancelling or
         /// closing does nothing.
         /// </summary>
@@ -605,7 +605,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             LagSpillConverter cter = new LagSpillConverter(CurrentSimulation.PathResultsFile);
 
             List<DateTime> resultDates = cter.GetDates();
-            CurrentSpillEvent.Spills = resultDates.Select(t => null as SpillEventPolygon).ToList();
+            CurrentSpillEvent.Spills = resultDates.Select(t => new SpillEventPolygon { Geometry = cter.GetPolygon(t), ObservationTime = t, Volume = cter.GetVolume(t) }).ToList();
 
             PublishResults p = new PublishResults("WFS");
             p.CurrentSpillEvent = CurrentSpillEvent;
@@ -630,7 +630,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         }
 
         /// <summary>
-        /// Same as publishWFS, but it prepares both polygon and point lists with one null entry per
+        /// Same as publishWFS, but it prepares both polygon and point lists with one entry per
         /// result date.
         /// </summary>
         private void publishToShape(object obj)
@@ -638,8 +638,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             LagSpillConverter cter = new LagSpillConverter(CurrentSimulation.PathResultsFile);
 
             List<DateTime> resultDates = cter.GetDates();
-            CurrentSpillEvent.Spills = resultDates.Select(t => null as SpillEventPolygon).ToList();
-            CurrentSpillEvent.SpillsPoints = resultDates.Select(t => null as SpillEventPoint).ToList();
+            CurrentSpillEvent.Spills = resultDates.Select(t => new SpillEventPolygon { Geometry = cter.GetPolygon(t), ObservationTime = t, Volume = cter.GetVolume(t) }).ToList();
+            CurrentSpillEvent.SpillsPoints = resultDates.Select(t => new SpillEventPoint { Points = cter.GetPoint(t), ObservationTime = t, Thickness = cter.GetThickness(t) }).ToList();
 
             PublishResults p = new PublishResults("Shape");
             p.CurrentSpillEvent = CurrentSpillEvent;

@@ -52,6 +52,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     Geometry = cter.GetPointsForDate(d),
                     ObserVationDateString = d.ToString("dd/MM/yyyy"),
                     ModelationDateString = d.ToString("dd/MM/yyyy"),
+                    ObservationTime = d,
                     ModelationDate = d,
                     SpillLength = 10,
                     SpillWidth = 10,
@@ -68,7 +69,14 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     Latitude = cter.GetLat(d),
                     MassOil = 0,
                     VolumeOil = 0,
+                    ObservationTime = d,
                 }).ToList();
+                // The KML point writer reads Points, "x,y" in the map's metres: the spill's mean position.
+                foreach (SpillEventPoint p in CurrentSpillEvent.SpillsPoints)
+                {
+                    var m = CoordTrans.coordtrans.Convert(p.Longitude, p.Latitude, CoordTrans.Conversions.Deg, CoordTrans.Conversions.M).rect;
+                    p.Points = m.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + m.y.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                }
 
             //Dialog that allow to select which data, place to save, separate files or not.
             PublishResults win = new PublishResults("KML");
@@ -434,7 +442,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 // (2, 41).
                 string po = Regex.Replace(pol, @"POLYGON\s*\(\s*\(", "");
                 po = Regex.Replace(po, @"\)\s*\)", "");
-                po = Regex.Replace(po, @"s+", " ");
+                po = Regex.Replace(po, @"\s+", " ");
 
                 string[] points = po.Split(new char[1] { ',' });
 
@@ -464,7 +472,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             // Unlike the overload above, a null string is not checked here.
             string po = Regex.Replace(pol, @"POLYGON\s*\(\s*\(", "");
             po = Regex.Replace(po, @"\)\s*\)", "");
-            po = Regex.Replace(po, @"s+", " ");
+            po = Regex.Replace(po, @"\s+", " ");
 
             string[] points = po.Split(new char[1] { ',' });
             List<double[]> poly = new List<double[]>();

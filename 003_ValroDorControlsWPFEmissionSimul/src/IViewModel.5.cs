@@ -135,10 +135,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             if (result.Value == true)
             {
                 areaSimulation.Radius = createSPillRunPopup.Radius;
-                areaSimulation.DeltaT = createRunPopUp.DeltaT;
-                areaSimulation.GridX = createRunPopUp.GridX;
-                areaSimulation.GridY = createRunPopUp.GridY;
-                areaSimulation.DeltaX = areaSimulation.DeltaY = createRunPopUp.SpatialResolution;
+                areaSimulation.DeltaT = createSPillRunPopup.DeltaT;
+                areaSimulation.GridX = createSPillRunPopup.GridX;
+                areaSimulation.GridY = createSPillRunPopup.GridY;
+                areaSimulation.DeltaX = areaSimulation.DeltaY = createSPillRunPopup.SpatialResolution;
                 RigthPanelMinimized = false;
                 SimLayersSelected = true;
                 this.OnPropertyChanged("SimLayersSelected");
@@ -540,6 +540,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         var wrapper = group.Simulations.Where(w => w.Simulation.SimulationID == obj.SimulationID).FirstOrDefault();
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
+                        if (bl != null)
+                            bl(true);
                     }
                 }
                 else
@@ -576,6 +578,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         var wrapper = group.Simulations.Where(w => w.Simulation.SimulationID == obj.SimulationID).FirstOrDefault();
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
+                        if (bl != null)
+                            bl(true);
                     }
                 }
                 else
@@ -607,6 +611,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         var wrapper = group.Simulations.Where(w => w.Simulation.SimulationID == obj.SimulationID).FirstOrDefault();
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
+                        if (bl != null)
+                            bl(true);
                     }
                 }
                 else

@@ -666,7 +666,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     dalX.MajorGridlineStyle = OxyPlot.LineStyle.Solid;
                     dalX.MinorGridlineStyle = OxyPlot.LineStyle.Dot;
                     dalX.TickStyle = OxyPlot.Axes.TickStyle.Crossing;
-                    dalX.StringFormat = "dd-MM-yyyy \n    HH:MM";
+                    dalX.StringFormat = "dd-MM-yyyy \n    HH:mm";
                     pm.Axes.Add(dalX);
                     pm.Axes.Add(new OxyPlot.Axes.LinearAxis { Position = OxyPlot.Axes.AxisPosition.Left });
                     for (int j = 0; j < t.Values.Count; j++)
