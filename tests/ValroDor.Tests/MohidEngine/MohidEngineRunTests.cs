@@ -15,7 +15,7 @@ namespace ValroDor.Tests.MohidEngine
     /// </summary>
     public class MohidEngineRunTests
     {
-        static string Run(string domain, string model, out int exitCode)
+        internal static string Run(string domain, string model, out int exitCode)
         {
             Directory.CreateDirectory(Path.Combine(domain, "exe"));
             Directory.CreateDirectory(Path.Combine(domain, "data"));
