@@ -1,4 +1,5 @@
 using Galretor.Utilities.DataStructures;
+using Galretor.Controls.Utilities;
 using System;
 using System.Collections.Generic;
 

@@ -171,7 +171,7 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
             var response = "";
 
             response += ValidatePointsAndDate.ValidatePointsArguments(serviceMapping, points);
-            response += ValidatePointsAndDate.ValidateDateArguments(serviceMapping, lagstart, null);
+            response += ValidatePointsAndDate.ValidateDateArguments(serviceMapping, lagstart, serviceMapping.EndDate);
             // Exact floating-point comparison: only the literal values 0, 0.015 and 0.03 are
             // accepted.
             if (wind != 0 && wind != 0.015 && wind != 0.03) response += "Wind type invalid, valid winds {0, 0.015, 0.03} \n";

@@ -148,7 +148,7 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
             var response = "";
 
             response += ValidatePointsAndDate.ValidatePointsArguments(serviceMapping, points);
-            response += ValidatePointsAndDate.ValidateDateArguments(serviceMapping, lagstart, null);
+            response += ValidatePointsAndDate.ValidateDateArguments(serviceMapping, lagstart, serviceMapping.EndDate);
             // Wind is compared with exact floating-point equality, so only these literal values
             // pass, and 0.0150001 is rejected.
             if (wind != 0 && wind != 0.015 && wind != 0.03) response += "Wind type invalid, valid winds {0, 0.015, 0.03} \n";

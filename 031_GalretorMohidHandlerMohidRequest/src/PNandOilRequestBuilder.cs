@@ -111,6 +111,7 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                                     inOil = false;
                                     continue;
                                 }
+                                if (inOil) continue;
                                 if (!inOil)
                                 {
                                     if (lineTL.StartsWith("<<beginoil>>"))
@@ -621,7 +622,7 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
         {
             string errorMessage = "";
             errorMessage += ValidatePointsAndDate.ValidatePointsArguments(serviceMapping, points);
-            errorMessage += ValidatePointsAndDate.ValidateDateArguments(serviceMapping, lagstart, null);
+            errorMessage += ValidatePointsAndDate.ValidateDateArguments(serviceMapping, lagstart, serviceMapping.EndDate);
 
 
             // Only these exact names are accepted after lowercasing. Their prefixes ("flutuante",
