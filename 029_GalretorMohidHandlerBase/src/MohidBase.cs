@@ -8,6 +8,7 @@ using System.Threading;
 using Galretor.MohidHandler.MohidObjects;
 using Galretor.Utilities.StandAlone;
 using Galretor.Utilities.DataStructures;
+using Galretor.Controls.Utilities;
 
 namespace Galretor.MohidHandler.Base
 {
