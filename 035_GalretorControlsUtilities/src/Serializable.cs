@@ -4,8 +4,7 @@ using ValroDor.TimeSeries.Domain;
 namespace Galretor.Controls.Utilities
 {
     /// <summary>
-    /// XML and binary save/load of T: the same class as ValroDor.TimeSeries.Domain.PSerializable,
-    /// under the name the controls and MOHID parts use.
+    /// The controls' name for 023's PSerializable: the same XML file, Base64 text and binary forms.
     /// </summary>
     [Serializable]
     public class Serializable<T> : PSerializable<T> where T : new()
