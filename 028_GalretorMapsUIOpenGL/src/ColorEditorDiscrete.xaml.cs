@@ -50,7 +50,7 @@ namespace Galretor.Maps.UI.OpenGL
         #endregion
 
         #region Public methods
-        public void EditScale(ColorScales colorScales)
+        public void EditScale(Galretor.Maps.Base.Colors.ColorScales colorScales)
         {
             this.Intervals.Clear();
             // Values and Colors are paired by index, so Colors needs at least as many entries as
@@ -70,14 +70,14 @@ namespace Galretor.Maps.UI.OpenGL
                 this.Intervals.Remove((ColorIntervalEditor)obj);
         }
 
-        public ColorScales GetFinalScale()
+        public Galretor.Maps.Base.Colors.ColorScales GetFinalScale()
         {
             // Both arrays come from the rows in display order, so they stay aligned by index.
             this.Values = this.Intervals.Select(p => p.Value).ToArray();
             this.Colors = this.Intervals.Select(p => p.GdiColor).ToArray();
             this.AboveMaxColors = this.AboveMax.GdiColor;
 
-            return new ColorScales(this.Colors, this.Values);
+            return new Galretor.Maps.Base.Colors.ColorScales(this.Colors, this.Values);
         }
         #endregion
 

@@ -9,6 +9,7 @@ namespace Galretor.Maps.UI.OpenGL
         Pan=0,
         ZoomBox=1,
         SelectBox=2,
-        AddPushPin=3
+        AddPushPin=3,
+        PolyDrawingMode=4
 	}
 }
