@@ -116,6 +116,8 @@ namespace Galretor.Maps.UI.OpenGL
                 return;
             loaded = true;
             overlay.Owner = Window.GetWindow(this);
+            if (overlay.Owner != null)
+                overlay.Owner.LocationChanged += (s, a) => placeOverlay();
             placeOverlay();
             overlay.Show();
             if (!cameraRestored)
@@ -586,7 +588,8 @@ namespace Galretor.Maps.UI.OpenGL
         private void addPin(Point3D world, string name)
         {
             RemoveOverlayMarker(name);
-            WPFPushPin pin = new WPFPushPin { RealX = world.X, RealY = world.Y, LayerName = name, Width = 20, Height = 20 };
+            // A pin belongs to no layer (LayerID -1), so removing an overlay layer leaves it.
+            WPFPushPin pin = new WPFPushPin { RealX = world.X, RealY = world.Y, LayerName = name, LayerID = -1, Width = 20, Height = 20 };
             pin.ShowRunPopup += shown =>
             {
                 if (ShowPopupPointRun != null)
