@@ -247,7 +247,7 @@ namespace Galretor.Maps.UI.OpenGL
             background.Position = new PointLatLng(centreGeo.geo.LatitudeDouble, centreGeo.geo.LongitudeDouble);
             // A tile covers 2*pi*R / 2^zoom metres in 256 pixels.
             background.Zoom = (int)Math.Round(Math.Log(2 * Math.PI * 6378137.0 * camera.ZoomFactor / GalretorGMAPCore.TileSize, 2));
-            background.Core.OnMapSizeChanged((int)ActualWidth, (int)ActualHeight);
+            background.Start((int)ActualWidth, (int)ActualHeight, mapBackGround);
             return background.GetPictures().Select(p =>
             {
                 rectangulares a = toMap(p.BasePoint.X, p.BasePoint.Y), b = toMap(p.BasePoint.X + p.Width, p.BasePoint.Y + p.Height);
