@@ -139,6 +139,11 @@ namespace Galretor.Maps.Base.Providers.TimeProviders.Networks.WaterGems
         void LoadIntervals(string propertyPath);
 
         /// <summary>
+        /// Loads Data: the values of a property of the active structures at a date
+        /// </summary>
+        void LoadData(DateTime? date, string property);
+
+        /// <summary>
         /// Shows the provider values based on the source file (shp, ash, odb ...)
         /// </summary>
         /// <param name="filename">The source filename</param>
