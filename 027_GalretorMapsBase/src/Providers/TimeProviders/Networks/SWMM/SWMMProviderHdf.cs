@@ -140,10 +140,10 @@ namespace Galretor.Maps.Base.Providers.TimeProviders.Networks.SWMM
             addToList();
         }
 
-        /// <summary>CONDUIT and VIRTUAL show the pipes, as SWMMLayer loads them.</summary>
+        /// <summary>VIRTUAL shows the pipes, as SWMMLayer loads them.</summary>
         private static SWMMStructures kind(SWMMStructures structure)
         {
-            return structure == SWMMStructures.CONDUIT || structure == SWMMStructures.VIRTUAL ? SWMMStructures.PIPE : structure;
+            return structure == SWMMStructures.VIRTUAL ? SWMMStructures.PIPE : structure;
         }
 
         private static Node find(Dictionary<int, Node> nodes, int id)
