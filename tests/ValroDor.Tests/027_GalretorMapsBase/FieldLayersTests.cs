@@ -19,10 +19,16 @@ using Xunit;
 
 namespace ValroDor.Tests.GalretorMapsBase
 {
+    /// <summary>Tests that record through the static stand-in gl run alone, after the parallel ones.</summary>
+    [CollectionDefinition("gl", DisableParallelization = true)]
+    public class GlCollection
+    {
+    }
+
     /// <summary>
     /// The HDF layers and providers on small files written here in the layouts the project writes: a MOHID grid
     /// (2 x 2 cells, one of them land), a Lagrangean results file and SWMM / WaterGEMS network files, each with
-    /// two instants. Drawing is recorded by the stand-in gl (static), hence the shared collection.
+    /// two instants.
     /// </summary>
     [Collection("gl")]
     public class FieldLayersTests
