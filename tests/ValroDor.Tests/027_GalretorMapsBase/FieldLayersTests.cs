@@ -118,6 +118,11 @@ namespace ValroDor.Tests.GalretorMapsBase
             var network = (SWMMLayer)build(MapProviders.SWMMLayer, MapProviders.SWMMProvider, "Head@JUNCTION", networkFile(new[] { 0, 1, 0 }));
             Assert.Equal(new[] { "1", "3" }, network.LoadedStructures.Select(s => s.Description));
             Assert.Equal(new[] { Color.Blue, Color.Green }, network.LoadedStructures.Select(s => s.Color));
+
+            // SewerGEMS: type 0 is a pump node, 7 an outfall, 2 a manhole (a junction).
+            var sewer = (SewerGemsEntityLayers)build(MapProviders.SewerGemsLayer, MapProviders.SewerGemsProvider, "Head@PUMP", networkFile(new[] { 0, 7, 2 }));
+            Assert.Equal(new[] { "1" }, sewer.LoadedStructures.Select(s => s.Description));
+            Assert.Equal(Color.Blue, sewer.LoadedStructures[0].Color);
         }
 
         [Fact]

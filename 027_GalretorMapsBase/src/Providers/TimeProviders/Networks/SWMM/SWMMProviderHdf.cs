@@ -126,7 +126,7 @@ namespace Galretor.Maps.Base.Providers.TimeProviders.Networks.SWMM
                 : new Point((pipe.StartNode.Geometry.X + pipe.EndNode.Geometry.X) / 2, (pipe.StartNode.Geometry.Y + pipe.EndNode.Geometry.Y) / 2);
             if (family == "Conduits")
                 record(SWMMStructures.PIPE, row, () => Pipes.Add(pipe));
-            else if (family == "Pumps")
+            else if (family == "Pumps" && !NodePumps)
                 record(SWMMStructures.PUMP, row, () => Pumps.Add(new Pump { ElementId = pipe.ElementId, Description = pipe.Description, Pipe = pipe, Geometry = middle }));
             else if (family == "Weirs")
                 record(SWMMStructures.WEIR, row, () => Weirs.Add(new Weir { ElementId = pipe.ElementId, Description = pipe.Description, Pipe = pipe, Geometry = middle }));
