@@ -9,10 +9,8 @@ using System.Windows;
 using ValroDor.Controls.WPF.EmissionSimulation.DataDownloads;
 using ValroDor.Controls.WPF.EmissionSimulation.LayerManagement;
 using ValroDor.Controls.WPF.Maps;
-using ValroDor.Controls.WPF.Maps.Drawing;
 using ValroDor.Controls.WPF.Maps.LayerManagement;
 using ValroDor.Oil.Domain;
-using ValroDor.Oil.Domain.Lagrangean;
 using ValroDor.TimeSeries.Domain;
 using System.Windows.Controls;
 using ValroDor.Oil;
@@ -26,7 +24,6 @@ using Galretor.MohidHandler.MohidObjects;
 using Microsoft.Win32;
 using OxyPlot.Series;
 using Galretor.Controls.Utilities;
-using ValroDor.Controls.WPF.Maps.LayerManagement.Style;
 using ValroDor.Client.WPF.CommonDialogs;
 using Timer = System.Timers.Timer;
 

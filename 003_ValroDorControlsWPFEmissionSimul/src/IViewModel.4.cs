@@ -15,7 +15,6 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
     using ValroDor.Controls.WPF.Maps;
     using ValroDor.ModelFiles.DAL;
     using Galretor.Maps.Base;
-    using Galretor.Maps.Base.Extents;
     using Galretor.Maps.Base.Geometries;
     using Galretor.Maps.Base.Layers;
     using Galretor.Maps.UI.OpenGL;
@@ -24,7 +23,6 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
     using OxyPlot;
     using ValroDor.Controls.WPF.EmissionSimulation.DataDownloads;
     using WFSBrowser;
-    using Galretor.Maps.Base.Analysis;
     using Galretor.Controls.Utilities;
 
     using Eyeshot = devDept.Eyeshot;

@@ -14,47 +14,25 @@ using Galretor.Maps.UI.OpenGL.VectorLayer;
 using Galretor.Maps.UI.OpenGL.ColorScales;
 using Galretor.Maps.Base.Colors;
 
-using ValroDor.Controls.WPF.EmissionSimulation.Events;
-using ValroDor.Controls.WPF.Maps.Oil;
 using Fluent;
 using Galretor.Maps.UI.OpenGL;
-using Galretor.Maps.UI.OpenGL.MapSource;
 using ValroDor.Oil.Domain;
-using Galretor.Controls.WPF.Readers.GridResults;
-using Galretor.Maps.UI.OpenGL.LayerLoaders;
 using ValroDor.Controls.WPF.Maps.LayerManagement;
 
 using Galretor.Maps.Base.Providers.TimeProviders.Fields.Mohid.HDF;
 using Galretor.Maps.Base.Providers.TimeProviders.Fields;
 
-using Galretor.Controls.WPF.CoordinateEditor;
 using Galretor.Utilities.Geometry;
-using Galretor.Controls.WPF.Calendar;
-using Galretor.Maps.Base.Geometry;
-using ValroDor.Controls.WPF.Maps.PointFinderGroups;
 using Galretor.MohidHandler.MohidRequestBuilders;
 using ValroDor.Controls.WPF.EmissionSimulation.LayerManagement;
-using Galretor.Controls.WPF.ol;
-using Galretor.Utilities.DataStructures.Events;
-using Galretor.Maps.Base.Geometry.Elements;
 
-using ValroDor.Controls.WPF.EmissionSimulation.TimeSeriesCharts;
 using ValroDor.Controls.WPF.EmissionSimulation.DataDownloads;
-using ValroDor.Controls.WPF.EmissionSimulation.AdvancedOptions;
-using Galretor.Maps.Base.Labels;
 using Galretor.Maps.Base.Layers.FieldLayers;
 using OxyPlot;
-using ValroDor.Controls.WPF.EmissionSimulation.Results;
 using OxyPlot.Series;
 using OxyPlot.Axes;
 using ValroDor.TimeSeries.Domain;
-using ValroDor.ModelFiles.DAL.Interfaces.Model;
 using ValroDor.ModelFiles.DAL.Models.Mohid;
-using ValroDor.Controls.WPF.EmissionSimulation.Model;
-using ValroDor.Controls.WPF.EmissionSimulation.WeatherChart;
-using ValroDor.Controls.WPF.EmissionSimulation.ListedEvents;
-using ValroDor.Controls.WPF.EmissionSimulation.BackGroundMap;
-using ValroDor.Controls.WPF.EmissionSimulation.Drifters;
 using ValroDor.Controls.WPF.Maps;
 using ValroDor.Client.WPF.CommonDialogs;
 using Galretor.Controls.Utilities;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Xml;
 using System.IO;
 using System.Windows;
-using ValroDor.Oil.Domain.Entities;
 using WFSBrowser;
 using CoordTrans;
 using System.Threading;

@@ -1,4 +1,3 @@
-using ValroDor.Oil.Domain.Entities;
 using System.Windows;
 using CoordTrans;
 

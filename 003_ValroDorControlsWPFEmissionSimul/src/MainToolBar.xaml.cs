@@ -4,7 +4,6 @@ using System.Windows.Input;
 
 using Galretor.Maps.Base;
 using Galretor.Maps.Base.Layers;
-using ValroDor.Controls.WPF.Maps.Layers;
 
 using ValroDor.Controls.WPF.EmissionSimulation.PopUps;
 

@@ -5,9 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Galretor.Controls.Utilities;
 using System.Windows.Media.Animation;
-using ValroDor.Oil.Contracts;
 using ValroDor.Oil.Domain;
-using ValroDor.Oil.BLL;
 using ValroDor.Controls.WPF;
 using System.Windows.Threading;
 #endregion

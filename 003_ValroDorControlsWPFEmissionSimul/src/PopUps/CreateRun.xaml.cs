@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Threading;
 
 using Galretor.Controls.Utilities;
-using Galretor.MohidObjects.MohidDataModel;
 using ValroDor.Oil.Domain;
 using ValroDor.Controls.WPF.EmissionSimulation.DataDownloads;
 using ValroDor.Client.WPF.CommonDialogs;

@@ -12,40 +12,24 @@ using System.Data;
 using Galretor.Utilities.NetCDFHelper;
 
 
-using ValroDor.Oil.Domain.Discharges;
 using ValroDor.Client.WPF.CommonDialogs;
 using Galretor.Controls.Utilities;
-using ValroDor.Controls.WPF.Maps.Layers;
 using Galretor.Maps.Base.Layers;
-using ValroDor.Oil.Domain.Spills;
 using ValroDor.Oil.Domain;
 using Galretor.Maps.Base;
 using Galretor.Maps.UI.OpenGL;
 using Galretor.Controls.WPF;
-using ValroDor.Oil.DAL.Discharges;
-using ValroDor.Client.WPF.Base;
-using ValroDor.Client.WPF.DryRun.Layers;
 using Galretor.Utilities;
-using Galretor.Utilities.Messages;
-using Galretor.Controls.Utilities.DelegateCommand;
-using ValroDor.Controls.WPF.DryRun;
 using ValroDor.Controls.WPF.Maps;
 using System.Windows.Media.Media3D;
 using MOHID.Utils;
 using Galretor.MohidHandler.MohidRequestBuilders;
-using Galretor.MohidHandler.MohidRequestBuilders.Utils;
-using Galretor.MohidHandler.MohidObjects.Utils;
-using Galretor.Utilities.Geometry.Intersections;
 using Galretor.Utilities.DataStructures;
 using Galretor.Utilities.Geometry.Math3D;
 using GMap.NET;
 using System.Windows.Shell;
-using Galretor.Maps.Base.Renderers;
-using ValroDor.Oil.Domain.DischargeRevisions;
 using WFSBrowser;
 using OxyPlot;
-using ValroDor.Model.Files.DAL.OilSpillFileConversion;
-using ValroDor.Model.Files.DAL.WQM;
 
 
 namespace ValroDor.Controls.WPF.EmissionSimulation.PopUps
