@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using ValroDor.RiskManagement.Domain;
 using System.Windows;
-using Galretor.Controls.Utilities.MultiLanguage;
 using ValroDor.Client.WPF;
 
 namespace ValroDor.Client.WPF.CommonDialogs

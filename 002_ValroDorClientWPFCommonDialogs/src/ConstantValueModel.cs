@@ -60,6 +60,12 @@ namespace ValroDor.Client.WPF.CommonDialogs
 
         #region methods
 
+        public ConstantValueModel()
+        {
+            OkCommand = new DelegateCommand<object>(okCommand, canOKcommand);
+            CancelCommand = new DelegateCommand<object>(cancelCommand);
+        }
+
         void cancelCommand(object obj)
         {
             dialogResult(false);

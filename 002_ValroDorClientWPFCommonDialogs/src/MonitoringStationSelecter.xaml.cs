@@ -99,6 +99,15 @@ namespace ValroDor.Client.WPF.CommonDialogs
 
         #region methods
 
+        public MonitoringStationSelecter()
+        {
+            InitializeComponent();
+            uiDispathcer = Dispatcher.CurrentDispatcher;
+            DataContext = this;
+            Ok = new Microsoft.Practices.Composite.Wpf.Commands.DelegateCommand<object>(ok, canOK);
+            Cancel = new Microsoft.Practices.Composite.Wpf.Commands.DelegateCommand<object>(cancel);
+        }
+
         /// <summary>
         /// Loads on a new thread so the server call does not block the UI. It returns before any
         /// data arrives.

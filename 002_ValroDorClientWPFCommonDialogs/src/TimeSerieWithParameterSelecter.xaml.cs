@@ -7,7 +7,6 @@ namespace ValroDor.Client.WPF.CommonDialogs {
     using System.Windows.Data;
     using System.Windows.Input;
     using System.Windows.Threading;
-    using Galretor.Controls.Utilities.Validation;
     using ValroDor.Client.Proxy.DataServiceProxy;
     using System.Collections.Generic;
     using System.ComponentModel;
