@@ -36,7 +36,7 @@ namespace ValroDor.Controls.WPF.Maps
         /// <summary>
         /// A new list is built from the Selected flags on every read, in MapViewList order.
         /// </summary>
-        public IList<MapView> SelectedViews { get { return MapViewList.Where(p => p.Selected).Select(p => p.EncapsulatedView).ToList(); } }
+        public IList<ValroDor.Security.Domain.MapView> SelectedViews { get { return MapViewList.Where(p => p.Selected).Select(p => p.EncapsulatedView).ToList(); } }
         
         #endregion
 
@@ -148,7 +148,7 @@ namespace ValroDor.Controls.WPF.Maps
     /// </summary>
     public class SleectableMapview : INotifyPropertyChanged
     {
-        public MapView EncapsulatedView { get; set; }
+        public ValroDor.Security.Domain.MapView EncapsulatedView { get; set; }
 
         bool selected;
         public bool Selected { get { return selected; } set { if (selected != value) { selected = value; OnPropertyChanged("Selected"); } } }
@@ -160,7 +160,7 @@ namespace ValroDor.Controls.WPF.Maps
         /// source.
         /// </summary>
         public byte[] Tumbnail { get { return EncapsulatedView == null ? null : EncapsulatedView.ScreenShot; } }
-        public SleectableMapview(MapView view)
+        public SleectableMapview(ValroDor.Security.Domain.MapView view)
         {
             this.EncapsulatedView = view;
         }

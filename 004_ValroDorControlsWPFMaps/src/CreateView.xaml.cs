@@ -13,13 +13,13 @@ namespace ValroDor.Controls.WPF.Maps
         #region fields
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged; 
         bool shared;
-        MapView currentView;
+        ValroDor.Security.Domain.MapView currentView;
         BitmapSource imageTumb;
         DelegateCommand<object> _save;
         #endregion
 
         #region commands
-        public MapView CurrentView { get { return currentView; } set { currentView = value; } }
+        public ValroDor.Security.Domain.MapView CurrentView { get { return currentView; } set { currentView = value; } }
         /// <summary>
         /// Raising CanExecuteChanged makes the Save button re-run canSave. The name box updates on
         /// every keystroke, so Save enables as soon as a name is typed. Nothing is raised when the
@@ -32,13 +32,21 @@ namespace ValroDor.Controls.WPF.Maps
         public DelegateCommand<Object> Save { get { return _save; } private set { _save = value; } }
     
         #endregion
+
+        public CreateView()
+        {
+            InitializeComponent();
+            Save = new DelegateCommand<object>(save, canSave);
+            DataContext = this;
+        }
+
         /// <summary>
         /// A new MapView has an empty name, so Save stays disabled until the user types one.
         /// </summary>
         public void SetView(BitmapSource tumb)
         {
             ImageTumb = tumb;
-            CurrentView = new MapView();
+            CurrentView = new ValroDor.Security.Domain.MapView();
             OnPropertyChanged("CurrentView");
             OnPropertyChanged("ImageTumb");
         }
@@ -46,10 +54,10 @@ namespace ValroDor.Controls.WPF.Maps
         /// Id, Name and Description are copied into a fresh MapView, so edits in the dialog change
         /// the copy and not oldView. The Id of oldView is kept.
         /// </summary>
-        public void SetView(MapView oldView, BitmapSource tumb)
+        public void SetView(ValroDor.Security.Domain.MapView oldView, BitmapSource tumb)
         {
             ImageTumb = tumb;
-            CurrentView = new MapView();
+            CurrentView = new ValroDor.Security.Domain.MapView();
             CurrentView.Id = oldView.Id;
             CurrentView.Name = oldView.Name;
             CurrentView.Description = oldView.Description;

@@ -511,6 +511,33 @@ namespace ValroDor.Controls.WPF.Maps
 
         public MapControl()
         {
+            this.Layers = new ObservableCollection<IBindableLayer>();
+            this.Views = new ObservableCollection<ValroDor.Security.Domain.MapView>();
+            this.LayerEntities = new CollectionViewSource();
+            this.ViewsViewSource = new CollectionViewSource() { Source = this.Views };
+
+            this.AddLayers = new DelegateCommand<object>(this.addLayersCommand, this.canAddLayersCommand);
+            this.AddAlarmLayer = new DelegateCommand<object>(this.addAlarmsCommand);
+            this.RemoveLayers = new DelegateCommand<object>(this.removeLayersCommand, this.canRemoveLayersCommand);
+            this.ConfigureLayer = new DelegateCommand<object>(this.configureLayer, this.caConfigureLayer);
+            this.DisplayScale = new DelegateCommand<object>(this.displayScale, this.canDisplayScale);
+            this.ZoomFit = new DelegateCommand<object>(this.zoomFit, this.canZoomFit);
+            this.SelectBackGround = new DelegateCommand<object>(this.selectBackGround, this.canSelectBackground);
+            this.ShowMultiMap = new DelegateCommand<object>(this.showMultiMap, this.canshowMultiMap);
+            this.SaveView = new DelegateCommand<object>(this.saveViewCommand, this.canSaveView);
+            this.SaveViewHas = new DelegateCommand<object>(this.saveViewHas, this.canSaveViewHas);
+            this.FindViewCommand = new DelegateCommand<object>(this.findViewCommand, this.canFindViewCommand);
+            this.RemoveViews = new DelegateCommand<object>(this.removeViewCommand, this.canRemoveViewCommand);
+            this.SetSelectMode = new DelegateCommand<object>(this.setSelectMode);
+            this.SetNavMode = new DelegateCommand<object>(this.setNavMode);
+            this.SetZoomMode = new DelegateCommand<object>(this.setZoomMode);
+
+            this.BackgroundSelector = new MapBackGroundSelectorModel();
+            this.BackgroundSelector.DialogResult += this.backgroundSelector_DialogResult;
+            this.dServiceClient = new DataServiceClient();
+            this.dServiceClient.SaveMapViewCompleted += this.dServiceClient_SaveMapViewCompleted;
+            this.dServiceClient.GetMapViewsByIDNoTumbCompleted += this.dServiceClient_GetMapViewsByIDNoTumbCompleted;
+
             this.InitializeComponent();            
         }
 

@@ -11,12 +11,12 @@ namespace ValroDor.Controls.WPF.Maps
     /// </summary>
     public partial class ViewList
     {
-        public IList<MapView> GetSelectedViews
+        public IList<ValroDor.Security.Domain.MapView> GetSelectedViews
         {
             get
             {
                 // A new list each call, empty with no selection; any non-MapView item throws.
-                return ViewListBox.SelectedItems.Cast<MapView>().ToList();
+                return ViewListBox.SelectedItems.Cast<ValroDor.Security.Domain.MapView>().ToList();
             }
         }
         public ViewList()
@@ -28,7 +28,7 @@ namespace ValroDor.Controls.WPF.Maps
         {
             // Skip when nothing is selected; DataContext must be a MapControl.
             if (ViewListBox.SelectedItem != null)
-                ((MapControl) this.DataContext).LoadMapView((MapView)ViewListBox.SelectedItem);
+                ((MapControl) this.DataContext).LoadMapView((ValroDor.Security.Domain.MapView)ViewListBox.SelectedItem);
         }
     }
 }

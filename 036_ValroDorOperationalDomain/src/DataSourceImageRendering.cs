@@ -1,5 +1,7 @@
 // A type of the operational domain that the first commit names but does not hold: the data-service contract
-// returns it (GetDataSourceRenderingImages) and 004 groups the renderings by their Source.
+// returns it (GetDataSourceRenderingImages) and 004 groups the renderings by their Source,
+// offering their parameters and structures as map layers.
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ValroDor.TimeSeries.Domain;
 
@@ -10,5 +12,9 @@ namespace ValroDor.Operational.Domain
     {
         [DataMember]
         public virtual DataSource Source { get; set; }
+        [DataMember]
+        public virtual IList<ParameterRenderingMaping> Parameters { get; set; }
+        [DataMember]
+        public virtual IList<StructureParameterRenderingMaping> Structures { get; set; }
     }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Quartz;
 using Quartz.Impl;
+using Quartz.Impl.Matchers;
+using System.Threading.Tasks;
 using Galretor.Controls.Utilities;
 using System.IO;
 using ValroDor.Client.WPF.CommonDialogs;
@@ -66,8 +68,8 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
 
             ISchedulerFactory schedFact = new StdSchedulerFactory();
 
-            downloadScheduler = schedFact.GetScheduler();
-            downloadScheduler.Start();
+            downloadScheduler = schedFact.GetScheduler().Result;
+            downloadScheduler.Start().Wait();
         }
         public void ScheduleJob(LocalFileDataSource newDataSource)
         {
@@ -76,14 +78,14 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
             {
                 ISchedulerFactory schedFact = new StdSchedulerFactory();
 
-                downloadScheduler = schedFact.GetScheduler();
-                downloadScheduler.Start();
+                downloadScheduler = schedFact.GetScheduler().Result;
+                downloadScheduler.Start().Wait();
             }
             // Does nothing if a job with this JobID already exists in the "Download" group;
             // RecheduleDownload deletes it first to force a new schedule.
-            if (downloadScheduler.GetJobDetail(newDataSource.JobID, "Download") == null)
+            if (downloadScheduler.GetJobDetail(new JobKey(newDataSource.JobID, "Download")).Result == null)
             {
-                JobDetail job1 = new JobDetail(newDataSource.JobID, "Download", typeof(DownLoadTrigger));
+                IJobDetail job1 = JobBuilder.Create<DownLoadTrigger>().WithIdentity(newDataSource.JobID, "Download").Build();
 
                 job1.JobDataMap["DataSource"] = newDataSource;
                 DateTime newUpdate = newDataSource.ExpirationDate;
@@ -104,33 +106,33 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
                     // Fields are seconds, minutes, hours, day, month, "?" for day-of-week, then
                     // year, so the trigger fires only once.
                     string localCronExpression = stopDate.ToString("ss mm HH dd MM") + " ? " + stopDate.Year.ToString();
-                    Trigger trigger7 = new CronTrigger(newDataSource.JobID, null, localCronExpression);
-                    downloadScheduler.ScheduleJob(job1, trigger7);
+                    ITrigger trigger7 = TriggerBuilder.Create().WithIdentity(newDataSource.JobID).WithCronSchedule(localCronExpression).Build();
+                    downloadScheduler.ScheduleJob(job1, trigger7).Wait();
                 }
             }
         }
 
         public void RecheduleDownload(LocalFileDataSource newDataSource)
         {
-            downloadScheduler.DeleteJob(newDataSource.JobID, "Download");
+            downloadScheduler.DeleteJob(new JobKey(newDataSource.JobID, "Download")).Wait();
             ScheduleJob(newDataSource);
         }
         public void StopDataSource(LocalFileDataSource removeDatasource)
         {
             if (!downloadScheduler.IsShutdown)
             {
-                downloadScheduler.DeleteJob(removeDatasource.JobID, "Download");
+                downloadScheduler.DeleteJob(new JobKey(removeDatasource.JobID, "Download")).Wait();
 
                 // Removing the last download job shuts the scheduler down; ScheduleJob starts a
                 // new one the next time it is called.
-                if (downloadScheduler.GetJobNames("Download").Count() == 0)
+                if (downloadScheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("Download")).Result.Count == 0)
                     Close();
             }
         }
         public void Close()
         {
             // false: does not wait for jobs that are already running.
-            downloadScheduler.Shutdown(false);
+            downloadScheduler.Shutdown(false).Wait();
         }
         /// <summary>
         /// Reuses the first source for this domain ID whose file holds the parameter; otherwise
@@ -163,11 +165,12 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
         /// <summary>
         /// Gets the data source that ScheduleJob stored under "DataSource".
         /// </summary>
-        public void Execute(JobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             LocalFileDataSource lds;
             lds = context.JobDetail.JobDataMap["DataSource"] as LocalFileDataSource;
             lds.StartDownload();
+            return Task.CompletedTask;
         }
 
         #endregion

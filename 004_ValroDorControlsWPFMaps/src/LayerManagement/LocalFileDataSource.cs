@@ -44,6 +44,9 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
         public DateTime ExpirationDate { get; set; }
         public string DownloadDir { get; set; }
 
+        // The units are not in the .lds record: their conversion list is an interface the XML
+        // serializer refuses. The ids below are, and the next download refills the units.
+        [System.Xml.Serialization.XmlIgnore]
         public List<ParameterUnits> ParametersUnitsInFile { get; set; }
 
         public List<long> ParameterIdsInFile { get; set; }
@@ -74,7 +77,7 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
 
         public string JobID
         {
-            get; private set;
+            get; set;
         }
 
         #endregion

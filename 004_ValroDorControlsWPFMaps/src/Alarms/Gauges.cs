@@ -1,0 +1,4 @@
+// The namespace AlarmLayer imports; the alarm gauges themselves are AlarmDisplay.
+namespace ValroDor.Controls.WPF.Maps.Gauges
+{
+}
