@@ -17,6 +17,7 @@ using GeoPoint = GisSharpBlog.NetTopologySuite.Geometries.Point;
 namespace ValroDor.Tests.GalretorMapsBase
 {
     /// <summary>Layers whose drawing is recorded by the stand-in gl (static), so they run one after another.</summary>
+    [Collection("gl")]
     public class LayersTests
     {
         static readonly DateTime T0 = new DateTime(2020, 1, 1);

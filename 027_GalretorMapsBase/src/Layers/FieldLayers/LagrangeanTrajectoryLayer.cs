@@ -117,7 +117,7 @@ namespace Galretor.Maps.Base.Layers.FieldLayers
       Vertices = points.ToArray();
     }
 
-    public void SetDisplayDate(DateTime? date)
+    public void SetDisplayDate(DateTime? date = null)
     {
       // A null date keeps the previous selection. A date not in Dates makes FirstOrDefault return
       // 0, which selects the first vertex.
