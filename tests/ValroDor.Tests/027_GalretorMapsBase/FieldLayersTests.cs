@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Drawing;
 using System.IO;
@@ -35,6 +36,18 @@ namespace ValroDor.Tests.GalretorMapsBase
     {
         static readonly DateTime T0 = new DateTime(2020, 1, 1);
         static readonly ColorScales scale = new ColorScales(new[] { Color.Blue, Color.Green }, new[] { 5.0, 10.0 }) { AboveMaxColor = Color.Red };
+
+        /// <summary>Lon/lat pairs as the map's metres (x, y, 0 each), the way the grid provider converts its corners.</summary>
+        static double[] onMap(params double[] lonLat)
+        {
+            var points = new List<double>();
+            for (int i = 0; i < lonLat.Length; i += 2)
+            {
+                var p = CoordTrans.coordtrans.Convert(lonLat[i], lonLat[i + 1], CoordTrans.Conversions.Geographical, CoordTrans.Conversions.Rectangular).rect;
+                points.AddRange(new[] { Math.Round(p.x, 6), Math.Round(p.y, 6), 0 });
+            }
+            return points.ToArray();
+        }
 
         static string write(Action<HDFIO> content, params string[] groups)
         {
@@ -150,7 +163,7 @@ namespace ValroDor.Tests.GalretorMapsBase
             gl.Reset();
             all.Draw(1, null, null);
             Assert.Equal(4, gl.Drawn.Count);
-            Assert.Equal(new[] { 0.0, 0, 0, 1, 0, 0, 1, 1, 0, 0, 1, 0 }, gl.Drawn[0].Vertices.SelectMany(v => v));
+            Assert.Equal(onMap(0, 0, 1, 0, 1, 1, 0, 1), gl.Drawn[0].Vertices.SelectMany(v => v.Select(c => Math.Round(c, 6))));
             gl.Reset();
             water.Draw(1, null, null);
             Assert.DoesNotContain(gl.Drawn, p => p.R == Color.Red.R);
@@ -187,7 +200,10 @@ namespace ValroDor.Tests.GalretorMapsBase
             // Only cell [0,0] is water with a vector: a shaft 30 long along (0.6, 0.8) from its centre, and the head.
             var arrow = gl.Drawn.Single();
             Assert.Equal(gl.LINES, arrow.Mode);
-            Assert.Equal(new[] { 0.5, 0.5, 0, 0.5 + 18, 0.5 + 24, 0 }, arrow.Vertices.Take(2).SelectMany(v => v.Select(c => Math.Round(c, 6))));
+            var low = CoordTrans.coordtrans.Convert(0, 0, CoordTrans.Conversions.Geographical, CoordTrans.Conversions.Rectangular).rect;
+            var high = CoordTrans.coordtrans.Convert(1, 1, CoordTrans.Conversions.Geographical, CoordTrans.Conversions.Rectangular).rect;
+            var centre = new[] { Math.Round((low.x + high.x) / 2, 6), Math.Round((low.y + high.y) / 2, 6) };
+            Assert.Equal(new[] { centre[0], centre[1], 0, Math.Round(centre[0] + 18, 6), Math.Round(centre[1] + 24, 6), 0 }, arrow.Vertices.Take(2).SelectMany(v => v.Select(c => Math.Round(c, 6))));
         }
 
         [Fact]

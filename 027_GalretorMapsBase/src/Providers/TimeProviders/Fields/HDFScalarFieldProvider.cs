@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CoordTrans;
 using Galretor.HDF5Helper;
 
 namespace Galretor.Maps.Base.Providers.TimeProviders.Fields
 {
     /// <summary>
-    /// A scalar field of a MOHID grid HDF file: the cell corners (Grid/Longitude, Grid/Latitude), the water
+    /// A scalar field of a MOHID grid HDF file: the cell corners (Grid/Longitude, Grid/Latitude, in map metres), the water
     /// cells (Grid/WaterPoints2D, or the surface layer of Grid/WaterPoints3D) and, for a date, the surface values
     /// of a property, read from "Results/property/property_NNNNN" or, when the property holds a '/', from that
     /// dataset path plus "_NNNNN".
@@ -35,12 +36,25 @@ namespace Galretor.Maps.Base.Providers.TimeProviders.Fields
                     Dates = io.GetInstantsInFile();
                     X = io.ReadDataSetDouble("Grid/Longitude", 0);
                     Y = io.ReadDataSetDouble("Grid/Latitude", 0);
+                    ToMapCoordinates(X, Y);
                     GridHDFDescription grid = io.GetGridMapingElements();
                     SurfaceLayer = grid.NumberLayers;
                     string mapping = grid.MapingElemnts.OrderBy(m => m).FirstOrDefault(m => m.StartsWith("WaterPoints"));
                     WaterPoints = mapping == null ? null : io.ReadDataSetB("Grid/" + mapping, SurfaceLayer);
                 }
             }
+        }
+
+        /// <summary>The corners are degrees; the map draws in metres, as StaticTopologyLayer converts its geometry.</summary>
+        private static void ToMapCoordinates(double[,] x, double[,] y)
+        {
+            for (int i = 0; i < x.GetLength(0); i++)
+                for (int j = 0; j < x.GetLength(1); j++)
+                {
+                    var p = coordtrans.Convert(x[i, j], y[i, j], Conversions.Geographical, Conversions.Rectangular);
+                    x[i, j] = p.rect.x;
+                    y[i, j] = p.rect.y;
+                }
         }
 
         /// <summary>Loads the property at the first instant at or after date (the first instant for null).</summary>
