@@ -46,6 +46,13 @@ namespace ValroDor.Tests.WFSBrowserParts
         }
     }
 
+    /// <summary>Mono keeps HttpContext.Current where other threads' configuration reads see it: run these alone.</summary>
+    [CollectionDefinition("HttpContext", DisableParallelization = true)]
+    public class HttpContextCollection
+    {
+    }
+
+    [Collection("HttpContext")]
     public class WFSBrowserTests : IClassFixture<WfsStore>
     {
         /// <summary>Runs a handler as the ASP.NET host does, over a GET request with this query.</summary>
