@@ -81,8 +81,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             simulation.Id = id;
             simulation.SimulationID = id;
             Simulations.LagrangeanSimulations.Add(simulation);
-            SaveSimulations();
             simulation.SetUpRun(OriginalProject, WorkingFolder, RunsFolder, id, EngineExecutable);
+            SaveSimulations();
         }
 
         public void RemoveSimulation(LagrangeanSimulation simulation)

@@ -151,7 +151,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                 trajlayer.UpdateProvider(pathtoFile);
 
-                trajlayer.SetDisplayDate();
+                trajlayer.SetDisplayDate(null);
 
                 trajlayer.LayerName = layerName;
                 trajlayer.Enabled = false;
@@ -481,7 +481,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             LayersOn.Remove(layer);
 
             // Download entries are matched by both name and layer ID.
-            DownloadLayer rmLayer = DlayersOn.Where(d => d.Name == layer.LayerName && d.LayerID == layer.LayerID).FirstOrDefault();
+            DownloadLayer rmLayer = DlayersOn.Where(d => d.Name == layer.LayerName && d.LayerID == (layer as StaticTopologyLayer)?.LayerID).FirstOrDefault();
 
             if (rmLayer != null)
             {

@@ -311,6 +311,27 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         }
 
         /// <summary>
+        /// The spill's outline at the date, as the WKT polygon the KML and shapefile writers read.
+        /// </summary>
+        public string GetPointsForDate(DateTime date)
+        {
+            return GetPolygon(date);
+        }
+
+        /// <summary>
+        /// Mean longitude and latitude of the particles at the date (GetPoint's "lon,lat " pairs).
+        /// </summary>
+        public double GetLon(DateTime date)
+        {
+            return GetPoint(date).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Average(p => double.Parse(p.Split(',')[0], USFormat));
+        }
+
+        public double GetLat(DateTime date)
+        {
+            return GetPoint(date).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Average(p => double.Parse(p.Split(',')[1], USFormat));
+        }
+
+        /// <summary>
         /// Same output as GetPolygon for the last simulated date.
         /// </summary>
         public string GetLastPolygon()

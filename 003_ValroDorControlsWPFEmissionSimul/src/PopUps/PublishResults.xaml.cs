@@ -25,7 +25,6 @@ using System.Windows.Media.Media3D;
 using MOHID.Utils;
 using Galretor.MohidHandler.MohidRequestBuilders;
 using Galretor.Utilities.DataStructures;
-using Galretor.Utilities.Geometry.Math3D;
 using GMap.NET;
 using System.Windows.Shell;
 using WFSBrowser;
