@@ -151,7 +151,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                 trajlayer.UpdateProvider(pathtoFile);
 
-                trajlayer.SetDisplayDate(null);
+                trajlayer.SetDisplayDate();
 
                 trajlayer.LayerName = layerName;
                 trajlayer.Enabled = false;
