@@ -49,12 +49,13 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         string DataFile { get { return Path.Combine(ProjectFolder, "DownloadData.xml"); } }
 
         /// <summary>
-        /// Sets the project folder (a rooted path, or a name under the common application data folder), creates its
-        /// folders and loads its saved simulations and download data.
+        /// Sets the project folder (a rooted path, or a name under the appSetting ProjectsFolder, by default the common
+        /// application data folder), creates its folders and loads its saved simulations and download data.
         /// </summary>
         public void ConfigureProjectData(string project)
         {
-            ProjectFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), project);
+            string projects = ConfigurationManager.AppSettings["ProjectsFolder"] ?? Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            ProjectFolder = Path.Combine(projects, project);
             DownloadFolder = Path.Combine(ProjectFolder, "Downloads");
             BathymetryFolder = Path.Combine(DownloadFolder, "Bathymetry");
             CurrentsFolder = Path.Combine(DownloadFolder, "Currents");
