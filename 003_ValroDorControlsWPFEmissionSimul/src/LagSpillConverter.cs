@@ -93,51 +93,6 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             return points;
         }
 
-        /// <summary>
-        /// The particles of the date as a closed WKT ring, "POLYGON ((lon lat, ..., first))"; empty when unread.
-        /// </summary>
-        public string GetPointsForDate(DateTime date)
-        {
-            double[] lons = read(date, "Longitude"), lats = read(date, "Latitude");
-            if (lons == null || lons.Length == 0)
-                return string.Empty;
-            return "POLYGON ((" + string.Join(", ", lons.Select((lon, i) => lon.ToString(USFormat) + " " + lats[i].ToString(USFormat)))
-                + ", " + lons[0].ToString(USFormat) + " " + lats[0].ToString(USFormat) + "))";
-        }
-
-        /// <summary>
-        /// The mean longitude of the date's particles (NaN when unread).
-        /// </summary>
-        public double GetLon(DateTime date)
-        {
-            double[] lons = read(date, "Longitude");
-            return lons == null || lons.Length == 0 ? double.NaN : lons.Average();
-        }
-
-        public double GetLat(DateTime date)
-        {
-            double[] lats = read(date, "Latitude");
-            return lats == null || lats.Length == 0 ? double.NaN : lats.Average();
-        }
-
-        private double[] read(DateTime date, string property)
-        {
-            this.GetLastDates();
-            int idx = new MohidHdfHelper().GetDateIndex(date, dates);
-            lock (typeof(HDFIO))
-            {
-                try
-                {
-                    using (HDFIO io = new HDFIO(this.file))
-                        return io.LoadDataSetDouble1D("Results/spill/" + property + "/" + property + "_" + idx.ToString("00000"));
-                }
-                catch (Exception)
-                {
-                    return null;
-                }
-            }
-        }
-
         public List<String> GetPoints()
         {
             List<String> wkts = new List<String>();
@@ -353,6 +308,27 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     return string.Empty;
                 }
             }
+        }
+
+        /// <summary>
+        /// The spill's outline at the date, as the WKT polygon the KML and shapefile writers read.
+        /// </summary>
+        public string GetPointsForDate(DateTime date)
+        {
+            return GetPolygon(date);
+        }
+
+        /// <summary>
+        /// Mean longitude and latitude of the particles at the date (GetPoint's "lon,lat " pairs).
+        /// </summary>
+        public double GetLon(DateTime date)
+        {
+            return GetPoint(date).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Average(p => double.Parse(p.Split(',')[0], USFormat));
+        }
+
+        public double GetLat(DateTime date)
+        {
+            return GetPoint(date).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Average(p => double.Parse(p.Split(',')[1], USFormat));
         }
 
         /// <summary>
