@@ -6,6 +6,7 @@ namespace ValroDor.RiskManagement.Domain
 {
     [Serializable]
     [DataContract]
+    [KnownType(typeof(RiskConstantValueProvider))]
     public class RiskBoundaryConditionProvider
     {
         private Int64 _id;

@@ -59,7 +59,10 @@ namespace Galretor.Controls.WPF
                 contentDialog = (IDialog)content.DataContext;
 
             if (contentDialog != null)
+            {
                 contentDialog.DialogResult += AnimatedWindow_DialogResult;
+                Closed += delegate { contentDialog.DialogResult -= AnimatedWindow_DialogResult; };
+            }
 
             // A 300x200 control yields a 330x340 window.
             Width = ((UserControl)Content).Width + 30;

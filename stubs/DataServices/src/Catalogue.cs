@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using ValroDor.Operational.Domain;
 using ValroDor.RiskManagement.Domain;
 using ValroDor.Security.Domain;
 using ValroDor.TimeSeries.Domain;
@@ -114,7 +115,43 @@ namespace ValroDor.DataServices
                 Description = Text(e, "description"),
                 Persistence = TimeSpan.Parse(Text(e, "persistence") ?? "0", CultureInfo.InvariantCulture),
                 TimeSeries = Ids(Text(e, "series")).Select(id => new TimeSeriesContainer { Id = id, TimeSerie = ToSeries(root, ById(root, "series", id)) }).ToList(),
+                Intervals = e.Elements("interval").Select(i => new RiskLevelInterval
+                {
+                    Id = Id(i),
+                    Name = Text(i, "name"),
+                    Level = (int)i.Attribute("level"),
+                    ColorCode = Text(i, "color"),
+                    Start = new List<RiskBoundaryConditionProvider> { new RiskConstantValueProvider { Value = (double?)i.Attribute("start") } },
+                    End = new List<RiskBoundaryConditionProvider> { new RiskConstantValueProvider { Value = (double?)i.Attribute("end") } },
+                }).ToList(),
+                CombinationAssembly = ToAssembly(e, "combination"),
             };
+        }
+
+        /// <summary>One way to draw a parameter: &lt;parameterRendering parameter="id" .../&gt;.</summary>
+        public static ParameterRenderingMaping ToRendering(XElement root, XElement e)
+        {
+            var parameter = ById(root, "parameter", Id(e, "parameter"));
+            return new ParameterRenderingMaping
+            {
+                RenderingName = Text(e, "name"),
+                Description = Text(e, "description"),
+                Parameter = ToParameter(parameter),
+                ConcatenatedParameterNames = Text(e, "names") ?? Text(parameter, "name"),
+                StatisticOperator = (RenderingStatisticOperator)Enum.Parse(typeof(RenderingStatisticOperator), Text(e, "statistic") ?? "None"),
+                LayerProviderAssembly = ToAssembly(e, "layer"),
+                DataProviderAssembly = ToAssembly(e, "data"),
+                ColorProvider = ToAssembly(e, "color"),
+                ColorProviderConfig = Text(e, "colorConfig"),
+                LayerConfiguration = Text(e, "layerConfig"),
+            };
+        }
+
+        /// <summary>An assembly-qualified type name ("Type, Assembly") as an AssemblyDescription; null when absent.</summary>
+        public static AssemblyDescription ToAssembly(XElement e, string name)
+        {
+            string[] parts = (Text(e, name) ?? "").Split(new[] { ',' }, 2);
+            return parts.Length < 2 ? null : new AssemblyDescription(parts[0].Trim(), parts[1].Trim(), parts[0].Trim());
         }
 
         public static MapView ToMapView(XElement e)

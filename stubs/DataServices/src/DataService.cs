@@ -165,13 +165,20 @@ namespace ValroDor.DataServices
             return GetAllMapView().Where(v => viewIDs.Contains(v.Id)).Select(v => { v.ScreenShot = null; return v; }).ToList();
         }
 
-        /// <summary>One rendering per &lt;rendering source="id"/&gt; element, for that data source.</summary>
+        /// <summary>One rendering per &lt;rendering source="id"/&gt; element, for that data source, with its
+        /// &lt;parameterRendering&gt; children and its &lt;structure id&gt; children's.</summary>
         public List<DataSourceImageRendering> GetDataSourceRenderingImages()
         {
             var root = catalogue.Load();
             return root.Elements("rendering").Select(e => new DataSourceImageRendering
             {
                 Source = Catalogue.ToDataSource(Catalogue.ById(root, "dataSource", Catalogue.Id(e, "source"))),
+                Parameters = e.Elements("parameterRendering").Select(p => Catalogue.ToRendering(root, p)).ToList(),
+                Structures = e.Elements("structure").Select(s => new StructureParameterRenderingMaping
+                {
+                    StructureID = Catalogue.Text(s, "id"),
+                    Parameters = s.Elements("parameterRendering").Select(p => Catalogue.ToRendering(root, p)).ToList(),
+                }).ToList(),
             }).ToList();
         }
 

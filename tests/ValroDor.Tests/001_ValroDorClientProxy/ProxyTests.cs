@@ -9,6 +9,7 @@ using System.Threading;
 using ValroDor.Client.Proxy.DataServiceProxy;
 using ValroDor.Client.Proxy.LuceneDataServiceProxy;
 using ValroDor.DataServices;
+using ValroDor.RiskManagement.Domain;
 using Xunit;
 
 namespace ValroDor.Tests.ClientProxy
@@ -31,6 +32,8 @@ namespace ValroDor.Tests.ClientProxy
                 "<parameter id='3' name='Wind speed' unit='m/s'/>" +
                 "<parameter id='4' name='Wave height' unit='m'/>" +
                 "<series id='7' station='2' parameter='3' source='5' values='b1.csv'/>" +
+                "<risk id='8' name='Gale' persistence='01:00:00' series='7' combination='ValroDor.RiskCalculation.Assemblies.RCC.PersistenceCombination, ValroDor.RiskCalculation.Assemblies'>" +
+                "<interval id='1' level='2' color='#FF0000' start='2.5'/></risk>" +
                 "<grid domain='9' file='grid.hdf5' parameters='3,4'/>" +
                 "<dataSet provider='P' model='M' solution='S' start='2026-01-01' end='2026-01-02' folder='fourd'/>" +
                 "</catalogue>");
@@ -62,6 +65,7 @@ namespace ValroDor.Tests.ClientProxy
             var client = new DataServiceClient(DataServicesHost.Binding(), Address("DataService"));
             DateTime start = new DateTime(2026, 1, 1, 0, 30, 0), end = new DateTime(2026, 1, 1, 2, 0, 0);
             Assert.Equal(new[] { 2.0, 3.0 }, client.GetTimeSeriesValues(2, 3, 5, start, end).TimeSeriesValues.Select(v => v.Value));
+            Assert.Equal(2.5, ((RiskConstantValueProvider)client.GetRisks().Single().Intervals.Single().Start.Single()).Value);
             client.Close();
         }
 
