@@ -126,9 +126,14 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 FinishedLoading(true);
         }
 
+        /// <summary>Adds to the map the layers of the files downloaded since the project was loaded.</summary>
         private void refreshAvailableLayers(object obj)
         {
+            int loaded = LayersOn.Count;
             loadDownloadedLayers();
+            foreach (ILayer layer in LayersOn.Skip(loaded).ToList())
+                if (AddLayer != null)
+                    AddLayer(layer);
             resetDates();
         }
 
