@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using Galretor.Utilities;
 using ValroDor.Reporting.Publish.Domain;
 using ValroDor.Security.Domain;
@@ -15,55 +11,14 @@ namespace ValroDor.Tests.ReportingPublish
 {
     public class PublishTests
     {
-        /// <summary>Takes one SMTP session on 127.0.0.1 (AUTH LOGIN) and returns its transcript, the password decoded.</summary>
-        private static Task<string> SmtpSink(TcpListener listener)
-        {
-            return Task.Run(() =>
-            {
-                var log = new StringBuilder();
-                using (TcpClient client = listener.AcceptTcpClient())
-                using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
-                using (var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
-                {
-                    writer.WriteLine("220 sink");
-                    string line;
-                    while ((line = reader.ReadLine()) != null)
-                    {
-                        log.AppendLine(line);
-                        string cmd = line.ToUpperInvariant();
-                        if (cmd.StartsWith("EHLO")) { writer.WriteLine("250-sink"); writer.WriteLine("250 AUTH LOGIN"); }
-                        else if (cmd.StartsWith("AUTH LOGIN"))
-                        {
-                            writer.WriteLine("334 VXNlcm5hbWU6");
-                            log.AppendLine("user:" + Encoding.UTF8.GetString(Convert.FromBase64String(reader.ReadLine())));
-                            writer.WriteLine("334 UGFzc3dvcmQ6");
-                            log.AppendLine("pass:" + Encoding.UTF8.GetString(Convert.FromBase64String(reader.ReadLine())));
-                            writer.WriteLine("235 ok");
-                        }
-                        else if (cmd == "DATA")
-                        {
-                            writer.WriteLine("354 go");
-                            while ((line = reader.ReadLine()) != ".") log.AppendLine(line);
-                            writer.WriteLine("250 ok");
-                        }
-                        else if (cmd == "QUIT") { writer.WriteLine("221 bye"); break; }
-                        else writer.WriteLine("250 ok");
-                    }
-                }
-                return log.ToString();
-            });
-        }
-
         [Fact]
         public void EMailPublisher_Publish_SendsToDistributionWithDecryptedPassword()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Task<string> session = SmtpSink(listener);
+            var sink = new SmtpSink();
             var publisher = new EMailPublisher
             {
                 Hostname = "127.0.0.1",
-                Port = ((IPEndPoint)listener.LocalEndpoint).Port,
+                Port = sink.Port,
                 Username = "reports",
                 Password = Encryption.Encrypt("s3cret", ConfigurationManager.AppSettings["Key"]),
             };
@@ -71,8 +26,8 @@ namespace ValroDor.Tests.ReportingPublish
             list.DistributionUsers = new List<Users> { new Users { UserName = "ana", Email = "ana@water.example" }, new Users { UserName = "rui" } };
 
             publisher.Publish("Daily report", "All fine", null, new List<Distributions> { list });
-            string log = session.Result;
-            listener.Stop();
+            string log = sink.Received.Result;
+            sink.Dispose();
 
             Assert.Contains("user:reports", log);
             Assert.Contains("pass:s3cret", log);

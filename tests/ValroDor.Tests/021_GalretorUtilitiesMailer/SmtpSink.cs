@@ -8,8 +8,8 @@ using System.Threading.Tasks;
 namespace ValroDor.Tests
 {
     /// <summary>
-    /// A one-message SMTP listener on 127.0.0.1 for tests: it answers the dialog and keeps the
-    /// envelope recipients and the DATA text.
+    /// A one-message SMTP listener on 127.0.0.1 for tests: it answers the dialog (offering AUTH LOGIN)
+    /// and keeps the decoded user and password, the envelope recipients and the DATA text.
     /// </summary>
     public sealed class SmtpSink : IDisposable
     {
@@ -48,6 +48,19 @@ namespace ValroDor.Tests
                     {
                         writer.WriteLine("221 bye");
                         break;
+                    }
+                    else if (verb == "EHLO")
+                    {
+                        writer.WriteLine("250-localhost");
+                        writer.WriteLine("250 AUTH LOGIN");
+                    }
+                    else if (verb == "AUTH")
+                    {
+                        writer.WriteLine("334 VXNlcm5hbWU6");
+                        log.AppendLine("user:" + Encoding.UTF8.GetString(Convert.FromBase64String(reader.ReadLine())));
+                        writer.WriteLine("334 UGFzc3dvcmQ6");
+                        log.AppendLine("pass:" + Encoding.UTF8.GetString(Convert.FromBase64String(reader.ReadLine())));
+                        writer.WriteLine("235 ok");
                     }
                     else
                     {
