@@ -14,7 +14,8 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
     /// Quartz runs this as a stateful job, so executions of it do not overlap. All the fields below
     /// hold per-run state and are reset at the start of Execute.
     /// </summary>
-    public class UpdateLayersJob : IStatefulJob
+    [DisallowConcurrentExecution]
+    public class UpdateLayersJob : IJob
     {
         private I4DDataServiceClient client;
         private int Hindcast;
@@ -33,7 +34,7 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
         /// </summary>
         private int countDownloads = 0;
 
-        public void Execute(JobExecutionContext context)
+        public async System.Threading.Tasks.Task Execute(IJobExecutionContext context)
         {
             const string jobDataLog = "GarsazaSpillSimulatorUpdate";
             const string jobDataEvent = "Oil Spill Simulator";
@@ -539,8 +540,8 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
                 {
                     // Failures here are ignored so that a locked or missing file does not stop the
                     // download.
-                    if (File.Exists(pathToFile))
-                        File.Delete(pathToFile);
+                    if (File.Exists(Path.ChangeExtension(pathToFile, ".hdf5")))
+                        File.Delete(Path.ChangeExtension(pathToFile, ".hdf5"));
                 }
                 catch
                 {

@@ -39,40 +39,38 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
         {
 
             ISchedulerFactory sf = new StdSchedulerFactory();
-            IScheduler s = sf.GetScheduler();
+            IScheduler s = sf.GetScheduler().Result;
 
             // The factory can hand back a scheduler that is already running, and Start is only
             // called when it is not.
             if (!s.IsStarted)
-                s.Start();
+                s.Start().Wait();
 
-            JobDetail jobDetail = new JobDetail(this.jobName, this.jobName, typeof(UpdateLayersJob));
+            IJobDetail jobDetail = JobBuilder.Create<UpdateLayersJob>().WithIdentity(this.jobName, this.jobName).Build();
 
-            CronTrigger cronTrigger = new CronTrigger();
+            TriggerBuilder cronTrigger = TriggerBuilder.Create();
 
             if (DateTime.Now.Hour < 2)
             {
                 // Quartz cron fields: second 0, minute 0, hour 2, every day. That gives 02:00 each
                 // night.
-                cronTrigger.CronExpressionString = "0 0 2 1/1 * ? *";
-                cronTrigger.Name = this.ctriggerName;
-                cronTrigger.Group = this.ctriggerGroup;
-                s.ScheduleJob(jobDetail, cronTrigger);
+                cronTrigger.WithCronSchedule("0 0 2 1/1 * ? *");
+                cronTrigger.WithIdentity(this.ctriggerName, this.ctriggerGroup);
+                s.ScheduleJob(jobDetail, cronTrigger.Build()).Wait();
             }
             else
             {
-                JobDetail jobDetailOn = new JobDetail(this.job0Name, this.job0Name, typeof(UpdateLayersJob));
+                IJobDetail jobDetailOn = JobBuilder.Create<UpdateLayersJob>().WithIdentity(this.job0Name, this.job0Name).Build();
 
                 // Start time is UTC, ten seconds from now, with a repeat count of 0, so this
                 // trigger fires once.
-                SimpleTrigger simpleTrigger = new SimpleTrigger("myTrigger", null, DateTime.UtcNow.AddSeconds(10), null, 0, new TimeSpan(0));
+                ITrigger simpleTrigger = TriggerBuilder.Create().WithIdentity("myTrigger").StartAt(DateTime.UtcNow.AddSeconds(10)).WithSimpleSchedule(x => x.WithRepeatCount(0)).Build();
 
-                s.ScheduleJob(jobDetailOn, simpleTrigger);
+                s.ScheduleJob(jobDetailOn, simpleTrigger).Wait();
 
-                cronTrigger.CronExpressionString = "0 0 2 1/1 * ? *";
-                cronTrigger.Name = this.ctriggerName;
-                cronTrigger.Group = this.ctriggerGroup;
-                s.ScheduleJob(jobDetail, cronTrigger);
+                cronTrigger.WithCronSchedule("0 0 2 1/1 * ? *");
+                cronTrigger.WithIdentity(this.ctriggerName, this.ctriggerGroup);
+                s.ScheduleJob(jobDetail, cronTrigger.Build()).Wait();
             }
         }
 

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Quartz;
+using Quartz.Impl;
+using ValroDor.Controls.WPF.EmissionSimulation;
+using ValroDor.Controls.WPF.EmissionSimulation.DataDownloads;
+using ValroDor.DataServices;
+using Valrodor.Server.EmissionSimulationUpdateService;
+using Xunit;
+
+namespace ValroDor.Tests.EmissionSimulationUpdateService
+{
+    /// <summary>The update service's schedule, and its job against the DataServices stand-in on a free 127.0.0.1 port.</summary>
+    public class UpdateServiceTests
+    {
+        [Fact]
+        public void OnStartSchedulesTheNightlyJobAndAfterTwoTheOneShot()
+        {
+            typeof(UpdateService).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new UpdateService(), new object[] { new string[0] });
+            IScheduler scheduler = new StdSchedulerFactory().GetScheduler().Result;
+            try
+            {
+                ITrigger cron = scheduler.GetTrigger(new TriggerKey("ArcTriggerupdateJob", "ArcTriggerupdateJob")).Result;
+                Assert.Equal(new JobKey("arcUpdateJob", "arcUpdateJob"), cron.JobKey);
+                Assert.Equal(DateTime.Today.AddDays(DateTime.Now.Hour < 2 ? 0 : 1).AddHours(2), cron.GetNextFireTimeUtc().Value.LocalDateTime);
+                Assert.True(scheduler.GetJobDetail(cron.JobKey).Result.ConcurrentExecutionDisallowed);
+                ITrigger once = scheduler.GetTrigger(new TriggerKey("myTrigger")).Result;
+                if (DateTime.Now.Hour < 2)
+                    Assert.Null(once);
+                else
+                {
+                    Assert.Equal(new JobKey("arcUpdateJob0", "arcUpdateJob0"), once.JobKey);
+                    Assert.InRange(once.GetNextFireTimeUtc().Value - DateTimeOffset.UtcNow, TimeSpan.FromSeconds(5), TimeSpan.FromSeconds(10));
+                    Assert.Null(once.GetFireTimeAfter(once.GetNextFireTimeUtc()));
+                }
+            }
+            finally
+            {
+                scheduler.Shutdown(false).Wait();
+            }
+        }
+
+        [Fact]
+        public void ExecuteDownloadsFreshLayersIntoTheirFoldersAndClearsTheRest()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "updatejob-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "wind"));
+            Directory.CreateDirectory(Path.Combine(folder, "currents"));
+            string fresh = DateTime.Today.AddDays(3).ToString("yyyy-MM-dd"), today = DateTime.Today.ToString("yyyy-MM-dd");
+            File.WriteAllText(Path.Combine(folder, "catalogue.xml"), "<catalogue>" +
+                "<dataSet provider='IST' model='M' solution='S' start='2026-01-01' end='" + fresh + "' folder='wind'/>" +
+                "<dataSet provider='NOAA' model='M' solution='S' start='2026-01-01' end='" + today + "' folder='wind'/>" +
+                "<dataSet provider='IST' model='M' solution='S' start='2026-01-01' end='" + fresh + "' folder='currents'/>" +
+                "</catalogue>");
+            File.WriteAllBytes(Path.Combine(folder, "currents", "u.hdf5"), new byte[] { 1 });
+            File.WriteAllBytes(Path.Combine(folder, "currents", "v.hdf5"), new byte[] { 2 });
+            File.WriteAllBytes(Path.Combine(folder, "wind", "x_wind.nc"), new byte[] { 3 });
+            File.WriteAllBytes(Path.Combine(folder, "wind", "y_wind.nc"), new byte[] { 4 });
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            // The job's client takes its endpoint from the service's App.config, here pointed at the test's port.
+            string config = Path.Combine(folder, "service.config");
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valrodor.Server.EmissionSimulationUpdateService.exe.config")).Replace("127.0.0.1:8733", "127.0.0.1:" + port));
+            AppDomain service = AppDomain.CreateDomain("service", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            string wind = null, currents = null;
+            try
+            {
+                bool[] available;
+                using (new DataServicesHost(folder, port))
+                    available = ((JobRun)service.CreateInstanceAndUnwrap(typeof(JobRun).Assembly.FullName, typeof(JobRun).FullName)).Run(out wind, out currents);
+
+                // The IST wind data set holds NetCDF files only, so its old HDF5 download is removed and not replaced.
+                Assert.Equal(new[] { true, false, true }, available);
+                Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(Path.Combine(currents, "CurrentISTMS.hdf5")));
+                Assert.Equal(new byte[] { 3 }, File.ReadAllBytes(Path.Combine(wind, "WindISTMS.nc")));
+                Assert.False(File.Exists(Path.Combine(wind, "WindISTMS.hdf5")));
+                Assert.False(File.Exists(Path.Combine(wind, "WindNOAAMS.nc")));
+            }
+            finally
+            {
+                AppDomain.Unload(service);
+                foreach (string file in new[] { Path.Combine(wind ?? "", "WindISTMS.nc"), Path.Combine(wind ?? "", "WindISTMS.hdf5"), Path.Combine(currents ?? "", "CurrentISTMS.hdf5") })
+                    File.Delete(file);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>In the service's domain: a download set with an IST wind, a NOAA wind and an IST currents layer, and an old IST wind download; then the job.</summary>
+        public class JobRun : MarshalByRefObject
+        {
+            public bool[] Run(out string wind, out string currents)
+            {
+                DataManager.Current.ConfigureProjectData("Garsaza Oil Client");
+                var set = new DownloadSet { Hindcast = 1, Forecast = 2, LowerLeftX = -10, LowerLeftY = 38, UpperRightX = -9, UpperRightY = 39, Downloads = new List<DownloadedJob> { new DownloadedJob() } };
+                set.Downloads[0].Files.AddRange(new[]
+                {
+                    new DownloadFile { Category = LayerCategory.Wind, Provider = "IST", Model = "M", Solution = "S" },
+                    new DownloadFile { Category = LayerCategory.Wind, Provider = "NOAA", Model = "M", Solution = "S", IsAvailable = true },
+                    new DownloadFile { Category = LayerCategory.Currents, Provider = "IST", Model = "M", Solution = "S" },
+                });
+                DataManager.Current.Data.DownloadJobs.Add(new DownloadSetJob { DownloadSets = new List<DownloadSet> { set } });
+                DataManager.Current.SaveDataSources();
+                wind = DataManager.Current.WindFolder;
+                currents = DataManager.Current.CurrentsFolder;
+                File.WriteAllBytes(Path.Combine(wind, "WindISTMS.hdf5"), new byte[] { 9 });
+                try
+                {
+                    new UpdateLayersJob().Execute(null).Wait();
+                    return DataManager.Current.Data.DownloadJobs.Last().DownloadSets.Last().Downloads[0].Files.Select(f => f.IsAvailable).ToArray();
+                }
+                finally
+                {
+                    DataManager.Current.Data.DownloadJobs.Remove(DataManager.Current.Data.DownloadJobs.Last());
+                    DataManager.Current.SaveDataSources();
+                }
+            }
+        }
+    }
+}
