@@ -41,7 +41,9 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             }
             finally
             {
-                scheduler.Shutdown(false).Wait();
+                // The scheduler is the process's default one, so only this test's jobs are taken off it.
+                scheduler.DeleteJob(new JobKey("arcUpdateJob", "arcUpdateJob")).Wait();
+                scheduler.DeleteJob(new JobKey("arcUpdateJob0", "arcUpdateJob0")).Wait();
             }
         }
 
