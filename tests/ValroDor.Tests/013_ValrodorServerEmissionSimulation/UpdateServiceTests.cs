@@ -67,14 +67,15 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            // The job's client takes its endpoint from the service's App.config, here pointed at the test's port.
+            // The service's App.config, its client pointed at the test's port and DataManager's projects at the test's folder.
             string config = Path.Combine(folder, "service.config");
-            File.WriteAllText(config, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valrodor.Server.EmissionSimulationUpdateService.exe.config")).Replace("127.0.0.1:8733", "127.0.0.1:" + port));
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valrodor.Server.EmissionSimulationUpdateService.exe.config"))
+                .Replace("127.0.0.1:8733", "127.0.0.1:" + port).Replace("<configuration>", "<configuration><appSettings><add key='ProjectsFolder' value='" + folder + "'/></appSettings>"));
             AppDomain service = AppDomain.CreateDomain("service", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-            string wind = null, currents = null;
             try
             {
                 bool[] available;
+                string wind, currents;
                 using (new DataServicesHost(folder, port))
                     available = ((JobRun)service.CreateInstanceAndUnwrap(typeof(JobRun).Assembly.FullName, typeof(JobRun).FullName)).Run(out wind, out currents);
 
@@ -88,8 +89,6 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             finally
             {
                 AppDomain.Unload(service);
-                foreach (string file in new[] { Path.Combine(wind ?? "", "WindISTMS.nc"), Path.Combine(wind ?? "", "WindISTMS.hdf5"), Path.Combine(currents ?? "", "CurrentISTMS.hdf5") })
-                    File.Delete(file);
                 Directory.Delete(folder, true);
             }
         }
@@ -112,16 +111,8 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
                 wind = DataManager.Current.WindFolder;
                 currents = DataManager.Current.CurrentsFolder;
                 File.WriteAllBytes(Path.Combine(wind, "WindISTMS.hdf5"), new byte[] { 9 });
-                try
-                {
-                    new UpdateLayersJob().Execute(null).Wait();
-                    return DataManager.Current.Data.DownloadJobs.Last().DownloadSets.Last().Downloads[0].Files.Select(f => f.IsAvailable).ToArray();
-                }
-                finally
-                {
-                    DataManager.Current.Data.DownloadJobs.Remove(DataManager.Current.Data.DownloadJobs.Last());
-                    DataManager.Current.SaveDataSources();
-                }
+                new UpdateLayersJob().Execute(null).Wait();
+                return DataManager.Current.Data.DownloadJobs.Last().DownloadSets.Last().Downloads[0].Files.Select(f => f.IsAvailable).ToArray();
             }
         }
     }
