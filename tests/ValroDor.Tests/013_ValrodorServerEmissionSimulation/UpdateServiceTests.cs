@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using Quartz;
 using Quartz.Impl;
+using ValroDor.Client.Proxy.LuceneDataServiceProxy;
 using ValroDor.Controls.WPF.EmissionSimulation;
 using ValroDor.Controls.WPF.EmissionSimulation.DataDownloads;
 using ValroDor.DataServices;
@@ -96,6 +97,15 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
         /// <summary>In the service's domain: a download set with an IST wind, a NOAA wind and an IST currents layer, and an old IST wind download; then the job.</summary>
         public class JobRun : MarshalByRefObject
         {
+            public JobRun()
+            {
+                // Mono's WCF finds a configured contract through the types of the loaded assemblies in load order, and
+                // fails at the first whose types can't load (the WPF parts this test assembly brings in; in the service,
+                // 001 comes first), skipping that assembly on the next try.
+                for (int i = 0; i < 50; i++)
+                    try { new I4DDataServiceClient().Abort(); break; } catch (ReflectionTypeLoadException) { }
+            }
+
             public bool[] Run(out string wind, out string currents)
             {
                 DataManager.Current.ConfigureProjectData("Garsaza Oil Client");
