@@ -5,6 +5,7 @@ using Haestad.Calculations.Pressure.ResultsReader;
 using Haestad.Domain;
 using Haestad.LicensingFacade;
 using Haestad.Support.Support;
+using Haestad.Support.Units;
 using ValroDor.WaterGems.DataLib;
 using Xunit;
 
@@ -104,6 +105,19 @@ namespace ValroDor.Tests.WaterGemsDataLib
                 Assert.Equal(14.0614, pressure.Values[1].Value, 3);
                 Assert.Equal(6.309, results.GetAllLinkTSFlowResults().Single().Values[0].Value, 3);
             }
+        }
+
+        [Fact]
+        public void ChangeUnitSetsTheFirstFormatterOfTheDimensionAndSavesTheFile()
+        {
+            DomainDataSet ds;
+            string path = NewModel(out ds);
+            ds.NumericFormatters.AddRange(new[] { new NumericFormatter(Dimension.Pressure, Unit.PSI),
+                new NumericFormatter(Dimension.Length, Unit.Feet), new NumericFormatter(Dimension.Length, Unit.Feet) });
+
+            // The hidden form opens the file in its Load handler, sets the unit, saves and closes, which ends the call.
+            new WaterCadManageUnits(path).ChangeUnit(Dimension.Length, Unit.Meters);
+            Assert.Equal(new[] { Unit.PSI, Unit.Meters, Unit.Feet }, ds.NumericFormatters.Select(f => f.DisplayUnit));
         }
 
         [Fact]
