@@ -127,6 +127,8 @@ namespace ValroDor.Tests.GalretorMapsBase
         {
             var field = (ScalarFieldLayer)build(MapProviders.ScalarFieldLayer, MapProviders.ScalarFieldProvider, "Temp", gridFile());
             Assert.Equal(new[] { Color.Blue, Color.Green, Color.Red, Color.Red }, field.CellColors.Cast<Color>());
+            field.UpdateBoundingBox(); // the box the map's ZommToLayer fits
+            Assert.Equal(onMap(0, 0, 2, 2), new[] { field.BoxMin, field.BoxMax }.SelectMany(p => new[] { Math.Round(p.X, 6), Math.Round(p.Y, 6), 0 }));
 
             var network = (SWMMLayer)build(MapProviders.SWMMLayer, MapProviders.SWMMProvider, "Head@JUNCTION", networkFile(new[] { 0, 1, 0 }));
             Assert.Equal(new[] { "1", "3" }, network.LoadedStructures.Select(s => s.Description));
@@ -231,6 +233,8 @@ namespace ValroDor.Tests.GalretorMapsBase
             particles.SetDisplayDate(T0.AddHours(1));
             Assert.Equal(new double[] { 2, -2, 12, -12 }, particles.Points.SelectMany(p => new[] { p.X, p.Y }));
             Assert.Equal(new[] { Color.Green, Color.Red }, particles.PointColors);
+            particles.UpdateBoundingBox();
+            Assert.Equal(new double[] { 2, -12, 12, -2 }, new[] { particles.BoxMin.X, particles.BoxMin.Y, particles.BoxMax.X, particles.BoxMax.Y });
         }
 
         [Fact]
@@ -240,7 +244,7 @@ namespace ValroDor.Tests.GalretorMapsBase
             provider.UpdateProviderSource(networkFile(new[] { 0, 1, 0 }));
             Assert.Equal(new[] { "1", "3" }, provider.Junctions.Select(j => j.Description));
             Assert.Equal(new[] { "2" }, provider.Pipes.Select(p => p.EndNode.Description).Distinct());
-            Assert.Equal(10, provider.Pumps.Single().Geometry.X);
+            Assert.Equal(onMap(10, 0)[0], Math.Round(provider.Pumps.Single().Geometry.X, 6));
 
             provider.DisplayStructure = ValroDor.HidraulicStructures.Domain.SWMMStructures.OUTFALL;
             provider.LoadData(T0.AddHours(1), "Head");

@@ -45,6 +45,12 @@ namespace Galretor.Maps.Base.Layers.FieldLayers
         public Point3D[] Points { get; private set; }
         public Color[] PointColors { get; private set; }
 
+        /// <summary>The particles: the box the map zooms to.</summary>
+        protected override IList<Point3D> DrawnVertices
+        {
+            get { return Points; }
+        }
+
         public bool Enabled
         {
             get { return enabled; }

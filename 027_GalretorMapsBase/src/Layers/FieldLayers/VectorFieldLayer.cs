@@ -49,6 +49,12 @@ namespace Galretor.Maps.Base.Layers.FieldLayers
         public bool FixedSize { get; set; }
         public Color LineColor { get; set; }
 
+        /// <summary>The grid corners, in map metres: the box the map zooms to.</summary>
+        protected override IList<devDept.Geometry.Point3D> DrawnVertices
+        {
+            get { return provider == null || provider.X == null ? new devDept.Geometry.Point3D[0] : provider.X.Cast<double>().Zip(provider.Y.Cast<double>(), (x, y) => new devDept.Geometry.Point3D(x, y, 0)).ToArray(); }
+        }
+
         public bool Enabled
         {
             get { return enabled; }

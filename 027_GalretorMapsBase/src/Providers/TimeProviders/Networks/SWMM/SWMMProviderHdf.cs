@@ -56,7 +56,9 @@ namespace Galretor.Maps.Base.Providers.TimeProviders.Networks.SWMM
                         Node node = CreateNode(types[i]);
                         node.ElementId = ids[i];
                         node.Description = ids[i].ToString();
-                        node.Geometry = new Point(x[i], y[i]);
+                        // 008 writes longitude/latitude degrees; the map draws in metres.
+                        var m = CoordTrans.coordtrans.Convert(x[i], y[i], CoordTrans.Conversions.Geographical, CoordTrans.Conversions.Rectangular).rect;
+                        node.Geometry = new Point(m.x, m.y);
                         nodes[ids[i]] = node;
                         add(node, i);
                     }

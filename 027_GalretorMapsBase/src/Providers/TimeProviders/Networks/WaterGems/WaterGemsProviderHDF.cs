@@ -95,7 +95,9 @@ namespace Galretor.Maps.Base.Providers.TimeProviders.Networks.WaterGems
                         WaterStructure structure = creators[types[i]]();
                         structure.ElementId = ids[i];
                         structure.Description = ids[i].ToString();
-                        structure.Geometry = new Point(x[i], y[i]);
+                        // 008 writes longitude/latitude degrees; the map draws in metres.
+                        var m = CoordTrans.coordtrans.Convert(x[i], y[i], CoordTrans.Conversions.Geographical, CoordTrans.Conversions.Rectangular).rect;
+                        structure.Geometry = new Point(m.x, m.y);
                         structures[types[i]].Add(structure);
                         rows[types[i]].Add(i);
                         if (structure is Node)
