@@ -1359,7 +1359,8 @@ namespace ValroDor.Controls.WPF.Maps
                     ViewMinY = minY,
                     ViewMaxX = maxX,
                     ViewMaxY = maxY,
-                    MapBackGroundType = (int)this.glMap.MapBackGround
+                    MapBackGroundType = (int)this.glMap.MapBackGround,
+                    CameraSettings = this.glMap.CameraSettings
                 },
                 MultiMapMode = this.glMap.inMultyMapMode,
                 MultiConfig = this.config,
@@ -1464,6 +1465,8 @@ namespace ValroDor.Controls.WPF.Maps
 
         private void showLayerDetails()
         {
+            // The map selects in its active layer, and glMap_CompletedSelection reads the current one.
+            this.SetActiveEntity(this.CurrentLayer is BindableLayer ? ((BindableLayer)this.CurrentLayer).LayerData.Layer : null);
             this.ScalarDetails.Visibility = Visibility.Collapsed;
             this.instructions.Visibility = Visibility.Collapsed;
             if (this.CurrentLayer is BindableLayer)

@@ -282,6 +282,8 @@ namespace Galretor.Maps.UI.OpenGL
                 return;
             }
             DateTime? shown = displayDate;
+            // 004 sets each layer's date itself, so each one gets its own date back afterwards.
+            Dictionary<ITimeLayer, DateTime?> layerDates = layers.OfType<ITimeLayer>().ToDictionary(l => l, l => l.CurrentDate);
             foreach (DateTime date in config.GetDates())
             {
                 SetDisplaydate(date);
@@ -291,7 +293,9 @@ namespace Galretor.Maps.UI.OpenGL
                 cell.Children.Add(new Image { Source = TakeSnapShot(), Stretch = Stretch.Uniform });
                 multiGrid.Children.Add(cell);
             }
-            SetDisplaydate(shown);
+            foreach (KeyValuePair<ITimeLayer, DateTime?> layerDate in layerDates)
+                layerDate.Key.SetDisplayDate(layerDate.Value);
+            displayDate = shown;
             multiGrid.Visibility = Visibility.Visible;
         }
         #endregion
@@ -359,6 +363,12 @@ namespace Galretor.Maps.UI.OpenGL
             entities = entities.Where(e => e.BoxMin != null).ToList();
             if (entities.Count > 0)
                 zoomTo(entities.Min(e => e.BoxMin.X), entities.Min(e => e.BoxMin.Y), entities.Max(e => e.BoxMax.X), entities.Max(e => e.BoxMax.Y));
+        }
+
+        /// <summary>The camera as a view stores it; RestoreView takes it back.</summary>
+        public SerializedCamera CameraSettings
+        {
+            get { return new SerializedCamera(camera); }
         }
 
         public void RestoreView(SerializedCamera serializedCamera)
