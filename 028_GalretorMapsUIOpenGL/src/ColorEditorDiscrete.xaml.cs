@@ -77,7 +77,7 @@ namespace Galretor.Maps.UI.OpenGL
             this.Colors = this.Intervals.Select(p => p.GdiColor).ToArray();
             this.AboveMaxColors = this.AboveMax.GdiColor;
 
-            return new Galretor.Maps.Base.Colors.ColorScales(this.Colors, this.Values);
+            return new Galretor.Maps.Base.Colors.ColorScales(this.Colors, this.Values) { AboveMaxColor = this.AboveMaxColors };
         }
         #endregion
 
