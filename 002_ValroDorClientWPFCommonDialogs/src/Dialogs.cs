@@ -33,6 +33,8 @@ namespace ValroDor.Client.WPF.CommonDialogs
         public Dialogs()
         {
             WorkingDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ValroDor");
+            // FileDownloadManager lists its records here before any download has made the folder.
+            Directory.CreateDirectory(WorkingDirectory);
         }
 
         /// <summary>Where downloaded data files and their records are kept.</summary>
