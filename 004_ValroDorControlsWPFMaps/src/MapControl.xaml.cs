@@ -1465,8 +1465,6 @@ namespace ValroDor.Controls.WPF.Maps
 
         private void showLayerDetails()
         {
-            // The map selects in its active layer, and glMap_CompletedSelection reads the current one.
-            this.SetActiveEntity(this.CurrentLayer is BindableLayer ? ((BindableLayer)this.CurrentLayer).LayerData.Layer : null);
             this.ScalarDetails.Visibility = Visibility.Collapsed;
             this.instructions.Visibility = Visibility.Collapsed;
             if (this.CurrentLayer is BindableLayer)
