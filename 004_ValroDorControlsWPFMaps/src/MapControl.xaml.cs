@@ -65,7 +65,8 @@ namespace ValroDor.Controls.WPF.Maps
         private int timeValue = 0;
         private int timeStepCurrentLayer = 0;
         private int timeValueCurrentLayer = 0;
-        private TimeSpan stepTime;
+        // The slider's step: TimeStep and TimeValueCurrentLayer count whole hours, and nothing else sets it.
+        private TimeSpan stepTime = TimeSpan.FromHours(1);
         private Visibility showTimeVisiBility = Visibility.Collapsed;
 
         private DisplayClock displayClock = null;
