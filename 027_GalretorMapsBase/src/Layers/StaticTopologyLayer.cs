@@ -99,9 +99,15 @@ namespace Galretor.Maps.Base.Layers
         Entities.Add(line);
       }
 
-      // Polygons are added without coordinate conversion.
+      // The providers give polygons in degrees, like the lines: their vertices go to map metres too.
       foreach (Mesh poligon in Provider.Polygons2D)
       {
+        foreach (Point3D v in poligon.Vertices)
+        {
+          var convertedv = coordtrans.Convert(v.X, v.Y, Conversions.Geographical, Conversions.Rectangular);
+          v.X = convertedv.rect.x;
+          v.Y = convertedv.rect.y;
+        }
         poligon.LineWeightMethod = colorMethodType.byLayer;
         poligon.LineTypeMethod = colorMethodType.byLayer;
         poligon.ColorMethod = colorMethodType.byLayer;

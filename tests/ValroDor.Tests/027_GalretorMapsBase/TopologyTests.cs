@@ -76,7 +76,7 @@ namespace ValroDor.Tests.GalretorMapsBase
         }
 
         [Fact]
-        public void StaticTopologyLayer_ConvertsLinesAndPointsToMapMetres()
+        public void StaticTopologyLayer_ConvertsLinesPolygonsAndPointsToMapMetres()
         {
             var kml = new KMLProvider();
             kml.UpdateProviderSource(write(".kml", Kml));
@@ -87,7 +87,7 @@ namespace ValroDor.Tests.GalretorMapsBase
             var line = (LinearPath)layer.Entities[0];
             Assert.Equal(-1001875.4, line.Vertices[0].X, 1);
             Assert.Equal(colorMethodType.byLayer, line.ColorMethod);
-            Assert.IsType<Mesh>(layer.Entities[1]);
+            Assert.Equal(222639, ((Mesh)layer.Entities[1]).Vertices.Max(p => p.X), 0);
             var point = (devDept.Eyeshot.Entities.Point)layer.Entities[2];
             Assert.Equal(-1001875.4, point.Position.X, 1);
         }
