@@ -84,7 +84,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 glMap.AddControlToTopWindow(pil);
             }
             glMap.AddControlToTopWindow(displayClock);
-            // The chart panel binds ChartProperties, PlotterModel and CurrentChartData, so it
+            // The chart panel binds TableChartValues, PlotterModel and CurrentChartData, so it
             // needs the view model directly.
             this.chartData.DataContext = this.DataContext;
         }
