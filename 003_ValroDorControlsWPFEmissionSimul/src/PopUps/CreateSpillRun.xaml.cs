@@ -43,6 +43,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.PopUps
             DataContext = this;
             Radius = 0.5;
             SpatialResolution = 2000;
+            // The caller hands the run files on after StartBindings, so the lists are read again when shown.
+            Loaded += (s, e) => { if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(null)); };
         }
 
         public void Return(bool result)
