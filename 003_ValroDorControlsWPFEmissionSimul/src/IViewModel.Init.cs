@@ -121,6 +121,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             loadDownloadedLayers();
             resetDates();
+            // The slider starts at MinDate, so the run dialogs have a display date even without field layers.
+            TimeValue = 0;
 
             if (FinishedLoading != null)
                 FinishedLoading(true);
@@ -240,10 +242,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             DownloadSet set = new DownloadSet
             {
                 Name = "Download " + DateTime.Now.ToString("yyyy-MM-dd HH:mm"),
-                LowerLeftX = LowerLeftX,
-                LowerLeftY = LowerLeftY,
-                UpperRightX = UpperRightX,
-                UpperRightY = UpperRightY,
+                LowerLeftX = lowerLeftX ?? lLeftX,
+                LowerLeftY = lowerLeftY ?? lLeftY,
+                UpperRightX = upperRightX ?? uRightX,
+                UpperRightY = upperRightY ?? uRightY,
                 Hindcast = hindcast ?? hindc,
                 Forecast = forecast ?? forec,
                 ServerFiles = Layers.ToList(),
