@@ -540,6 +540,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         var wrapper = group.Simulations.Where(w => w.Simulation.SimulationID == obj.SimulationID).FirstOrDefault();
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
+                        readResults(group, wrapper);
                         if (bl != null)
                             bl(true);
                     }
@@ -578,6 +579,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         var wrapper = group.Simulations.Where(w => w.Simulation.SimulationID == obj.SimulationID).FirstOrDefault();
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
+                        readResults(group, wrapper);
                         if (bl != null)
                             bl(true);
                     }
@@ -611,6 +613,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         var wrapper = group.Simulations.Where(w => w.Simulation.SimulationID == obj.SimulationID).FirstOrDefault();
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
+                        readResults(group, wrapper);
                         if (bl != null)
                             bl(true);
                     }

@@ -218,6 +218,29 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
         }
 
+        /// <summary>
+        /// Reads a completed run's result layers into its container, in loadProjectSpills' order, and puts them on
+        /// the map, so SimulationFinished's handler finds them; the container is put back in its group so the list
+        /// binds the filled Results.
+        /// </summary>
+        private void readResults(SimulationGroup group, SimulationContainer container)
+        {
+            string file = container.Simulation.PathResultsFile;
+            ILayer trajres = readLagTrajectoryResults(file, "Trajectory");
+            ILayer pointres = readLagPointResults(file, "Point cloud");
+            ILayer polyres = readLagPoligonResults(file, "Envelopes");
+            if (pointres == null && polyres == null)
+                return;
+            container.Results.AddRange(new[] { trajres, pointres, polyres,
+                createScalarLayer("Concentration", @"Results/spill/Data_2D/OilConcentration_2D/OilConcentration_2D", file, 0, 190),
+                createScalarLayer("Thickness", @"Results/spill/Data_2D/Thickness_2D/Thickness_2D", file, 0, 1) });
+            container.ShowLayerSelecters = System.Windows.Visibility.Visible;
+            group.Simulations[group.Simulations.IndexOf(container)] = container;
+            if (AddLayer != null)
+                foreach (ILayer layer in container.Results)
+                    AddLayer(layer);
+        }
+
         /// <summary>Puts the given download file in the selection to download, or takes it out.</summary>
         private void addRemoveLayer(object obj)
         {
