@@ -151,6 +151,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 newEvent.NumberObservations = 1;
                 newEvent.EventName = areaSimulation.SpillName;
                 newEvent.EventID = "Spill_Drawed_" + areaSimulation.SpillName;
+                // Typed as the WFS types them, so loadProjectSpills redraws the saved spill at the next start.
+                newEvent.SpillType = "Observed";
+                newEvent.SpillGeometryType = "obs_pol";
                 areaSimulation.SpillObj = newEvent;
 
                 WFSBrowser.SpillEventPolygon spillE = new WFSBrowser.SpillEventPolygon();
@@ -353,6 +356,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 newEvent.NumberObservations = 1;
                 newEvent.EventName = pointSimulation.SpillName;
                 newEvent.EventID = pointSimulation.GroupID;
+                newEvent.SpillType = "Modelled";
+                newEvent.SpillGeometryType = "mod_pt";
 
                 pointSimulation.WindCoef = pointSimulation.WindCoef / 100;
                 SpillEventBinder spillBinder = new SpillEventBinder(newEvent, new List<WFSBrowser.SpillEventPolygon>());
