@@ -41,6 +41,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             ChartTimeSerie = new ObservableCollection<TimeSerie>();
             TableChartValues = new ObservableCollection<TableChartData>();
             CurrentChartData = new ObservableCollection<TableChartData>();
+            // The time marker goes into it on every slider move (TimeSliderUpdated), before any chart is built.
+            PlotterModel = new OxyPlot.PlotModel();
             BathymetryFiles = new ObservableCollection<DownloadLayer>();
             CurrentsFiles = new ObservableCollection<DownloadLayer>();
             WindFiles = new ObservableCollection<DownloadLayer>();
