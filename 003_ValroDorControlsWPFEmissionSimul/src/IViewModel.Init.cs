@@ -239,7 +239,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             container.ShowLayerSelecters = System.Windows.Visibility.Visible;
             group.Simulations[group.Simulations.IndexOf(container)] = container;
             if (AddLayer != null)
-                foreach (ILayer layer in container.Results)
+                foreach (ILayer layer in container.Results.Where(l => l != null))
                     AddLayer(layer);
         }
 
