@@ -41,6 +41,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             ChartTimeSerie = new ObservableCollection<TimeSerie>();
             TableChartValues = new ObservableCollection<TableChartData>();
             CurrentChartData = new ObservableCollection<TableChartData>();
+            // The time marker goes into it on every slider move (TimeSliderUpdated), before any chart is built.
+            PlotterModel = new OxyPlot.PlotModel();
             BathymetryFiles = new ObservableCollection<DownloadLayer>();
             CurrentsFiles = new ObservableCollection<DownloadLayer>();
             WindFiles = new ObservableCollection<DownloadLayer>();
@@ -121,6 +123,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             loadDownloadedLayers();
             resetDates();
+            // The slider starts at MinDate, so the run dialogs have a display date even without field layers.
+            TimeValue = 0;
 
             if (FinishedLoading != null)
                 FinishedLoading(true);
@@ -216,6 +220,29 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
         }
 
+        /// <summary>
+        /// Reads a completed run's result layers into its container, in loadProjectSpills' order, and puts them on
+        /// the map, so SimulationFinished's handler finds them; the container is put back in its group so the list
+        /// binds the filled Results.
+        /// </summary>
+        private void readResults(SimulationGroup group, SimulationContainer container)
+        {
+            string file = container.Simulation.PathResultsFile;
+            ILayer trajres = readLagTrajectoryResults(file, "Trajectory");
+            ILayer pointres = readLagPointResults(file, "Point cloud");
+            ILayer polyres = readLagPoligonResults(file, "Envelopes");
+            if (pointres == null && polyres == null)
+                return;
+            container.Results.AddRange(new[] { trajres, pointres, polyres,
+                createScalarLayer("Concentration", @"Results/spill/Data_2D/OilConcentration_2D/OilConcentration_2D", file, 0, 190),
+                createScalarLayer("Thickness", @"Results/spill/Data_2D/Thickness_2D/Thickness_2D", file, 0, 1) });
+            container.ShowLayerSelecters = System.Windows.Visibility.Visible;
+            group.Simulations[group.Simulations.IndexOf(container)] = container;
+            if (AddLayer != null)
+                foreach (ILayer layer in container.Results.Where(l => l != null))
+                    AddLayer(layer);
+        }
+
         /// <summary>Puts the given download file in the selection to download, or takes it out.</summary>
         private void addRemoveLayer(object obj)
         {
@@ -240,10 +267,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             DownloadSet set = new DownloadSet
             {
                 Name = "Download " + DateTime.Now.ToString("yyyy-MM-dd HH:mm"),
-                LowerLeftX = LowerLeftX,
-                LowerLeftY = LowerLeftY,
-                UpperRightX = UpperRightX,
-                UpperRightY = UpperRightY,
+                LowerLeftX = lowerLeftX ?? lLeftX,
+                LowerLeftY = lowerLeftY ?? lLeftY,
+                UpperRightX = upperRightX ?? uRightX,
+                UpperRightY = upperRightY ?? uRightY,
                 Hindcast = hindcast ?? hindc,
                 Forecast = forecast ?? forec,
                 ServerFiles = Layers.ToList(),
