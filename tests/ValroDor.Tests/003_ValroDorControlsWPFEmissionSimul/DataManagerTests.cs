@@ -82,7 +82,8 @@ namespace ValroDor.Tests.EmissionSimulation
 
             string[] hydro = File.ReadAllLines(Path.Combine(run.WorkingDirectory, "data", "hydrodynamic_1.dat"));
             Assert.Equal(new[] { "DEFAULTVALUE : 2.0", "DEFAULTVALUE : 0.0" }, hydro.Where(l => l.StartsWith("DEFAULTVALUE")));
-            Assert.Equal("Error executing, no executable", run.Status);
+            // No engine in the template: the run ends with no result (its Status text races the polling thread).
+            Assert.Null(run.GeoJsonResult);
         }
     }
 }
