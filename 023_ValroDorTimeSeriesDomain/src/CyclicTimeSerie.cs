@@ -74,11 +74,12 @@ namespace ValroDor.TimeSeries.Domain
                 currentDate = tsStartCicle + TimeSpan.FromMinutes(CyclicValues[currentCyclicValuesIndex].OffSetMinutes);
                 cyclicValues.Add(new TimeSerieValue(currentDate, CyclicValues[currentCyclicValuesIndex].Value));
                 currentCyclicValuesIndex++;
-                // After the last point, moves to the next cycle and restarts from the first point.
+                // After the last point, moves to the next cycle and restarts from the first point,
+                // or from the second when the first (offset 0) is the instant just added.
                 if (currentCyclicValuesIndex > CyclicValues.Count - 1)
                 {
                     tsStartCicle += cyclicSpan;
-                    currentCyclicValuesIndex = 0;
+                    currentCyclicValuesIndex = CyclicValues[0].OffSetMinutes == 0 ? 1 : 0;
                 }
             }
             return cyclicValues;

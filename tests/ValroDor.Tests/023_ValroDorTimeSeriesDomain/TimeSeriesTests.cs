@@ -77,6 +77,15 @@ namespace ValroDor.Tests.TimeSeries
         }
 
         [Fact]
+        public void CyclicTimeSerie_GetValues_GivesEachCycleBoundaryOnce()
+        {
+            var values = DailyCycle().GetValues(new DateTime(2020, 1, 2, 3, 0, 0), new DateTime(2020, 1, 3, 13, 0, 0));
+
+            Assert.Equal(new[] { new DateTime(2020, 1, 2), new DateTime(2020, 1, 2, 12, 0, 0), new DateTime(2020, 1, 3), new DateTime(2020, 1, 3, 12, 0, 0), new DateTime(2020, 1, 4) },
+                values.Select(v => v.DateTime));
+        }
+
+        [Fact]
         public void CyclicTimeSerie_GetValues_ThrowsWhenNoOffsetLiesAfterStart()
         {
             var serie = new CyclicTimeSerie { CyclicValuesStartDate = new DateTime(2020, 1, 1) };
