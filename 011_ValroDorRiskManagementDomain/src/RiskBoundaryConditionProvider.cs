@@ -7,6 +7,7 @@ namespace ValroDor.RiskManagement.Domain
     [Serializable]
     [DataContract]
     [KnownType(typeof(RiskConstantValueProvider))]
+    [KnownType(typeof(RiskTimeSerieProvider))]
     public class RiskBoundaryConditionProvider
     {
         private Int64 _id;
