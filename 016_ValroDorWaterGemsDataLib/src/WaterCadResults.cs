@@ -112,8 +112,7 @@ namespace ValroDor.WaterGems.DataLib
                 OutputFilePath = tempFile;
             }
 
-            // A fixed folder under the user's temp path. serializeToStream does not create it, so
-            // it must already exist, or File.Open throws DirectoryNotFoundException.
+            // A fixed folder under the user's temp path. serializeToStream creates it when missing.
             TempPath = Path.Combine(Path.GetTempPath(), "ValroDor.WaterGems.DataLib");
 
         }
@@ -1693,7 +1692,7 @@ namespace ValroDor.WaterGems.DataLib
                     var tsv = new TimeSerieValue();
                     var dt = startTime + timeSpan;
                     tsv.DateTime = dt;
-                    var p = Unit.LitersPerSecond.ConvertFrom(flow[i], Unit.GallonsPerMinute);
+                    var p = Unit.MetersPerSecond.ConvertFrom(flow[i], Unit.FeetPerSecond);
 
 
                     tsv.Value = p;
@@ -1754,7 +1753,7 @@ namespace ValroDor.WaterGems.DataLib
                     var tsv = new TimeSerieValue();
                     var dt = startTime + timeSpan;
                     tsv.DateTime = dt;
-                    var p = Unit.LitersPerSecond.ConvertFrom(flow[i], Unit.GallonsPerMinute);
+                    var p = Unit.MetersPerSecond.ConvertFrom(flow[i], Unit.FeetPerSecond);
 
 
                     tsv.Value = p;
@@ -1803,7 +1802,7 @@ namespace ValroDor.WaterGems.DataLib
                 var tsv = new TimeSerieValue();
                 var dt = startTime + timeSpan;
                 tsv.DateTime = dt;
-                var p = Unit.LitersPerSecond.ConvertFrom(velocity, Unit.GallonsPerMinute);
+                var p = Unit.MetersPerSecond.ConvertFrom(velocity, Unit.FeetPerSecond);
 
                 tsv.Value = p;
                 timeSerie.AddSeriesValue(tsv);
@@ -1839,7 +1838,7 @@ namespace ValroDor.WaterGems.DataLib
                 var tsv = new TimeSerieValue();
                 var dt = startTime + timeSpan;
                 tsv.DateTime = dt;
-                var p = Unit.LitersPerSecond.ConvertFrom(velocity, Unit.GallonsPerMinute);
+                var p = Unit.MetersPerSecond.ConvertFrom(velocity, Unit.FeetPerSecond);
 
                 tsv.Value = p;
                 timeSerie.AddSeriesValue(tsv);
@@ -2280,8 +2279,8 @@ namespace ValroDor.WaterGems.DataLib
         /// </summary>
         private void serializeToStream(string fileName, object obj)
         {
-            // The file is opened before the try, so an open failure, such as a missing TempPath,
-            // is not caught here.
+            Directory.CreateDirectory(TempPath);
+            // The file is opened before the try, so an open failure is not caught here.
             Stream stream = File.Open(Path.Combine(TempPath, fileName), FileMode.Create);
             var bformatter = new BinaryFormatter();
 

@@ -84,7 +84,7 @@ namespace Haestad.Support.Support
 
 namespace Haestad.Support.Units
 {
-    public enum Dimension { Length, Pressure, Flow }
+    public enum Dimension { Length, Pressure, Flow, Velocity }
 
     /// <summary>A unit is its dimension and its size in the SI unit of that dimension.</summary>
     public class Unit
@@ -96,6 +96,8 @@ namespace Haestad.Support.Units
         public static readonly Unit MetersOfH2O = new Unit("m H2O", Dimension.Pressure, 9806.65);
         public static readonly Unit LitersPerSecond = new Unit("L/s", Dimension.Flow, 0.001);
         public static readonly Unit GallonsPerMinute = new Unit("gpm", Dimension.Flow, 0.003785411784 / 60.0);
+        public static readonly Unit MetersPerSecond = new Unit("m/s", Dimension.Velocity, 1.0);
+        public static readonly Unit FeetPerSecond = new Unit("ft/s", Dimension.Velocity, 0.3048);
 
         private readonly double toSI;
 
