@@ -1363,11 +1363,12 @@ namespace ValroDor.WaterGems.DataLib
         /// <summary>
         /// Opens its own connection from FilePath in a using block rather than using the one opened
         /// in the constructor. The block assigns the field, so the DomainDataSet property used
-        /// below reads from this new source.
+        /// below reads from this new source; the constructor's source is put back afterwards.
         /// </summary>
         private string getCalculationType()
         {
             string calcType = string.Empty;
+            IdahoDataSource openDataSource = idahoDataSource;
 
             using (idahoDataSource = new IdahoDataSource())
             {
@@ -1418,6 +1419,7 @@ namespace ValroDor.WaterGems.DataLib
 
                 IdahoDataSource.Close();
             }
+            idahoDataSource = openDataSource;
 
             return calcType;
         }

@@ -108,6 +108,49 @@ namespace ValroDor.Tests.WaterGemsDataLib
         }
 
         [Fact]
+        public void ResultsGiveLinkVelocitiesInMetresPerSecond()
+        {
+            DomainDataSet ds;
+            string path = NewModel(out ds);
+            var output = new PressureResults { TimeSteps = new[] { 0.0 } };
+            output.LinkIDs.Add("7");
+            output.Velocity["7"] = new[] { 1.0 };
+            output.Save(Path.ChangeExtension(path, ".out"));
+
+            using (var results = new WaterCadResults(path, null))
+                Assert.Equal(0.3048, results.GetTSAllLinkVelocityResults().Single().Values[0].Value, 6);
+        }
+
+        [Fact]
+        public void ResultsSaveIntoAMissingTempFolder()
+        {
+            DomainDataSet ds;
+            string path = NewModel(out ds);
+            new PressureResults().Save(Path.ChangeExtension(path, ".out"));
+            string folder = Path.Combine(Path.GetTempPath(), "ValroDor.WaterGems.DataLib");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+
+            using (var results = new WaterCadResults(path, null))
+                results.GetLinksIds();
+            Assert.True(File.Exists(Path.Combine(folder, "Links.dat")));
+        }
+
+        [Fact]
+        public void ImporterReadsOnAfterTheCalculationType()
+        {
+            DomainDataSet ds;
+            string path = NewModel(out ds);
+            ds.SetValue("CalculationType", 1, 5);
+            ds.SetActiveScenario(ds.AddElement(DomainDataSet.ScenarioTypeName, "Base", "CalculationOptionsID", 1));
+
+            using (var importer = new WaterCadImporter(path))
+            {
+                Assert.Equal("Hydraulics Only", importer.GetCalculationType(false));
+                Assert.Equal(4, importer.GetNodes(false).Count);
+            }
+        }
+
+        [Fact]
         public void ChangeUnitSetsTheFirstFormatterOfTheDimensionAndSavesTheFile()
         {
             DomainDataSet ds;
