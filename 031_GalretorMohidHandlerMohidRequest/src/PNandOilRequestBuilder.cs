@@ -388,7 +388,7 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                                     sbWindY = new StringBuilder();
                                     sbOtherProperty = new StringBuilder();
                                     sbWriter.AppendLine(line);
-
+                                    continue;
                                 }
                                 else if (inProperty)
                                 {
@@ -493,8 +493,7 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                                     if (sbOtherProperty != null) sbOtherProperty.AppendLine(line);
                                     continue;
                                 }
-                                // Lines outside any property block, and the <BeginProperty> line
-                                // itself, are copied directly.
+                                // Lines outside any property block are copied directly.
                                 sbWriter.AppendLine(line);
                             }
                             File.WriteAllText(atmospherePath, sbWriter.ToString());

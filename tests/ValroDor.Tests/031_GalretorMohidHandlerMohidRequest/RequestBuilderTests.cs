@@ -112,5 +112,14 @@ namespace ValroDor.Tests.MohidRequestBuilders
             Assert.Contains("INERT", lag);
             Assert.DoesNotContain("API : 1", lag);
         }
+
+        [Fact]
+        public void PnandOilOpensEachAtmospherePropertyOnce()
+        {
+            Write("work/Base/data/atmosphere_1.dat", "<BeginProperty>\nNAME : wind velocity X\nDEFAULTVALUE : 0\n<EndProperty>\n<BeginProperty>\nNAME : air temperature\n<EndProperty>\n");
+
+            Assert.Equal("", new PnandOilRequestBuilder(Spill(-9.5, 38.5), Start, "Flutuante-Inerte", 7, null, null, 5, null, null, null, null).ValidateAndCreate(area, index, mapping));
+            Assert.Equal(2, Read("work/Base/data/atmosphere_1.dat").Split(new[] { "<BeginProperty>" }, StringSplitOptions.None).Length - 1);
+        }
     }
 }
