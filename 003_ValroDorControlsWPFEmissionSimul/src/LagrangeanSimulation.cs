@@ -273,9 +273,20 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         /// <summary>
         /// RUNS THE MOHID SIMULATION, UPDATING ITS STATUS FROM A SEPARATE THREAD
+        /// A request the builder rejected (its message in rejected) ends the run with that message and no
+        /// result, without starting the engine.
         /// </summary>
-        public void StartRunning()
+        public void StartRunning(string rejected = null)
         {
+            if (!String.IsNullOrEmpty(rejected))
+            {
+                Status = rejected;
+                if (CompletedRun != null)
+                    CompletedRun(this);
+                Running = false;
+                return;
+            }
+
             ClientMohidHandler handler = new ClientMohidHandler(PathToExecutable);
 
             Status = "Starting Model";

@@ -91,11 +91,11 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 Waves, UniformWavesHeight, UniformWavesPeriod, UniformWavesDirection, EnableStokesDrift
                 );
 
-            drb.ValidateAndCreate(wa, servIndex, servMap);
+            string rejected = drb.ValidateAndCreate(wa, servIndex, servMap);
 
             SimulationStatus = "Ready to execute";
             // Blocks this setup thread until the engine exits.
-            StartRunning();
+            StartRunning(rejected);
         }
     }
 
@@ -163,10 +163,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 Waves, UniformWavesHeight, UniformWavesPeriod, UniformWavesDirection, EnableStokesDrift
                 );
 
-            drb.ValidateAndCreate(wa, servIndex, servMap);
+            string rejected = drb.ValidateAndCreate(wa, servIndex, servMap);
 
             SimulationStatus = "Ready to execute";
-            StartRunning();
+            StartRunning(rejected);
         }
     }
 

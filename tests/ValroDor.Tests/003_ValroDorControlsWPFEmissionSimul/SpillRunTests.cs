@@ -34,9 +34,9 @@ namespace ValroDor.Tests.EmissionSimulation
             return project;
         }
 
-        static OilSimulationPoint Run(string project, DateTime start, DateTime end)
+        static OilSimulationPoint Run(string project, DateTime start, DateTime end, double volume = 10)
         {
-            var simulation = new OilSimulationPoint { Longitude = -9.5, Latitude = 38.5, Radius = 0.05, SpillVolume = 10,
+            var simulation = new OilSimulationPoint { Longitude = -9.5, Latitude = 38.5, Radius = 0.05, SpillVolume = volume,
                 ModelStartTime = start, ModelEndTime = end, SelectedOIl = new OilDescription { OilID = 1 } };
             var completed = new ManualResetEvent(false);
             simulation.CompletedRun += s => completed.Set();
@@ -101,6 +101,19 @@ namespace ValroDor.Tests.EmissionSimulation
 
             Assert.Equal("Error executing, check log file", run.Status);
             Assert.Null(run.GeoJsonResult);
+            Directory.Delete(Path.GetDirectoryName(project), true);
+        }
+
+        [Fact]
+        public void RejectedRequestEndsWithItsMessageWithoutStartingTheEngine()
+        {
+            string project = Project();
+            DateTime start = new DateTime(2026, 3, 1, 10, 0, 0);
+            OilSimulationPoint run = Run(project, start, start.AddHours(2), -1);
+
+            Assert.StartsWith("Volume invalid", run.Status);
+            Assert.Null(run.GeoJsonResult);
+            Assert.False(File.Exists(Path.Combine(run.WorkingDirectory, "exe", "Error_and_Messages_1.log")));
             Directory.Delete(Path.GetDirectoryName(project), true);
         }
     }
