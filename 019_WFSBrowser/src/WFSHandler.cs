@@ -102,6 +102,7 @@ namespace WFSBrowser
             // Group the polygon by spillname
             IEnumerable<SpillEvent> s = events.GroupBy(p => p.SpillName).Select(g => new SpillEvent()
             {
+                EventID = g.Key,
                 EventName = g.Key,
                 NumberObservations = g.Count(),
                 FirstObservationDate = g.Select(a => a.ObservationTime).Min(),
@@ -134,6 +135,7 @@ namespace WFSBrowser
 			// Group the polygon by spillname
 			IEnumerable<SpillEvent> s = modpts.GroupBy(p => p.SpillName).Select(g => new SpillEvent()
 			{
+				EventID = g.Key,
 				EventName = g.Key,
 				NumberObservations = g.Count(),
 				FirstObservationDate = g.Select(a => a.ObservationTime).Min(),
@@ -156,6 +158,7 @@ namespace WFSBrowser
             // Group the polygon by spillname
             IEnumerable<SpillEvent> smpt = modmpts.GroupBy(p => p.SpillName).Select(g => new SpillEvent()
             {
+                EventID = g.Key,
                 EventName = g.Key,
                 NumberObservations = g.Count(),
                 FirstObservationDate = g.Select(a => a.ObservationTime).Min(),
@@ -178,6 +181,7 @@ namespace WFSBrowser
 			// Group the polygon by spillname
 			IEnumerable<SpillEvent> spol = modpol.GroupBy(p => p.SpillName).Select(g => new SpillEvent()
 			{
+				EventID = g.Key,
 				EventName = g.Key,
 				NumberObservations = g.Count(),
 				FirstObservationDate = g.Select(a => a.ObservationTime).Min(),

@@ -104,6 +104,12 @@ namespace ValroDor.Tests.WFSBrowserParts
         }
 
         [Fact]
+        public void ObservedEventsCarryTheirSpillAsEventId()
+        {
+            Assert.Equal(new[] { "E1", "E2" }, new WFSHandler().GetObservedSpillEvents().Select(e => e.EventID));
+        }
+
+        [Fact]
         public void DescriptionsListTheServerFeatureTypes()
         {
             LayerDescription layer = Assert.Single(new WFSHandler().GetDescriptions(), l => l.Title == "obs_pol");
