@@ -10,6 +10,7 @@ namespace Galretor.Maps.UI.OpenGL
         ZoomBox=1,
         SelectBox=2,
         AddPushPin=3,
+        /// <summary>Point discharge: a click on the map reports its point (OpenGLMap.ShowPopupPointRun).</summary>
         PolyDrawingMode=4
 	}
 }

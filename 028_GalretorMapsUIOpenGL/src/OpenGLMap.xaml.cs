@@ -36,7 +36,7 @@ namespace Galretor.Maps.UI.OpenGL
         public event Action<PointLatLng> CurrentPosition;
         /// <summary>The drawn polygon as WKT, in longitude/latitude degrees.</summary>
         public event Action<string> DrawingFinished;
-        /// <summary>A push pin was pressed: its point in map metres.</summary>
+        /// <summary>A push pin was pressed, or the map clicked in PolyDrawingMode: the point in map metres.</summary>
         public event Action<Point2D> ShowPopupPointRun;
 
         public MapMode MapMode { get; set; }
@@ -399,7 +399,7 @@ namespace Galretor.Maps.UI.OpenGL
         {
             base.OnMouseLeftButtonDown(e);
             System.Windows.Point pixel = e.GetPosition(this);
-            if (drawingMode || MapMode == MapMode.PolyDrawingMode)
+            if (drawingMode)
             {
                 if (e.ClickCount == 2 && polygon.Count > 2)
                     finishPolygon();
@@ -469,6 +469,15 @@ namespace Galretor.Maps.UI.OpenGL
                 case MapMode.AddPushPin:
                     if (isClick)
                         addPin(b, "PushPin" + (++pinCount));
+                    break;
+                case MapMode.PolyDrawingMode:
+                    // A point discharge: the click is the spill's point; the map goes back to panning.
+                    if (isClick)
+                    {
+                        MapMode = MapMode.Pan;
+                        if (ShowPopupPointRun != null)
+                            ShowPopupPointRun(new Point2D(b.X, b.Y));
+                    }
                     break;
             }
         }
