@@ -438,8 +438,14 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.PopUps
             Simulation.EnableStokesDrift = EnableStokesDrift;
             Simulation.UniformWavesHeight = UniformWavesHeight;
             Simulation.UniformWavesPeriod = UniformWavesPeriod;
-            Simulation.UniformWindDirection = UniformWavesDirection;
+            Simulation.UniformWavesDirection = UniformWavesDirection;
 
+            // The Sel collections hold the files picked in each tab's list.
+            SelBathymetryRunFiles = new ObservableCollection<DownloadFile>(lvBathymetry.SelectedItems.Cast<DownloadFile>());
+            SelCurrentsRunFiles = new ObservableCollection<DownloadFile>(lvCurrents.SelectedItems.Cast<DownloadFile>());
+            SelSalinTempRunFiles = new ObservableCollection<DownloadFile>(lvSalTemp.SelectedItems.Cast<DownloadFile>());
+            SelWindRunFiles = new ObservableCollection<DownloadFile>(lvWind.SelectedItems.Cast<DownloadFile>());
+            SelWavesRunFiles = new ObservableCollection<DownloadFile>(lvWaves.SelectedItems.Cast<DownloadFile>());
             // Only the files in the Sel collections are sent, so with empty selections the run
             // gets empty path lists.
             Simulation.Bathymetry = (from df in SelBathymetryRunFiles select df.PathToFile).ToList();
