@@ -509,6 +509,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             // This holds the .nc files of one type folder at a time and is cleared after each
             // folder.
             List<string> files = new List<string>();
+            // Each run dialog is offered only the files matched for this spill.
+            foreach (var runFiles in new[] { BathymetryRunFiles, CurrentsRunFiles, WindRunFiles, SalinTempRunFiles, WavesRunFiles, AtmosphereRunFiles })
+                runFiles.Clear();
 
             //Iterate each type e.g: Waves, currents,Wind...
             foreach (var item in Directory.GetDirectories(DataManager.Current.DownloadFolder))
@@ -606,7 +609,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                                 nfile = (DownloadFile)dw.Clone();
                                 nfile.PathToFile = wName;
                                 nfile.Description = dw.Provider + "/" + dw.Model + "/" + dw.Solution;
-                                BathymetryRunFiles.Add(nfile);
+                                AtmosphereRunFiles.Add(nfile);
                             }
                         }
                     }
