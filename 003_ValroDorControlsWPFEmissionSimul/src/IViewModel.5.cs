@@ -293,6 +293,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             pointSimulation.ModelEndTime = MaxDate.Value;
             pointSimulation.FromPoint = true;
             pointSimulation.SpillName = "New Point Spill " + count;
+            // A rerun keeps its spill's name, so it runs in the spill's group.
+            if (obj == null)
+                pointSimulation.SpillName = SelectedLayer.LayerName;
             pointSimulation.Name = "Simulation for " + pointSimulation.SpillName;
             pointSimulation.SpillVolume = 10000;
             pointSimulation.GroupID = "PointSpill_" + pointSimulation.SpillName;

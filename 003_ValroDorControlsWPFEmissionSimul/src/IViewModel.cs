@@ -265,6 +265,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     showLayerDetails();
 
                     CurrentSimulation = null;
+                    // Clearing the simulation (here or through the spill event showLayerDetails picks) also
+                    // clears the field; the picked layer stays selected, so the spill's Start finds its group.
+                    selectedLayer = value;
                     CurrentLayer = value;
                 }
             }
