@@ -522,6 +522,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
         }
 
+        /// <summary>The group of the run that completed last; SimulationFinished's handler shows it.</summary>
+        public SimulationGroup FinishedGroup { get; private set; }
+
         void simulation_CompletedRun(LagrangeanSimulation obj)
         {
             
@@ -549,6 +552,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
+                        FinishedGroup = group;
                         if (bl != null)
                             bl(true);
                     }
@@ -588,6 +592,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
+                        FinishedGroup = group;
                         if (bl != null)
                             bl(true);
                     }
@@ -622,6 +627,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
+                        FinishedGroup = group;
                         if (bl != null)
                             bl(true);
                     }

@@ -125,11 +125,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         void model_SimulationFinished(bool obj)
         {
             justFinishedRun = true;
-            // Assumes the finished simulation's group is the last item in lbSpills; an empty list
-            // throws here.
-            SimulationGroup sg = lbSpills.Items[lbSpills.Items.Count - 1] as SimulationGroup;
+            // The finished simulation's own group, wherever it is in lbSpills.
+            SimulationGroup sg = model.FinishedGroup;
             sg.Enabled = true;
-            lbSpills.Items.MoveCurrentToLast();
+            lbSpills.Items.MoveCurrentTo(sg);
          
             if (sg.CurrentSimulation.Results.Count() > 0)
             {
