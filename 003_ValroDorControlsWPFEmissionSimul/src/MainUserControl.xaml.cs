@@ -523,7 +523,6 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             // may leave it null.
             if (model.CurrentSpillEvent == null)
                 model.CurrentSpillEvent = model.ProjectSpills.Where(p => p.ContainedEvent.EventName == sim.Simulation.SpillName).FirstOrDefault(); 
-            sim.Simulation.Running = false;
             model.CurrentSimulation = sim.Simulation;
             model.CurrentContainer = sim; 
         }
