@@ -628,8 +628,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                 explorer = new MohidTimeSeriesExplorer();
 
-                //identify the simulation that maps the spillsource
-                container = Simulations.Where(s => s.SpillSource.LayerName.Equals(CurrentSpillEvent.ContainedEvent.EventName)).Select(s => s.Simulations.First()).FirstOrDefault();
+                //the run whose Chart button was pressed
+                container = CurrentContainer;
 
                 fileProperties = explorer.FindTimeSeries(Path.GetDirectoryName(container.Simulation.PathResultsFile));
                 // Only the first time-series file found is read.
