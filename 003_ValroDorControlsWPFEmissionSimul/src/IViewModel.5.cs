@@ -293,6 +293,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             pointSimulation.ModelEndTime = MaxDate.Value;
             pointSimulation.FromPoint = true;
             pointSimulation.SpillName = "New Point Spill " + count;
+            // A rerun keeps its spill's name, so it runs in the spill's group.
+            if (obj == null)
+                pointSimulation.SpillName = SelectedLayer.LayerName;
             pointSimulation.Name = "Simulation for " + pointSimulation.SpillName;
             pointSimulation.SpillVolume = 10000;
             pointSimulation.GroupID = "PointSpill_" + pointSimulation.SpillName;
@@ -519,6 +522,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
         }
 
+        /// <summary>The group of the run that completed last; SimulationFinished's handler shows it.</summary>
+        public SimulationGroup FinishedGroup { get; private set; }
+
         void simulation_CompletedRun(LagrangeanSimulation obj)
         {
             
@@ -546,6 +552,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
+                        FinishedGroup = group;
                         if (bl != null)
                             bl(true);
                     }
@@ -585,6 +592,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
+                        FinishedGroup = group;
                         if (bl != null)
                             bl(true);
                     }
@@ -619,6 +627,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         wrapper.Simulation = obj;
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
+                        FinishedGroup = group;
                         if (bl != null)
                             bl(true);
                     }

@@ -125,11 +125,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         void model_SimulationFinished(bool obj)
         {
             justFinishedRun = true;
-            // Assumes the finished simulation's group is the last item in lbSpills; an empty list
-            // throws here.
-            SimulationGroup sg = lbSpills.Items[lbSpills.Items.Count - 1] as SimulationGroup;
+            // The finished simulation's own group, wherever it is in lbSpills.
+            SimulationGroup sg = model.FinishedGroup;
             sg.Enabled = true;
-            lbSpills.Items.MoveCurrentToLast();
+            lbSpills.Items.MoveCurrentTo(sg);
          
             if (sg.CurrentSimulation.Results.Count() > 0)
             {
@@ -524,7 +523,6 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             // may leave it null.
             if (model.CurrentSpillEvent == null)
                 model.CurrentSpillEvent = model.ProjectSpills.Where(p => p.ContainedEvent.EventName == sim.Simulation.SpillName).FirstOrDefault(); 
-            sim.Simulation.Running = false;
             model.CurrentSimulation = sim.Simulation;
             model.CurrentContainer = sim; 
         }
