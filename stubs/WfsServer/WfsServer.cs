@@ -1,6 +1,7 @@
 // A small working replacement of the GeoServer WFS that 019 WFSBrowser posts to. It listens on 127.0.0.1 and answers
 // WFS GetCapabilities, GetFeature and Transaction Insert from a feature store folder: one TYPE.xml per feature type,
-// its root holding the features as they appear in a GetFeature answer. Inserted features are stored there.
+// its root holding the features as they appear in a GetFeature answer. Inserted features are stored there, in the
+// latitude/longitude order the answers use.
 using System;
 using System.IO;
 using System.Linq;
@@ -85,6 +86,17 @@ namespace WfsServer
                     foreach (XElement feature in request.Elements(Wfs + "Insert").Elements())
                     {
                         string name = feature.Name.LocalName;
+                        // "EPSG:4326" names longitude/latitude order, as GeoServer reads it; answers give
+                        // latitude/longitude (WFS 1.1.0), so such coordinates are stored swapped.
+                        foreach (XElement geometry in feature.Descendants().Where(e => (string)e.Attribute("srsName") == "EPSG:4326").ToList())
+                        {
+                            foreach (XElement pos in geometry.Descendants().Where(e => e.Name == Gml + "posList" || e.Name == Gml + "pos"))
+                            {
+                                string[] v = pos.Value.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                                pos.Value = string.Join(" ", v.Select((c, i) => v[i % 2 == 0 ? Math.Min(i + 1, v.Length - 1) : i - 1]));
+                            }
+                            geometry.SetAttributeValue("srsName", "urn:x-ogc:def:crs:EPSG:4326");
+                        }
                         XElement features = Load(name);
                         feature.SetAttributeValue(Gml + "id", name + "." + (features.Elements().Count() + 1));
                         features.Add(feature);

@@ -91,16 +91,20 @@ namespace ValroDor.Tests.WFSBrowserParts
             Assert.Equal("/**/cb([]);", Call(new GetSpillFeatures(), "callback=cb"));
         }
 
+        /// <summary>A result envelope ("lon lat" WKT, as LagSpillConverter.GetPolygon gives it) published as 003's publishWFS does.</summary>
         [Fact]
         public void InsertedSpillPolygonComesBackAsModelled()
         {
             var wfs = new WFSHandler();
             wfs.InsertSpillEvent(new SpillEvent { EventName = "E3" },
-                new SpillEventPolygon { Geometry = "POLYGON ((38.71 -9.14, 38.8 -9.2, 38.71 -9.14))", ModelationDateString = "2010-05-01T10:00:00" }, "Observer", "oil");
+                new SpillEventPolygon { Geometry = "POLYGON ((-9.14 38.71, -9.2 38.8, -9.14 38.71))", ObservationTime = new DateTime(2010, 5, 1, 13, 0, 0), Volume = 5 }, "Observer", "oil");
 
             ModeledPolygon polygon = Assert.Single(wfs.GetModeledPolygon("E3"));
             Assert.Equal(new[] { 38.71, 38.8, 38.71 }, polygon.ModPolygon.Select(p => p.Latitude));
             Assert.Equal(new[] { -9.14, -9.2, -9.14 }, polygon.ModPolygon.Select(p => p.Longitude));
+            SpillEvent modelled = Assert.Single(wfs.GetModelledSpillEvents(), e => e.EventName == "E3");
+            Assert.Equal(new DateTime(2010, 5, 1, 13, 0, 0), modelled.FirstObservationDate);
+            Assert.Equal("2010-05-01 13:00:00", modelled.EndObservationDateString);
         }
 
         [Fact]
