@@ -531,7 +531,7 @@ namespace Galretor.Maps.UI.OpenGL
                 CompletedSelection(true);
         }
 
-        /// <summary>Reports the polygon as WKT in longitude/latitude, closed on its first vertex.</summary>
+        /// <summary>Reports the polygon as WKT "POLYGON ((lon lat, ...))", the form the WFS, KML and shapefile writers strip, closed on its first vertex.</summary>
         private void finishPolygon()
         {
             IEnumerable<string> vertices = polygon.Concat(new[] { polygon[0] }).Select(p =>
@@ -540,7 +540,7 @@ namespace Galretor.Maps.UI.OpenGL
                 return string.Format(CultureInfo.InvariantCulture, "{0} {1}", geo.geo.LongitudeDouble, geo.geo.LatitudeDouble);
             });
             if (DrawingFinished != null)
-                DrawingFinished("POLYGON((" + string.Join(", ", vertices) + "))");
+                DrawingFinished("POLYGON ((" + string.Join(", ", vertices) + "))");
         }
         #endregion
 
