@@ -247,9 +247,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                             foreach (var point in points)
                             {
-                                // Points go from WGS84 to UTM zone 29N so they share the projected
-                                // coordinates of the other map entities. The 5 is the point size.
-                                CoordTrans.point auxP = coordtrans.Convert(point.Longitude, point.Latitude, CoordTrans.Conversions.wgs84, CoordTrans.Conversions.utm29n);
+                                // Points go from WGS84 to the map's metres (NAD83_W9comp, as the import
+                                // draws them) so they share the projected coordinates of the other map
+                                // entities. The 5 is the point size.
+                                CoordTrans.point auxP = coordtrans.Convert(point.Longitude, point.Latitude, CoordTrans.Conversions.wgs84, CoordTrans.Conversions.NAD83_W9comp);
                                 Point2D aux = new Point2D(auxP.rect.x, auxP.rect.y);
                                 devDept.Eyeshot.Entities.Point vip = new devDept.Eyeshot.Entities.Point(aux, 5);
                                 sourceLayer.Entities.Add(vip);
@@ -272,7 +273,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                                 string[] parts = poligon.Geometry.Split(' ');
                                 LatLonPoint sourcePoint = new LatLonPoint() { Longitude = Convert.ToDouble(parts[0]), Latitude = Convert.ToDouble(parts[1]) };
                                 
-                                CoordTrans.point aux = coordtrans.Convert(sourcePoint.Longitude, sourcePoint.Latitude, CoordTrans.Conversions.wgs84, CoordTrans.Conversions.utm29n);
+                                CoordTrans.point aux = coordtrans.Convert(sourcePoint.Longitude, sourcePoint.Latitude, CoordTrans.Conversions.wgs84, CoordTrans.Conversions.NAD83_W9comp);
                                 Point2D pointIN = new Point2D(aux.rect.x, aux.rect.y);
                                 devDept.Eyeshot.Entities.Point vip = new devDept.Eyeshot.Entities.Point(pointIN, 5);
                                 sourceLayer.Entities.Add(vip);
