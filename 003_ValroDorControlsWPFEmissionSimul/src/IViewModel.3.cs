@@ -603,6 +603,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// </summary>
         private void publishWFS(object obj)
         {
+            // The results go into a copy of the spill's binder, which this local stands for below: the
+            // project's own spill, saved with the project, keeps its geometry.
+            SpillEventBinder CurrentSpillEvent = new SpillEventBinder { ContainedEvent = this.CurrentSpillEvent.ContainedEvent, Observer = this.CurrentSpillEvent.Observer, Type = this.CurrentSpillEvent.Type };
             LagSpillConverter cter = new LagSpillConverter(CurrentSimulation.PathResultsFile);
 
             List<DateTime> resultDates = cter.GetDates();
@@ -636,6 +639,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// </summary>
         private void publishToShape(object obj)
         {
+            // The results go into a copy of the spill's binder, which this local stands for below: the
+            // project's own spill, saved with the project, keeps its geometry.
+            SpillEventBinder CurrentSpillEvent = new SpillEventBinder { ContainedEvent = this.CurrentSpillEvent.ContainedEvent, Observer = this.CurrentSpillEvent.Observer, Type = this.CurrentSpillEvent.Type };
             LagSpillConverter cter = new LagSpillConverter(CurrentSimulation.PathResultsFile);
 
             List<DateTime> resultDates = cter.GetDates();

@@ -39,6 +39,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
              // The converter reads the simulation results file, and every date and geometry below
              // comes from it.
              LagSpillConverter cter = new LagSpillConverter(CurrentSimulation.PathResultsFile);
+            // The results go into a copy of the spill's binder, which this local stands for below: the
+            // project's own spill, saved with the project, keeps its geometry.
+            SpillEventBinder CurrentSpillEvent = new SpillEventBinder { ContainedEvent = this.CurrentSpillEvent.ContainedEvent, Observer = this.CurrentSpillEvent.Observer, Type = this.CurrentSpillEvent.Type };
                                       
             //List with all dates ti obtain the geometry
             List<DateTime> dates = cter.GetDates();
@@ -83,8 +86,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             win.CurrentSpillEvent = CurrentSpillEvent;
             var result = Dialogs.Current.ShowLockedScreenDialog(win);
 
-            // A null or false result means nothing is written, but CurrentSpillEvent keeps the
-            // full lists built above.
+            // A null or false result means nothing is written; the lists built above are dropped with
+            // the copy.
             if (result.HasValue && result.Value)
             {
                 //Remove all unselected dates to reduce the number of file created
