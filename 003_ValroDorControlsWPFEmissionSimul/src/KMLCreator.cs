@@ -170,7 +170,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     if (!string.IsNullOrEmpty(t))
                     {
                         writer.WriteStartElement("Placemark");
-                        writer.WriteElementString("name", p.ObservationTime.ToString("dd-MM-yyyy hh:mm"));
+                        writer.WriteElementString("name", p.ObservationTime.ToString("dd-MM-yyyy HH:mm"));
                         writer.WriteElementString("altitudeMode", "clampToGround");
                         writer.WriteStartElement("Point");
                         System.Text.StringBuilder sb = new StringBuilder();
@@ -218,7 +218,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         continue;
 
                     writer.WriteStartElement("Placemark");
-                    writer.WriteElementString("name", p.ObservationTime.ToString("dd-MM-yyyy hh:mm"));
+                    writer.WriteElementString("name", p.ObservationTime.ToString("dd-MM-yyyy HH:mm"));
                     writer.WriteElementString("altitudeMode", "clampToGround");
                     writer.WriteStartElement("Point");
                     System.Text.StringBuilder sb = new StringBuilder();

@@ -349,8 +349,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             }
             int error = ShapeLib.DBFAddField(hDBF, "spillID", ShapeLib.DBFFieldType.FTInteger, 4, 0);
             error = ShapeLib.DBFAddField(hDBF, "Date", ShapeLib.DBFFieldType.FTString, 20, 0);
-            // The Thickness field is declared with width 8 and 15 decimals.
-            error = ShapeLib.DBFAddField(hDBF, "Thickness", ShapeLib.DBFFieldType.FTDouble, 8, 15);
+            // The Thickness field is declared with width 19 and 15 decimals: shapelib cuts a value to the
+            // width, and 19 holds any thickness under 1000 m to 15 decimals.
+            error = ShapeLib.DBFAddField(hDBF, "Thickness", ShapeLib.DBFFieldType.FTDouble, 19, 15);
 
             int n = 0;
             foreach (SpillEventPoint currentSpill in CurrentSpillEvent.SpillsPoints)
@@ -460,7 +461,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     }
                     int error = ShapeLib.DBFAddField(hDBF, "spillID", ShapeLib.DBFFieldType.FTInteger, 4, 0);
                     error = ShapeLib.DBFAddField(hDBF, "Date", ShapeLib.DBFFieldType.FTString, 20, 0);
-                    error = ShapeLib.DBFAddField(hDBF, "Thickness", ShapeLib.DBFFieldType.FTDouble, 8, 15);
+                    error = ShapeLib.DBFAddField(hDBF, "Thickness", ShapeLib.DBFFieldType.FTDouble, 19, 15);
 
                     // n restarts at 0 for each file, because each observation has its own table.
                     int n = 0;

@@ -40,11 +40,13 @@ namespace ValroDor.Tests.EmissionSimulation
         [Fact]
         public void KmlSingleAndMultiFiles()
         {
-            var kml = new KMLCreator(Path.Combine(folder, "spill.kml"), Spill(converter.GetPointsForDate, d =>
+            SpillEventBinder spill = Spill(converter.GetPointsForDate, d =>
             {
                 var m = CoordTrans.coordtrans.Convert(converter.GetLon(d), converter.GetLat(d), CoordTrans.Conversions.Deg, CoordTrans.Conversions.M).rect;
                 return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", m.x, m.y);
-            }));
+            });
+            spill.SpillsPoints[1].ObservationTime = new DateTime(2026, 3, 1, 13, 0, 0);
+            var kml = new KMLCreator(Path.Combine(folder, "spill.kml"), spill);
             kml.CreatePolygonKmlSingle();
             kml.CreatePointKmlSingle();
             kml.CreatePolygonKmlMulti();
@@ -57,7 +59,7 @@ namespace ValroDor.Tests.EmissionSimulation
             string[] point = XDocument.Load(Path.Combine(folder, "spillPoint.kml")).Descendants("coordinates").First().Value.Split(',');
             Assert.Equal(-9.5, double.Parse(point[0], System.Globalization.CultureInfo.InvariantCulture), 3);
             Assert.Equal(38.5, double.Parse(point[1], System.Globalization.CultureInfo.InvariantCulture), 3);
-            Assert.Equal("01-03-2026 10:00", XDocument.Load(Path.Combine(folder, "spillPoint.kml")).Descendants("name").Skip(1).First().Value);
+            Assert.Equal(new[] { "01-03-2026 10:00", "01-03-2026 13:00" }, XDocument.Load(Path.Combine(folder, "spillPoint.kml")).Descendants("name").Skip(1).Select(n => n.Value));
             Assert.True(File.Exists(Path.Combine(folder, "spillPolygon_20260301_1100.kml")));
         }
 
@@ -74,7 +76,8 @@ namespace ValroDor.Tests.EmissionSimulation
             var points = new ShapeFileReader(Path.Combine(folder, "spillPoint.dbf"));
             points.LoadThicknesses();
             Assert.Equal(10, points.Thicknesses.Count);
-            Assert.Equal(double.Parse(converter.GetThickness(dates[1]).Split(',')[0], System.Globalization.CultureInfo.InvariantCulture), points.Thicknesses[5], 5);
+            double thickness = double.Parse(converter.GetThickness(dates[1]).Split(',')[0], System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(1, points.Thicknesses[5] / thickness, 9);
         }
     }
 }
