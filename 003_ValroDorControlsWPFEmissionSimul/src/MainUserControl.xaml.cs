@@ -205,10 +205,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             la.Color = OxyPlot.OxyColors.Red;
             la.StrokeThickness = 2;
             DateTime dt1 = new DateTime(1900, 1, 1);
-            // The plot X value is the number of days from 1900-01-01, plus one. For example, a
-            // display date of 1900-01-03 gives 2 + 1 = 3. DisplayDate must have a value here, even
+            // The plot X value is the display date as the DateTimeAxis counts it (days from
+            // 1899-12-31, plus one). DisplayDate must have a value here, even
             // though SetDisplaydate above accepts null.
-            la.X = (model.DisplayDate.Value.AddDays(1) - dt1).TotalDays;
+            la.X = OxyPlot.Axes.DateTimeAxis.ToDouble(model.DisplayDate.Value);
 
             // After this the red time marker is the only annotation.
             // cbChartProperties_SelectionChanged relies on that count of one to carry the marker
