@@ -500,6 +500,8 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
 
                     #endregion
 
+                    // The availability set above is saved in the project data, from which the desktop program loads its layers.
+                    dm.SaveDataSources();
                 }
 
             }

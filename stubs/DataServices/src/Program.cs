@@ -57,8 +57,8 @@ namespace ValroDor.DataServices
             using (new DataServicesHost(args[0], port))
             {
                 Console.WriteLine("DataService on http://127.0.0.1:{0}/DataService, 4D data service on http://127.0.0.1:{0}/4DDataService", port);
-                Console.WriteLine("Press Enter to stop.");
-                Console.ReadLine();
+                // It runs until killed (started in the background its standard input is closed at once).
+                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             }
             return 0;
         }

@@ -122,7 +122,9 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
                 currents = DataManager.Current.CurrentsFolder;
                 File.WriteAllBytes(Path.Combine(wind, "WindISTMS.hdf5"), new byte[] { 9 });
                 new UpdateLayersJob().Execute(null).Wait();
-                return DataManager.Current.Data.DownloadJobs.Last().DownloadSets.Last().Downloads[0].Files.Select(f => f.IsAvailable).ToArray();
+                // What the desktop program loads: the project data the job saved.
+                DownloadData saved = DownloadData.Load(Path.Combine(DataManager.Current.ProjectFolder, "DownloadData.xml"));
+                return saved.DownloadJobs.Last().DownloadSets.Last().Downloads[0].Files.Select(f => f.IsAvailable).ToArray();
             }
         }
     }
