@@ -148,7 +148,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         private void loadDownloadedLayers()
         {
             DataManager dm = DataManager.Current;
-            var files = dm.Data.AvaylableSets.Where(s => s.Downloads != null).SelectMany(s => s.Downloads).SelectMany(j => j.Files);
+            // The update service marks the layers it has downloaded in the saved project data, so that is read.
+            var files = DownloadData.Load(Path.Combine(dm.ProjectFolder, "DownloadData.xml")).AvaylableSets.Where(s => s.Downloads != null).SelectMany(s => s.Downloads).SelectMany(j => j.Files);
             foreach (DownloadFile file in files.Where(f => f.IsAvailable).ToList())
             {
                 string name = file.Provider.Replace(" ", "") + file.Model.Replace(" ", "") + file.Solution.Replace(" ", "") + ".hdf5";
@@ -181,7 +182,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         category = "Bathymetry";
                         break;
                 }
-                if (!File.Exists(file.FilePath) || Layers.Any(l => l.FilePath == file.FilePath))
+                // Shown means on the map: the wizard's entries of the layers to download name the same file.
+                if (!File.Exists(file.FilePath) || LayersOn.Any(l => l.FilePath == file.FilePath))
                     continue;
 
                 if (file.Category == LayerCategory.Currents || file.Category == LayerCategory.Wind)
@@ -273,8 +275,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 UpperRightY = upperRightY ?? uRightY,
                 Hindcast = hindcast ?? hindc,
                 Forecast = forecast ?? forec,
-                ServerFiles = Layers.ToList(),
-                Downloads = new List<DownloadedJob> { new DownloadedJob { DownloadStart = DownloadJobStart, DownloadEnd = DownloadJobEnd, Files = Layers.ToList() } }
+                ServerFiles = Layers.Select(f => f.ToDownloadFile()).ToList(),
+                Downloads = new List<DownloadedJob> { new DownloadedJob { DownloadStart = DownloadJobStart, DownloadEnd = DownloadJobEnd, Files = Layers.Select(f => f.ToDownloadFile()).ToList() } }
             };
             DataManager.Current.Data.DownloadJobs.Add(new DownloadSetJob { Enabled = true, DownloadSets = new List<DownloadSet> { set } });
             DataManager.Current.SaveDataSources();

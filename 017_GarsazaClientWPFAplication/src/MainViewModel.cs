@@ -1,3 +1,5 @@
+using System.Windows.Data;
+using Microsoft.Practices.Composite.Wpf.Commands;
 using ValroDor.Controls.WPF.EmissionSimulation;
 
 namespace Garsaza.Client.WPF.Aplication
@@ -19,6 +21,15 @@ namespace Garsaza.Client.WPF.Aplication
             InitialMaxX = -6.0;
             InitialMaxY = 42.5;
             ProjectInformationLabel = "Garsaza";
+
+            // "Get Layers" first lists the 4D data service's data sets (once) for the wizard's page of layers.
+            DelegateCommand<object> wizard = WizardCommand;
+            WizardCommand = new DelegateCommand<object>(o =>
+            {
+                if (LayersViewSource == null)
+                    LayersViewSource = new CollectionViewSource { Source = FilesToDownload.List() };
+                wizard.Execute(o);
+            });
         }
     }
 }

@@ -43,5 +43,17 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.DataDownloads
         {
             return MemberwiseClone();
         }
+
+        /// <summary>
+        /// A plain DownloadFile with this one's values: the project data's XML holds no types derived from it
+        /// (017's FilesToDownload, the entries the download wizard lists).
+        /// </summary>
+        public DownloadFile ToDownloadFile()
+        {
+            DownloadFile file = new DownloadFile();
+            foreach (System.Reflection.PropertyInfo property in typeof(DownloadFile).GetProperties())
+                property.SetValue(file, property.GetValue(this));
+            return file;
+        }
     }
 }

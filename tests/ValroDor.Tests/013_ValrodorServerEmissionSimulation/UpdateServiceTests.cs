@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using Garsaza.Client.WPF.Aplication;
 using Quartz;
 using Quartz.Impl;
 using ValroDor.Client.Proxy.LuceneDataServiceProxy;
@@ -75,13 +76,15 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             AppDomain service = AppDomain.CreateDomain("service", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             try
             {
-                bool[] available;
+                DownloadSet saved;
                 string wind, currents;
                 using (new DataServicesHost(folder, port))
-                    available = ((JobRun)service.CreateInstanceAndUnwrap(typeof(JobRun).Assembly.FullName, typeof(JobRun).FullName)).Run(out wind, out currents);
+                    saved = ((JobRun)service.CreateInstanceAndUnwrap(typeof(JobRun).Assembly.FullName, typeof(JobRun).FullName)).Run(out wind, out currents);
 
+                // The wizard's list of the service's data sets, recorded with the area and window; the job marks those it downloaded.
+                Assert.Equal(new[] { -10.0, 38, -9, 39, 1, 2 }, new[] { saved.LowerLeftX, saved.LowerLeftY, saved.UpperRightX, saved.UpperRightY, saved.Hindcast, saved.Forecast });
+                Assert.Equal(new[] { "Currents IST M S True", "Wind IST M S True", "Wind NOAA M S False" }, saved.Downloads[0].Files.Select(f => f.Category + " " + f.Provider + " " + f.Model + " " + f.Solution + " " + f.IsAvailable));
                 // The IST wind data set holds NetCDF files only, so its old HDF5 download is removed and not replaced.
-                Assert.Equal(new[] { true, false, true }, available);
                 Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(Path.Combine(currents, "CurrentISTMS.hdf5")));
                 Assert.Equal(new byte[] { 3 }, File.ReadAllBytes(Path.Combine(wind, "WindISTMS.nc")));
                 Assert.False(File.Exists(Path.Combine(wind, "WindISTMS.hdf5")));
@@ -94,7 +97,11 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             }
         }
 
-        /// <summary>In the service's domain: a download set with an IST wind, a NOAA wind and an IST currents layer, and an old IST wind download; then the job.</summary>
+        /// <summary>
+        /// In the service's domain: the desktop program's download set of the layers its wizard lists from the service
+        /// (an IST currents, an IST wind and a NOAA wind layer, the last marked available), and an old IST wind
+        /// download; then the job.
+        /// </summary>
         public class JobRun : MarshalByRefObject
         {
             public JobRun()
@@ -106,16 +113,13 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
                     try { new I4DDataServiceClient().Abort(); break; } catch (ReflectionTypeLoadException) { }
             }
 
-            public bool[] Run(out string wind, out string currents)
+            public DownloadSet Run(out string wind, out string currents)
             {
                 DataManager.Current.ConfigureProjectData("Garsaza Oil Client");
-                var set = new DownloadSet { Hindcast = 1, Forecast = 2, LowerLeftX = -10, LowerLeftY = 38, UpperRightX = -9, UpperRightY = 39, Downloads = new List<DownloadedJob> { new DownloadedJob() } };
-                set.Downloads[0].Files.AddRange(new[]
-                {
-                    new DownloadFile { Category = LayerCategory.Wind, Provider = "IST", Model = "M", Solution = "S" },
-                    new DownloadFile { Category = LayerCategory.Wind, Provider = "NOAA", Model = "M", Solution = "S", IsAvailable = true },
-                    new DownloadFile { Category = LayerCategory.Currents, Provider = "IST", Model = "M", Solution = "S" },
-                });
+                List<FilesToDownload> listed = FilesToDownload.List();
+                listed[2].IsAvailable = true;
+                // As the wizard's Finish (IViewModel downloadFiles) records the layers checked.
+                var set = new DownloadSet { Hindcast = 1, Forecast = 2, LowerLeftX = -10, LowerLeftY = 38, UpperRightX = -9, UpperRightY = 39, Downloads = new List<DownloadedJob> { new DownloadedJob { Files = listed.Select(f => f.ToDownloadFile()).ToList() } } };
                 DataManager.Current.Data.DownloadJobs.Add(new DownloadSetJob { DownloadSets = new List<DownloadSet> { set } });
                 DataManager.Current.SaveDataSources();
                 wind = DataManager.Current.WindFolder;
@@ -124,7 +128,7 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
                 new UpdateLayersJob().Execute(null).Wait();
                 // What the desktop program loads: the project data the job saved.
                 DownloadData saved = DownloadData.Load(Path.Combine(DataManager.Current.ProjectFolder, "DownloadData.xml"));
-                return saved.DownloadJobs.Last().DownloadSets.Last().Downloads[0].Files.Select(f => f.IsAvailable).ToArray();
+                return saved.DownloadJobs.Last().DownloadSets.Last();
             }
         }
     }
