@@ -59,7 +59,9 @@ namespace ValroDor.Client.WPF.CommonDialogs
                 window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
             }
             window.SetContent(content);
-            IDialog dialog = content as IDialog ?? content.DataContext as IDialog;
+            // AnimatedWindowWithBtns closes itself with its content's result (its SetContent), so only
+            // the plain window is closed here: a second DialogResult set on the closed window throws.
+            IDialog dialog = window is AnimatedWindowWithBtns ? null : content as IDialog ?? content.DataContext as IDialog;
             Action<bool> close = result => window.DialogResult = result;
             if (dialog != null)
                 dialog.DialogResult += close;
