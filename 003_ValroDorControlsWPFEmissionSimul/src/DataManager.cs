@@ -47,10 +47,12 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         string SimulationsFile { get { return Path.Combine(ProjectFolder, "Simulations.xml"); } }
         string DataFile { get { return Path.Combine(ProjectFolder, "DownloadData.xml"); } }
+        string OilsFile { get { return Path.Combine(ProjectFolder, "Oils.xml"); } }
 
         /// <summary>
         /// Sets the project folder (a rooted path, or a name under the appSetting ProjectsFolder, by default the common
-        /// application data folder), creates its folders and loads its saved simulations and download data.
+        /// application data folder), creates its folders, gives it the shipped Oils.xml when it has none and loads its
+        /// saved simulations and download data.
         /// </summary>
         public void ConfigureProjectData(string project)
         {
@@ -66,6 +68,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             RunsFolder = Path.Combine(ProjectFolder, "Runs");
             foreach (string folder in new[] { BathymetryFolder, CurrentsFolder, TempSalinityFolder, WindFolder, WavesFolder, AtmosphereFolder, RunsFolder })
                 Directory.CreateDirectory(folder);
+            // A new project starts with the oils shipped beside the program.
+            if (!File.Exists(OilsFile))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Oils.xml"), OilsFile);
 
             OriginalProject = ConfigurationManager.AppSettings["MohidProject"] ?? Path.Combine(ProjectFolder, "MohidProject");
             WorkingFolder = ConfigurationManager.AppSettings["MohidWorkingFolder"] ?? "MultiSolution";

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using ValroDor.Controls.WPF.EmissionSimulation;
 using ValroDor.Controls.WPF.EmissionSimulation.DataDownloads;
+using ValroDor.Oil.DAL;
 using ValroDor.Oil.Domain;
 using Xunit;
 
@@ -60,6 +61,14 @@ namespace ValroDor.Tests.EmissionSimulation
             dm.SaveSimulations();
             dm.ConfigureProjectData(project);
             Assert.Equal("first", dm.Simulations.LagrangeanSimulations.Single().Name);
+        }
+
+        [Fact]
+        public void NewProjectGetsTheShippedOils()
+        {
+            DataManager.Current.ConfigureProjectData(project);
+            OilXMLRepository.Current.LoadOilCollection(Path.Combine(project, "Oils.xml"));
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, OilXMLRepository.Current.GetOilDescriptions().Select(o => o.OilID));
         }
 
         [Fact]

@@ -6,6 +6,8 @@ using Xunit;
 
 namespace ValroDor.Tests.Oil
 {
+    /// <summary>The shared repository: in DataManager's collection, whose new-project test loads the shipped oils.</summary>
+    [Collection("DataManager")]
     public class OilXMLRepositoryTests
     {
         [Fact]
