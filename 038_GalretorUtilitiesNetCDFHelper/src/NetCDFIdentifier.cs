@@ -1,4 +1,5 @@
-// Identifies a NetCDF file (its area and its times), reading it through Debian's libnetcdf (libnetcdf.so.19) by P/Invoke.
+// Identifies a NetCDF file (its area and its times), reading it through libnetcdf by P/Invoke: netcdf.dll on Windows;
+// under Mono the dllmap in Galretor.Utilities.NetCDFHelper.dll.config maps "netcdf" to Debian's libnetcdf.so.19.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -22,7 +23,7 @@ namespace Galretor.Utilities.NetCDFHelper
     /// </summary>
     public class NetCDFIdentifier
     {
-        const string Lib = "libnetcdf.so.19";
+        const string Lib = "netcdf";
         [DllImport(Lib)] static extern int nc_open(string path, int mode, out int ncid);
         [DllImport(Lib)] static extern int nc_close(int ncid);
         [DllImport(Lib)] static extern int nc_inq_nvars(int ncid, out int nvars);

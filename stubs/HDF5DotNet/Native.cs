@@ -1,5 +1,6 @@
 // A small working replacement of the HDF5DotNet wrapper (not served by NuGet): only the members this program
-// calls, each handing on to Debian's libhdf5 (libhdf5_serial.so.103, HDF5 1.10) through P/Invoke.
+// calls, each handing on to libhdf5 (HDF5 1.10) through P/Invoke: hdf5.dll on Windows; under Mono the dllmap in
+// HDF5DotNet.dll.config maps "hdf5" to Debian's libhdf5_serial.so.103.
 using System;
 using System.Runtime.InteropServices;
 
@@ -13,7 +14,7 @@ namespace HDF5DotNet
 
     internal static class Native
     {
-        const string Lib = "libhdf5_serial.so.103";
+        const string Lib = "hdf5";
 
         [DllImport(Lib)] public static extern int H5open();
         [DllImport(Lib)] public static extern int H5Eset_auto2(long estack, IntPtr func, IntPtr data);
@@ -44,6 +45,10 @@ namespace HDF5DotNet
         [DllImport(Lib)] public static extern int H5Tclose(long id);
         [DllImport("libdl.so.2")] static extern IntPtr dlopen(string file, int mode);
         [DllImport("libdl.so.2")] static extern IntPtr dlsym(IntPtr handle, string name);
+        [DllImport("kernel32")] static extern IntPtr LoadLibrary(string file);
+        [DllImport("kernel32")] static extern IntPtr GetProcAddress(IntPtr module, string name);
+        /// <summary>The file HDF5DotNet.dll.config maps Lib to under Mono, which dlopen is given (it knows no dllmap).</summary>
+        const string MonoLib = "libhdf5_serial.so.103";
 
         static Native()
         {
@@ -52,11 +57,15 @@ namespace HDF5DotNet
             H5Eset_auto2(0, IntPtr.Zero, IntPtr.Zero);
         }
 
-        /// <summary>The predefined type ids (H5T_NATIVE_INT etc.) are globals of the library, set by H5open.</summary>
+        /// <summary>
+        /// The predefined type ids (H5T_NATIVE_INT etc.) are globals of the library, set by H5open: found through
+        /// kernel32 on Windows, through libdl elsewhere.
+        /// </summary>
         public static long Global(string name)
         {
-            IntPtr handle = dlopen(Lib, 2);
-            IntPtr address = handle == IntPtr.Zero ? IntPtr.Zero : dlsym(handle, name);
+            bool windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+            IntPtr handle = windows ? LoadLibrary(Lib) : dlopen(MonoLib, 2);
+            IntPtr address = handle == IntPtr.Zero ? IntPtr.Zero : windows ? GetProcAddress(handle, name) : dlsym(handle, name);
             if (address == IntPtr.Zero) throw new H5Exception("Symbol " + name + " not found in " + Lib);
             return Marshal.ReadInt64(address);
         }

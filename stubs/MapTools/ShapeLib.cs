@@ -1,5 +1,6 @@
 // Small working replacement of the MapTools ShapeLib wrapper (shapefiles .shp/.shx/.dbf): only the calls the code makes,
-// each handing on to Debian's shapelib (libshp2, libshp.so.2) through P/Invoke.
+// each handing on to shapelib through P/Invoke: shapelib.dll on Windows; under Mono the dllmap in MapTools.dll.config
+// maps "shapelib" to Debian's libshp2 (libshp.so.2).
 using System;
 using System.Globalization;
 using System.Runtime.InteropServices;
@@ -9,7 +10,7 @@ namespace MapTools
 {
     public class ShapeLib
     {
-        private const string Lib = "libshp.so.2";
+        private const string Lib = "shapelib";
 
         /// <summary>The shape types of a shapefile (the ESRI codes).</summary>
         public enum ShapeType
