@@ -209,6 +209,17 @@ namespace ValroDor.Tests.GalretorMapsBase
         }
 
         [Fact]
+        public void VectorFieldBuiltByName_ArrowsTakeTheScaleColourOfTheirModulus()
+        {
+            var layer = (VectorFieldLayer)build(MapProviders.VectorFieldLayer, MapProviders.VectorFieldProvider, "U@V", gridFile());
+            gl.Reset();
+            layer.Draw(1, null, null);
+            // The one arrow's modulus 5 is blue in the scale; the layer's line colour is black.
+            var arrow = gl.Drawn.Single();
+            Assert.Equal(new[] { Color.Blue.R, Color.Blue.G, Color.Blue.B }, new[] { arrow.R, arrow.G, arrow.B });
+        }
+
+        [Fact]
         public void Lagrangean_TrajectoryOfAllStepsAndParticlesOfADate()
         {
             string file = write(io =>

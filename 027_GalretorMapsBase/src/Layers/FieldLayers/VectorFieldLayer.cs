@@ -31,6 +31,8 @@ namespace Galretor.Maps.Base.Layers.FieldLayers
             StepY = 1;
             ScaleX = 1;
             ScaleY = 1;
+            // Built from the catalogue (LayerData.BuildLayer) the arrows take the colour scale; 003 sets byLayer itself.
+            ColorMethod = colorMethodType.byEntity;
         }
 
         public IList<DateTime> Dates { get; private set; }
