@@ -71,7 +71,8 @@ namespace Galretor.HDF5Helper
             return description;
         }
 
-        private List<string> ChildNames(string group)
+        /// <summary>Names of the groups and datasets directly under group.</summary>
+        public List<string> ChildNames(string group)
         {
             H5GroupId groupId = H5G.open(FileId, group);
             List<string> names = new List<string>();

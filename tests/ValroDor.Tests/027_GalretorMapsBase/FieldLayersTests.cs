@@ -266,6 +266,23 @@ namespace ValroDor.Tests.GalretorMapsBase
         }
 
         [Fact]
+        public void SWMMProviderHdf_ReadsA008NetworkWithoutOutlets()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "swmm027-" + Guid.NewGuid().ToString("N"))).FullName;
+            string inp = Path.Combine(dir, "net.inp"), results = Path.Combine(dir, "net.out"), file = Path.Combine(dir, "net.hdf5");
+            File.WriteAllText(inp, ValroDor.Tests.ModelFiles.SwmmTests.Inp);
+            ValroDor.Tests.ModelFiles.SwmmTests.WriteOut(results, 1, 3, 4, 1, 2);
+            lock (typeof(HDFIO))
+                ValroDor.ModelFiles.DAL.Models.Mohid.HDFFileHandler.CreateNetworkBasedHDFFile_SWMM(file, inp, results);
+
+            var provider = new SWMMProviderHdf();
+            provider.UpdateProviderSource(file);
+            Assert.Single(provider.Pipes);
+            Assert.Single(provider.Pumps);
+            Assert.Single(provider.Weirs);
+        }
+
+        [Fact]
         public void WaterGemsLayer_MaxOverAllDatesColoursTheStructuresOfTheType()
         {
             // Types 14 (junction), 3 (PRV), 14.

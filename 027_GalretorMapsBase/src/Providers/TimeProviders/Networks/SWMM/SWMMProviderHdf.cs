@@ -65,7 +65,8 @@ namespace Galretor.Maps.Base.Providers.TimeProviders.Networks.SWMM
 
                     IList<string> families = io.GetChildGroupNames("Links").ToList();
                     int row = 0;
-                    foreach (string family in linkFamilies.Where(families.Contains))
+                    // 008 creates the group of every family but writes ID, Up and Down only for the kinds the network has.
+                    foreach (string family in linkFamilies.Where(f => families.Contains(f) && io.ChildNames("Links/" + f).Contains("ID")))
                     {
                         int[] linkIds = io.LoadDataSetInt1D("Links/" + family + "/ID");
                         int[] up = io.LoadDataSetInt1D("Links/" + family + "/Up");
