@@ -73,7 +73,8 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
             }
         }
 
-        public bool HasDownloaded { get; set; }
+        // The .lds record's copy of SucessfullDownload, so a restart finds the file downloaded.
+        public bool HasDownloaded { get { return SucessfullDownload; } set { SucessfullDownload = value; } }
 
         public string JobID
         {
@@ -263,7 +264,8 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
                         privateWriteStream.Close();
                         privateInputStream.Dispose();
 
-                        // The record is saved before the finished file replaces the old one.
+                        // The record is saved before the finished file replaces the old one, and
+                        // again, marked downloaded, once it has.
                         this.Save(Path.Combine(DownloadDir, Path.GetFileName(filePath) + ".lds"));
 
                         // File.Move fails if the target exists, so any previous file is deleted
@@ -272,6 +274,7 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
                         File.Move(downloadFilePath, filePath);
 
                         SucessfullDownload = true;
+                        this.Save(Path.Combine(DownloadDir, Path.GetFileName(filePath) + ".lds"));
                     }
                     catch (Exception ex)
                     {

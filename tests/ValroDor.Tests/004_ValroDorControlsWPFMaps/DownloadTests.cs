@@ -65,6 +65,8 @@ namespace ValroDor.Tests.Maps
             Assert.Equal(new[] { "9_3", "3" }, result.Skip(2).Take(2));
             // the stand-in's file expires at the end date asked for: a day after now
             Assert.InRange(DateTime.Parse(result[4]).ToUniversalTime(), DateTime.UtcNow.AddHours(23), DateTime.UtcNow.AddHours(25));
+            // the record, loaded as the manager loads it after a restart, has the file downloaded
+            Assert.Equal("True", result[5]);
         }
 
         [Fact]
@@ -95,7 +97,7 @@ namespace ValroDor.Tests.Maps
             if (FileDownloadManager.Current.GetLocalSource(9, new ParameterUnits { Parameter = new Parameter { Id = 3 } }) != source || !ended.Wait(20000))
                 return null;
             var record = Serializable<LocalFileDataSource>.Load(Path.Combine(Dialogs.Current.WorkingDirectory, "9", "grid.hdf5.lds"));
-            return new[] { source.FilePath, source.SucessfullDownload.ToString(), record.JobID, string.Join(",", record.ParameterIdsInFile), record.ExpirationDate.ToString("o") };
+            return new[] { source.FilePath, source.SucessfullDownload.ToString(), record.JobID, string.Join(",", record.ParameterIdsInFile), record.ExpirationDate.ToString("o"), record.SucessfullDownload.ToString() };
         }
 
         /// <summary>Schedules a source that expires later and reads its trigger back from the scheduler.</summary>
