@@ -143,10 +143,17 @@ namespace ValroDor.Client.WPF.CommonDialogs {
             }
         }
 
+        /// <summary>
+        /// The search box's text filters the list of groups shown on the left: the stations in
+        /// station mode, the parameters in parameter mode.
+        /// </summary>
         private string _filterText;
         public string FilterText {
             get { return _filterText; }
-            set { _filterText = value; }
+            set {
+                _filterText = value;
+                if (_filterByStations) StationFilter = value; else ParameterFilter = value;
+            }
         }
 
         /// <summary>
