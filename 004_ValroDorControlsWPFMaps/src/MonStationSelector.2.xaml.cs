@@ -21,7 +21,10 @@ namespace ValroDor.Controls.WPF.Maps
         public MonStationSelector()
         {
             InitializeComponent();
-            
+            // Lists the data service's stations by parameter, loaded each time the selector is shown.
+            MonStationSelectorModel model = new MonStationSelectorModel();
+            DataContext = model;
+            Loaded += (s, e) => model.ReloadLayers();
         }
 
         private void prop_DbClick(object sender, MouseButtonEventArgs e)

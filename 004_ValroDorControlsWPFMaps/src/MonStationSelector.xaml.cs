@@ -98,6 +98,8 @@ namespace ValroDor.Controls.WPF.Maps
                     }
                 selection.Add(osps);
             }
+            // The view the selector lists is made on the UI thread, which owns it.
+            uiDispatcher.Invoke(new Action(() => ParameterSource = new CollectionViewSource { Source = selection }));
             Loading = false;
         }
         #region INotifyProperty
