@@ -30,6 +30,17 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             vm.TimeSliderUpdateCommand.Execute(null);
         }
 
+        /// <summary>
+        /// A background chosen in the drop-down is accepted in the view model's background selector, whose
+        /// result handler changes the map's background.
+        /// </summary>
+        private void OnBackgroundClick(object sender, RoutedEventArgs e)
+        {
+            IViewModel vm = this.DataContext as IViewModel;
+            vm.BackgroundSelector.SelectedBackGround = (ValroDor.Controls.WPF.Maps.MapBackGroundTypeContainer)((FrameworkElement)e.OriginalSource).DataContext;
+            vm.BackgroundSelector.Ok.Execute(null);
+        }
+
         private void OnHelpClick(object sender, RoutedEventArgs e)
         {
 

@@ -1,6 +1,9 @@
 // Small working replacement of the Fluent ribbon buttons: plain WPF buttons whose Header is
 // shown as their content.
+using System.Collections;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 
 namespace Fluent
 {
@@ -21,8 +24,29 @@ namespace Fluent
         }
     }
 
+    /// <summary>
+    /// A click opens its items (ItemsSource, shown by DisplayMemberPath) in a menu under it; choosing one raises
+    /// MenuItem.Click, which bubbles up from the menu to the button and its parents.
+    /// </summary>
     public class DropDownButton : Button
     {
+        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(
+            "ItemsSource", typeof(IEnumerable), typeof(DropDownButton));
+
+        public IEnumerable ItemsSource
+        {
+            get { return (IEnumerable)GetValue(ItemsSourceProperty); }
+            set { SetValue(ItemsSourceProperty, value); }
+        }
+
+        public string DisplayMemberPath { get; set; }
+
+        protected override void OnClick()
+        {
+            base.OnClick();
+            if (ItemsSource != null)
+                new ContextMenu { ItemsSource = ItemsSource, DisplayMemberPath = DisplayMemberPath, PlacementTarget = this, Placement = PlacementMode.Bottom, IsOpen = true };
+        }
     }
 
     public class SplitButton : DropDownButton
