@@ -120,14 +120,15 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             set
             {
                 // This is a reference comparison, so reassigning the same instance raises nothing.
-                // A new value must not be null, because its Layer is read next.
+                // A new value must not be null, because its dates are read next.
                 if (currentLayerdata != value)
                 {
                     currentLayerdata = value;
                     OnPropertyChanged("CurrentLayerdata");
                     // The layer's slider range is in whole hours, and Convert.ToInt32 rounds half
-                    // to even. A span of two days gives 48, and one of 47.5 h also gives 48.
-                    if (currentLayerdata.Layer is ITimeLayer)
+                    // to even. A span of two days gives 48, and one of 47.5 h also gives 48. The
+                    // LayerData built here has no Layer (only BuildLayer sets it): CurrentLayer is read.
+                    if (currentLayer is ITimeLayer)
                         TimeStepCurrentLayer =
                             Convert.ToInt32((currentLayerdata.DataEnd - currentLayerdata.DataStart).TotalHours);
                 }
@@ -439,9 +440,14 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     // Without MinDate there is no origin, so only the index changes.
                     if (minDate.HasValue)
                     {
+                        // A move of the layer's own slider (not TimeValue's mapping) goes back into the
+                        // shared TimeValue, the reverse of that mapping: plus the whole hours from MinDate
+                        // to the layer's first date.
+                        if (!mappingTimeValue && CurrentLayer is ITimeLayer)
+                            timeValue = timeValueCurrentLayer + Convert.ToInt32((((ITimeLayer)CurrentLayer).Dates[0] - MinDate.Value).TotalHours);
                         OnPropertyChanged("TimeValue");
                         // DisplayDate is rebuilt from the shared TimeValue, read as hours after
-                        // MinDate, not from the per-layer index.
+                        // MinDate.
                         DisplayDate = MinDate.Value + TimeSpan.FromHours(timeValue);
                     }
                 }
@@ -449,20 +455,23 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         }
 
         int timeValue;
+        bool mappingTimeValue;
         public int TimeValue
         {
             get { return timeValue; }
             set
             {
                 // This setter has no equality check, so every assignment recomputes DisplayDate
-                // and the layer index.
+                // and the layer index. The tool bar's slider follows the time keys' steps.
                 timeValue = value;
+                OnPropertyChanged("TimeValue");
 
                 if (minDate.HasValue)
                 {
                     // The shared slider counts StepTime units from MinDate. For example, StepTime
                     // 30 min and TimeValue 5 give MinDate plus 2.5 h.
                     DisplayDate = MinDate.Value + TimeSpan.FromSeconds(StepTime.TotalSeconds * TimeValue);
+                    mappingTimeValue = true;
                     if (CurrentLayer is VectorFieldLayer)
                     {
                         var layer = CurrentLayer as VectorFieldLayer;
@@ -499,6 +508,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                             TimeValueCurrentLayer = timeValue - start;
                         }
                     }
+                    mappingTimeValue = false;
 
                     // Time layers get a second TimeValueCurrentLayer notification even when the
                     // index did not change, so bound controls refresh on every slider move.

@@ -61,6 +61,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             timeStep = 1800000;
             timeStepCurrentLayer = 1800000;
+            // The Layer panel shows no details until a layer's Properties are asked for.
+            scalarDetailsVisibility = vectorDetailsVisibility = System.Windows.Visibility.Collapsed;
             windDrag = 0.035;
             stepTime = TimeSpan.FromMilliseconds(3600000);
 

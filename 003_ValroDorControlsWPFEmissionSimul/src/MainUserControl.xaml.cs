@@ -762,6 +762,15 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         }
 
+        /// <summary>
+        /// Releasing the Layer panel's time slider shows the map at the display time it chose, as the tool
+        /// bar's slider does (the panels' own handler acts only for the maps' MapControl).
+        /// </summary>
+        private void LayerTimeSlider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            model.TimeSliderUpdateCommand.Execute(null);
+        }
+
         private void ShowParticlesProperties_Click(object sender, RoutedEventArgs e)
         {
             model.RigthPanelMinimized = false;
