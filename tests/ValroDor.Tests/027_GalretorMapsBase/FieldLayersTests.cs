@@ -209,6 +209,17 @@ namespace ValroDor.Tests.GalretorMapsBase
         }
 
         [Fact]
+        public void VectorFieldBuiltByName_ArrowsTakeTheScaleColourOfTheirModulus()
+        {
+            var layer = (VectorFieldLayer)build(MapProviders.VectorFieldLayer, MapProviders.VectorFieldProvider, "U@V", gridFile());
+            gl.Reset();
+            layer.Draw(1, null, null);
+            // The one arrow's modulus 5 is blue in the scale; the layer's line colour is black.
+            var arrow = gl.Drawn.Single();
+            Assert.Equal(new[] { Color.Blue.R, Color.Blue.G, Color.Blue.B }, new[] { arrow.R, arrow.G, arrow.B });
+        }
+
+        [Fact]
         public void Lagrangean_TrajectoryOfAllStepsAndParticlesOfADate()
         {
             string file = write(io =>
@@ -252,6 +263,23 @@ namespace ValroDor.Tests.GalretorMapsBase
             provider.DisplayStructure = ValroDor.HidraulicStructures.Domain.SWMMStructures.PUMP;
             provider.LoadData(T0.AddHours(1), "Flow");
             Assert.Equal(new double[] { 4 }, provider.Data);
+        }
+
+        [Fact]
+        public void SWMMProviderHdf_ReadsA008NetworkWithoutOutlets()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "swmm027-" + Guid.NewGuid().ToString("N"))).FullName;
+            string inp = Path.Combine(dir, "net.inp"), results = Path.Combine(dir, "net.out"), file = Path.Combine(dir, "net.hdf5");
+            File.WriteAllText(inp, ValroDor.Tests.ModelFiles.SwmmTests.Inp);
+            ValroDor.Tests.ModelFiles.SwmmTests.WriteOut(results, 1, 3, 4, 1, 2);
+            lock (typeof(HDFIO))
+                ValroDor.ModelFiles.DAL.Models.Mohid.HDFFileHandler.CreateNetworkBasedHDFFile_SWMM(file, inp, results);
+
+            var provider = new SWMMProviderHdf();
+            provider.UpdateProviderSource(file);
+            Assert.Single(provider.Pipes);
+            Assert.Single(provider.Pumps);
+            Assert.Single(provider.Weirs);
         }
 
         [Fact]
