@@ -107,7 +107,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             for (int i = 0; i < conduits.Count; i++)
                 this.stucturemap[StructureTypes.Link].Add(conduits[i].Description, i);
 
-            // Conduits, pumps, orifices and weirs share one link index space in that order. Example:
+            // Conduits, pumps, orifices, weirs and outlets share one link index space in that order. Example:
             // 10 conduits, 3 pumps and 2 orifices put the first weir at index 15.
             var pipeCounter = this.stucturemap[StructureTypes.Link].Count;
             IList<Pump> pumps = swim.ReadPumps(inputContent, nodes);
@@ -123,6 +123,11 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             IList<Weir> weirs = swim.ReadWeirs(inputContent, nodes);
             for (int i = 0; i < weirs.Count; i++)
                 this.stucturemap[StructureTypes.Link].Add(weirs[i].Description, pipeCounter + i);
+
+            pipeCounter = this.stucturemap[StructureTypes.Link].Count;
+            IList<Outlet> outlets = swim.ReadOutlets(inputContent, nodes);
+            for (int i = 0; i < outlets.Count; i++)
+                this.stucturemap[StructureTypes.Link].Add(outlets[i].Description, pipeCounter + i);
 
             this.PollutantsNames = swim.ReadPollutantsNames(inputContent);
         }

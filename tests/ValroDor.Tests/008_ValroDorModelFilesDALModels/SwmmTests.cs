@@ -90,13 +90,15 @@ namespace ValroDor.Tests.ModelFiles
         public void BinaryResultsFindElementsByInputName()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "swmmres")).FullName;
-            File.WriteAllText(Path.Combine(dir, "run.inp"), Inp);
-            WriteOut(Path.Combine(dir, "run.out"), 1, 3, 4, 1, 2);
+            File.WriteAllText(Path.Combine(dir, "run.inp"), Inp + "[OUTLETS]\r\nOL1 J2 O1 0 TABULAR/DEPTH Curve1 NO\r\n");
+            WriteOut(Path.Combine(dir, "run.out"), 1, 3, 5, 1, 2);
             var results = new SwmmBinaryResults(Path.Combine(dir, "run.out"), Path.Combine(dir, "run.inp"));
             try
             {
                 // The weir comes after the orifice in the link numbering.
                 Assert.Equal(new double[] { Value(0, 2, 3, 0), Value(1, 2, 3, 0) }, results.GetSpecificTimeSerie("W1", "Flow").Values.Select(v => v.Value));
+                // Outlets come last, after the weirs.
+                Assert.Equal(new double[] { Value(0, 2, 4, 0), Value(1, 2, 4, 0) }, results.GetSpecificTimeSerie("OL1", "Flow").Values.Select(v => v.Value));
                 Assert.Equal(Value(1, 1, 2, 0), results.GetSpecificTimeSerie("O1", "DepthNode").Values[1].Value);
                 Assert.Equal(Value(0, 1, 1, 6), results.GetSpecificTimeSerie("J2", "TSS").Values[0].Value);
                 var all = results.GetAllTimeSeries(2, SwmmBinaryResults.StructureTypes.Link);
