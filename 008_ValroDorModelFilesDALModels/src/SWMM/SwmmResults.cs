@@ -120,11 +120,10 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             string precipitation = string.Empty;
             string losses = string.Empty;
             string runoff = string.Empty;
-            // Tokens 0 to 12 are the block's heading text, and data rows start at token 13. An
-            // incomplete last row makes results[i+k] throw.
-            int start = 13;
+            // Each row starts at its date; columns after the first three (snow, groundwater,
+            // pollutants) are passed over.
             //The first four ararys match date, time, rainfall and snowdepth
-            for (int i = start; i < results.Length; i = i + 5)
+            foreach (int i in this.rowStarts(results))
             {
                 TimeSerieValue precitationValue = new TimeSerieValue();
                 TimeSerieValue lossesValue = new TimeSerieValue();
@@ -172,9 +171,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             string velocity = string.Empty;
             string depth = string.Empty;
             string percent = string.Empty;
-            // Link and node blocks have 15 heading tokens, two more than subcatchment blocks.
-            int start = 15;
-            for (int i = start; i < results.Length; i = i + 6)
+            foreach (int i in this.rowStarts(results))
             {
                 TimeSerieValue flowValue = new TimeSerieValue();
                 TimeSerieValue velocityValue = new TimeSerieValue();
@@ -224,9 +221,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             string flood = string.Empty;
             string depth = string.Empty;
             string hydaulic = string.Empty;
-            // Node rows share the link layout: 15 heading tokens and 6 fields per row.
-            int start = 15;
-            for (int i = start; i < results.Length; i = i + 6)
+            foreach (int i in this.rowStarts(results))
             {
                 TimeSerieValue inflowValue = new TimeSerieValue();
                 TimeSerieValue floodValue = new TimeSerieValue();
@@ -265,10 +260,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             int variableType = this.determineVariableType(category, variable);
             string currentDate = string.Empty;
             string currentVariable = string.Empty;
-            // The heading length is inferred from the row width, so only jumps of 5 and 6 are
-            // valid.
-            int firstPosition = (jump == 5) ? 13 : 15;
-            for (int i = firstPosition; i < results.Length; i = i + jump)
+            foreach (int i in this.rowStarts(results))
             {
                 TimeSerieValue currentTSval = new TimeSerieValue();
                 currentDate = results[i] + " " + results[i + 1];
@@ -291,11 +283,22 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
         /// <returns></returns>
         private string getSwimBlock(string fileText, string keyword)
         {
-            // The match runs from the keyword up to the first '<' or '*', which marks the end of
-            // the block.
-            string fileBlock = Regex.Match(fileText, Regex.Escape(keyword) +
-                                                  @"[^\<*]+", RegexOptions.IgnoreCase).Value.Trim();
+            // The block is the table headed "<<< keyword >>>" (not a warning line that names the
+            // element), up to the blank line that closes it.
+            string fileBlock = Regex.Match(fileText, @"(?<=<<<\s)" + Regex.Escape(keyword) +
+                                                  @"\s>>>[^\<*]*?(?=\n\s*\n|\s*$)", RegexOptions.IgnoreCase).Value.Trim();
             return fileBlock;
+        }
+
+        /// <summary>
+        /// Positions of the rows' dates in the block's tokens: the first follows the heading, and a
+        /// row runs on to the next date.
+        /// </summary>
+        private IEnumerable<int> rowStarts(string[] results)
+        {
+            for (int i = 0; i < results.Length; i++)
+                if (Regex.IsMatch(results[i], @"^\d+/\d+/\d+$"))
+                    yield return i;
         }
 
         private string[] splitValues(string input) 

@@ -128,5 +128,23 @@ namespace ValroDor.Tests.ModelFiles
             Assert.Equal(new[] { 0.5, 1.5 }, runoff.Values.Select(v => v.Value));
             Assert.Equal(new DateTime(2020, 1, 1, 0, 20, 0), runoff.Values[1].DateTime);
         }
+
+        [Fact]
+        public void TextReportBlockIsTheElementsTableWithPollutantColumns()
+        {
+            // As SWMM 5.0 writes it: a warning naming the node, the node's table with a pollutant
+            // column as the report's last block, then the closing lines.
+            string rpt = Path.Combine(Path.GetTempPath(), "swmmqual.rpt");
+            File.WriteAllText(rpt, "\r\n  WARNING 02: maximum depth increased for Node J2\r\n  \r\n  ************\r\n  Node Results\r\n  ************\r\n  \r\n" +
+                "  <<< Node J2 >>>\r\n  ----------------------------------------------------------------------------\r\n" +
+                "                           Inflow  Flooding     Depth      Head       TSS\r\n  Date        Time            CFS       CFS      feet      feet      MG/L\r\n" +
+                "  ----------------------------------------------------------------------------\r\n" +
+                "   01/01/2020 00:10:00      1.000     0.000     0.500    10.500    12.000\r\n   01/01/2020 00:20:00      2.000     0.000     0.600    10.600    13.000\r\n  \r\n\r\n" +
+                "  Analysis begun on:  Wed Jan  1 10:00:00 2020\r\n  Analysis ended on:  Wed Jan  1 10:00:02 2020\r\n  Total elapsed time: 00:00:02");
+            var report = new SwmmResults();
+            var node = report.GetAllTimeSeries(rpt, "J2", "Node");
+            Assert.Equal(new[] { 0.5, 0.6 }, node[2].Values.Select(v => v.Value));
+            Assert.Equal(new[] { 10.5, 10.6 }, report.GetSpecificTimeSerie(rpt, "J2", "Node", "Head").Values.Select(v => v.Value));
+        }
     }
 }
