@@ -57,9 +57,9 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
 
 
 
-            // The old NONSTAT text is used as a regex pattern, so a period in its dates matches
-            // any character. This works here because the pattern is taken from the same text.
-            projectText = Regex.Replace(projectText, nonstat, newNonStat);
+            // The old NONSTAT text is replaced as plain text, so a "$" comment or a path on the
+            // line is not read as a pattern.
+            projectText = projectText.Replace(nonstat, newNonStat);
 
             string comp = Regex.Match(projectText, @"^(COMPUTE)(.)+", RegexOptions.IgnoreCase | RegexOptions.Multiline).Value.Trim();
             string comp2 = Regex.Replace(comp, @"\s+", " ");
@@ -75,7 +75,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
 
 
 
-            projectText = Regex.Replace(projectText, comp, newComp);
+            projectText = projectText.Replace(comp, newComp);
 
         }
 
@@ -89,7 +89,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
             if (!useHotStart)
             {
                 if (init != string.Empty)
-                    projectText = Regex.Replace(projectText, init, "$" + init);
+                    projectText = projectText.Replace(init, "$" + init);
 
             }
             else
@@ -98,9 +98,9 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
                 // avoids ending up with two INIT commands.
                 if (init == string.Empty && initUnused != string.Empty)
                 {
-                    // The "$" is escaped so the pattern matches a literal dollar sign rather than
-                    // the end of a line.
-                    projectText = Regex.Replace(projectText, @"\" + initUnused.Trim(), initUnused.Trim().TrimStart('$'));
+                    // Replaced as plain text, so the "$" and a path such as 'hotstart\swan.hot' are
+                    // taken literally.
+                    projectText = projectText.Replace(initUnused.Trim(), initUnused.Trim().TrimStart('$'));
 
                 }
             }
@@ -119,6 +119,9 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
             // the path written in a TABLE line.
             fileAndDir = fileAndDir.Replace(Path.GetDirectoryName(fileAndDir), "").Trim().TrimStart('\\').TrimStart('/') + @"\" + Path.GetFileName(outputFile).Trim();
             string fileAndDir2 = fileAndDir.Replace(@"\", "/");
+            // TABLE lines are read again from the current text, so dates set by SetProjectDate count.
+            fulltext = Regex.Replace(projectText, @"&\s*\r\n", " ");
+            ouputFiles = Regex.Matches(fulltext, @"^\s*TABLE(.)*", RegexOptions.IgnoreCase | RegexOptions.Multiline).Cast<Match>().Select(m => m.Value).ToList();
 
             string matchedTableLine = string.Empty;
 
@@ -141,7 +144,9 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
 
             if (!string.IsNullOrEmpty(matchedTableLine))
             {
-                matchedTableLine = Regex.Match(matchedTableLine, @"OUTPUT(.)*", RegexOptions.IgnoreCase).Value;
+                // The OUTPUT keyword is the one followed by the start date, not a folder named
+                // "output" in the table's file path.
+                matchedTableLine = Regex.Match(matchedTableLine, @"OUTPUT\s+[0-9](.)*", RegexOptions.IgnoreCase).Value;
 
                 string matchedTableLine2 = Regex.Replace(matchedTableLine, @"\s+", " ");
                 string[] sw_out = matchedTableLine2.Split(' ');

@@ -105,6 +105,40 @@ namespace ValroDor.Tests.ModelFiles
         }
 
         [Fact]
+        public void SwanOutputCountOfATableInAnOutputFolderAfterNewDates()
+        {
+            string dir = NewDir("swanoutputs");
+            File.WriteAllText(Path.Combine(dir, "INPUT"), string.Join("\r\n",
+                "TABLE 'P1' HEADER 'output\\P1.tbl' TIME HSIGN OUTPUT 20200101.000000 1 HR",
+                "COMPUTE NONSTAT 20200101.000000 10 MIN 20200102.000000", "STOP", ""));
+            var project = new SWANProjectHandler(dir);
+            project.SetProjectDate(new DateTime(2021, 3, 1), new DateTime(2021, 3, 4));
+            Assert.Equal(73, project.GetNumberOfOutputs(Path.Combine(dir, "output", "P1.tbl")));
+        }
+
+        [Fact]
+        public void SwanProjectLinesWithPathsAndCommentsAreRewrittenAsText()
+        {
+            string dir = NewDir("swanhotstart");
+            File.WriteAllText(Path.Combine(dir, "INPUT"), string.Join("\r\n",
+                "INPGRID WIND REGULAR 0 0 0 1 1 1 1 NONSTAT 20200101.000000 1 HR 20200102.000000 $ wind (1)",
+                "INIT HOTSTART 'hotstart\\swan.hot'", "COMPUTE NONSTAT 20200101.000000 10 MIN 20200102.000000 $ run (1)", "STOP", ""));
+            var project = new SWANProjectHandler(dir);
+            project.SetProjectDate(new DateTime(2021, 3, 1), new DateTime(2021, 3, 2));
+            project.SetHotStart(false);
+            project.CloseInput();
+            string text = File.ReadAllText(Path.Combine(dir, "INPUT"));
+            Assert.Contains("NONSTAT 20210301.000000 1 HR 20210302.000000 $ wind (1)", text);
+            Assert.Contains("\nCOMPUTE NONSTAT 20210301.000000 10 MIN 20210302.000000 $ run (1)", text);
+            Assert.Contains("\n$INIT HOTSTART 'hotstart\\swan.hot'", text);
+
+            project = new SWANProjectHandler(dir);
+            project.SetHotStart(true);
+            project.CloseInput();
+            Assert.Contains("\nINIT HOTSTART 'hotstart\\swan.hot'", File.ReadAllText(Path.Combine(dir, "INPUT")));
+        }
+
+        [Fact]
         public void SwanTableSeriesThroughTheParameterMap()
         {
             string dir = NewDir("swantable");
