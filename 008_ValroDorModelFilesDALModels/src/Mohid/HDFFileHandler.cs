@@ -667,11 +667,13 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
             List<int> elementIdsList = new List<int>();
             // One running counter numbers nodes first and then links, so IDs are unique across
             // both. For example, 10 nodes take 1 to 10 and the first conduit takes 11.
+            // The original node names are kept, because node types are matched against them.
+            List<string> nodeDescriptions = new List<string>();
             int id = 1;
             foreach (Node node in nodes)
             {
-                // The node Description is overwritten with the numeric ID. Node types are matched
-                // below by Description, so they compare against that number from here on.
+                // The node Description is overwritten with the numeric ID.
+                nodeDescriptions.Add(node.Description);
                 node.Description = id.ToString();
                 nodesList.Add(node);
                 id++;
@@ -814,7 +816,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         // Junctions
                         foreach (Junction junction in junctions)
                         {
-                            if (junction.Description.Equals(nodesList[i].Description))
+                            if (junction.Description.Equals(nodeDescriptions[i]))
                             {
                                 // Node type codes: 0 junction, 1 outfall, 2 divider, 3 storage
                                 // unit.
@@ -825,7 +827,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         // OutFalls
                         foreach (OutFall outFall in outFalls)
                         {
-                            if (outFall.Description.Equals(nodesList[i].Description))
+                            if (outFall.Description.Equals(nodeDescriptions[i]))
                             {
                                 nodeType[i] = 1;
                                 break;
@@ -834,7 +836,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         // Dividers
                         foreach (Divider divider in dividers)
                         {
-                            if (divider.Description.Equals(nodesList[i].Description))
+                            if (divider.Description.Equals(nodeDescriptions[i]))
                             {
                                 nodeType[i] = 2;
                                 break;
@@ -843,7 +845,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         // Storage Units
                         foreach (StorageUnit storageUnit in storageUnits)
                         {
-                            if (storageUnit.Description.Equals(nodesList[i].Description))
+                            if (storageUnit.Description.Equals(nodeDescriptions[i]))
                             {
                                 nodeType[i] = 3;
                                 break;

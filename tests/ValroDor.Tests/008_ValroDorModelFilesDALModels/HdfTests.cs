@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Galretor.HDF5Helper;
 using GisSharpBlog.NetTopologySuite.Geometries;
 using ValroDor.ModelFiles.DAL.Models.Mohid;
 using ValroDor.TimeSeries.Domain;
@@ -67,6 +68,10 @@ namespace ValroDor.Tests.ModelFiles
 
             var hdf = HDFFileHandler.LoadNetworkBasedHDFFile(file, "SWMM");
             Assert.Equal(3, hdf.Network.Nodes.Count);
+            // Nodes/Type by kind: J1 and J2 junctions (0), O1 an outfall (1).
+            lock (typeof(HDFIO))
+                using (HDFIO io = new HDFIO(file))
+                    Assert.Equal(new[] { 0, 0, 1 }, io.LoadDataSetInt1D("Nodes/Type"));
             Assert.Equal(4, hdf.Network.Reaches.Count);
             // PT-TM06 metres near Lisbon become longitude and latitude.
             Assert.InRange(hdf.Network.Nodes[0].Coordinate.X, -10, -8);
