@@ -10,21 +10,22 @@ namespace Galretor.HDF5Helper
 {
     /// <summary>
     /// Reads and writes one HDF5 file: MOHID.Utils' HDFReader and HDFWriter on the same open file, plus double and
-    /// string datasets, the file's instants and its group names. An existing file is opened for writing, a missing
-    /// one is created. Dispose closes it.
+    /// string datasets, the file's instants and its group names. An existing file is opened for writing; a missing
+    /// one is created only when create is set, otherwise it fails with FileNotFoundException. Dispose closes it.
     /// </summary>
     public class HDFIO : HDFReader
     {
         private readonly HDFWriter writer;
 
-        public HDFIO(string fileName) : base(OpenOrCreate(fileName), fileName)
+        public HDFIO(string fileName, bool create = false) : base(OpenOrCreate(fileName, create), fileName)
         {
             writer = new HDFWriter(FileId);
         }
 
-        private static H5FileId OpenOrCreate(string fileName)
+        private static H5FileId OpenOrCreate(string fileName, bool create)
         {
-            return File.Exists(fileName) ? H5F.open(fileName, H5F.OpenMode.ACC_RDWR) : H5F.create(fileName, H5F.CreateMode.ACC_EXCL);
+            return File.Exists(fileName) ? H5F.open(fileName, H5F.OpenMode.ACC_RDWR) : create ? H5F.create(fileName, H5F.CreateMode.ACC_EXCL)
+                : throw new FileNotFoundException("File " + fileName + " not Found", fileName);
         }
 
         /// <summary>Rank 2 whole, rank 3 the 1-based layer slice (as HDFReader.ReadDataSet).</summary>

@@ -58,7 +58,7 @@ namespace MohidEngine
             int steps = (int)(end - start).TotalHours + 1;
             var series = new StringBuilder("SERIE_INITIAL_DATA : " + Stamp(start) + "\n" +
                 "Seconds YY MM DD hh mm ss Density Viscosity FMEvaporated FMDispersed VWaterContent\n<BeginTimeSerie>\n");
-            using (HDFIO io = new HDFIO(file))
+            using (HDFIO io = new HDFIO(file, true))
             {
                 Groups(io);
                 WriteGrid(io, origin);

@@ -266,7 +266,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
             // mapping of the first one, and gridDatas needs at least one item.
             lock (typeof(HDFIO))
             {
-                HDFIO hdfAux = new HDFIO(fileName);
+                HDFIO hdfAux = new HDFIO(fileName, true);
                 try
                 {
                     hdfAux.CreateGroup("/", "Grid");
@@ -783,7 +783,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
             lock (typeof(HDFIO))
             {
-                HDFIO file = new HDFIO(fileName);
+                HDFIO file = new HDFIO(fileName, true);
                 SwmmBinaryResults resFile = new SwmmBinaryResults(resultsFileName, inputFileName);
                 string newLine = string.Empty;
                 try
@@ -1614,7 +1614,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
             lock (typeof(HDFIO))
             {
-                HDFIO file = new HDFIO(fileName);
+                HDFIO file = new HDFIO(fileName, true);
                 SwmmBinaryResults resFile = new SwmmBinaryResults(resultsFileName, inputFileName);
                 string newLine = string.Empty;
                 try
@@ -2176,7 +2176,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
             lock (typeof(HDFIO))
             {
-                HDFIO file = new HDFIO(fileName);
+                HDFIO file = new HDFIO(fileName, true);
                 try
                 {
                     file.CreateGroup("/", "Nodes");
@@ -2506,7 +2506,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
             lock (typeof(HDFIO))
             {
-                HDFIO file = new HDFIO(fileName);
+                HDFIO file = new HDFIO(fileName, true);
                 try
                 {
                     file.CreateGroup("/", "Nodes");
@@ -3034,7 +3034,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
 
                 lock (typeof(HDFIO))
                 {
-                    HDFIO file = new HDFIO(fileName);
+                    HDFIO file = new HDFIO(fileName, true);
                     try
                     {
                         file.CreateGroup("/", "Nodes");

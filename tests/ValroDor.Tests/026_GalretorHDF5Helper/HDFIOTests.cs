@@ -16,7 +16,7 @@ namespace ValroDor.Tests.HDF5Helper
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".hdf5");
             DateTime first = new DateTime(2020, 1, 2, 3, 4, 5), second = first.AddHours(1);
-            using (HDFIO io = new HDFIO(file))
+            using (HDFIO io = new HDFIO(file, true))
             {
                 io.CreateGroup("/", "Grid");
                 io.CreateGroup("/", "Results");
@@ -49,6 +49,14 @@ namespace ValroDor.Tests.HDF5Helper
             MohidHdfHelper helper = new MohidHdfHelper();
             Assert.Equal(2, helper.GetDateIndex(first.AddMinutes(1), helper.GetDates(file)));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void ReadingAMissingFileFailsAndCreatesNothing()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".hdf5");
+            Assert.Throws<FileNotFoundException>(() => new HDFIO(file));
+            Assert.False(File.Exists(file));
         }
     }
 }

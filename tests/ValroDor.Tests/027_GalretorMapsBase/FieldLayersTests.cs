@@ -54,7 +54,7 @@ namespace ValroDor.Tests.GalretorMapsBase
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".hdf5");
             lock (typeof(HDFIO))
             {
-                using (HDFIO io = new HDFIO(file))
+                using (HDFIO io = new HDFIO(file, true))
                 {
                     foreach (string group in new[] { "Time" }.Concat(groups))
                         io.CreateGroup(group.Contains("/") ? group.Substring(0, group.LastIndexOf('/')) : "/", group.Substring(group.LastIndexOf('/') + 1));
