@@ -90,13 +90,15 @@ namespace ValroDor.Tests.ModelFiles
         public void BinaryResultsFindElementsByInputName()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "swmmres")).FullName;
-            File.WriteAllText(Path.Combine(dir, "run.inp"), Inp);
-            WriteOut(Path.Combine(dir, "run.out"), 1, 3, 4, 1, 2);
+            File.WriteAllText(Path.Combine(dir, "run.inp"), Inp + "[OUTLETS]\r\nOL1 J2 O1 0 TABULAR/DEPTH Curve1 NO\r\n");
+            WriteOut(Path.Combine(dir, "run.out"), 1, 3, 5, 1, 2);
             var results = new SwmmBinaryResults(Path.Combine(dir, "run.out"), Path.Combine(dir, "run.inp"));
             try
             {
                 // The weir comes after the orifice in the link numbering.
                 Assert.Equal(new double[] { Value(0, 2, 3, 0), Value(1, 2, 3, 0) }, results.GetSpecificTimeSerie("W1", "Flow").Values.Select(v => v.Value));
+                // Outlets come last, after the weirs.
+                Assert.Equal(new double[] { Value(0, 2, 4, 0), Value(1, 2, 4, 0) }, results.GetSpecificTimeSerie("OL1", "Flow").Values.Select(v => v.Value));
                 Assert.Equal(Value(1, 1, 2, 0), results.GetSpecificTimeSerie("O1", "DepthNode").Values[1].Value);
                 Assert.Equal(Value(0, 1, 1, 6), results.GetSpecificTimeSerie("J2", "TSS").Values[0].Value);
                 var all = results.GetAllTimeSeries(2, SwmmBinaryResults.StructureTypes.Link);
@@ -125,6 +127,24 @@ namespace ValroDor.Tests.ModelFiles
             var runoff = report.GetSpecificTimeSerie(rpt, "S1", "Subcatchment", "Runoff");
             Assert.Equal(new[] { 0.5, 1.5 }, runoff.Values.Select(v => v.Value));
             Assert.Equal(new DateTime(2020, 1, 1, 0, 20, 0), runoff.Values[1].DateTime);
+        }
+
+        [Fact]
+        public void TextReportBlockIsTheElementsTableWithPollutantColumns()
+        {
+            // As SWMM 5.0 writes it: a warning naming the node, the node's table with a pollutant
+            // column as the report's last block, then the closing lines.
+            string rpt = Path.Combine(Path.GetTempPath(), "swmmqual.rpt");
+            File.WriteAllText(rpt, "\r\n  WARNING 02: maximum depth increased for Node J2\r\n  \r\n  ************\r\n  Node Results\r\n  ************\r\n  \r\n" +
+                "  <<< Node J2 >>>\r\n  ----------------------------------------------------------------------------\r\n" +
+                "                           Inflow  Flooding     Depth      Head       TSS\r\n  Date        Time            CFS       CFS      feet      feet      MG/L\r\n" +
+                "  ----------------------------------------------------------------------------\r\n" +
+                "   01/01/2020 00:10:00      1.000     0.000     0.500    10.500    12.000\r\n   01/01/2020 00:20:00      2.000     0.000     0.600    10.600    13.000\r\n  \r\n\r\n" +
+                "  Analysis begun on:  Wed Jan  1 10:00:00 2020\r\n  Analysis ended on:  Wed Jan  1 10:00:02 2020\r\n  Total elapsed time: 00:00:02");
+            var report = new SwmmResults();
+            var node = report.GetAllTimeSeries(rpt, "J2", "Node");
+            Assert.Equal(new[] { 0.5, 0.6 }, node[2].Values.Select(v => v.Value));
+            Assert.Equal(new[] { 10.5, 10.6 }, report.GetSpecificTimeSerie(rpt, "J2", "Node", "Head").Values.Select(v => v.Value));
         }
     }
 }
