@@ -105,6 +105,7 @@ namespace ValroDor.Tests.WFSBrowserParts
             SpillEvent modelled = Assert.Single(wfs.GetModelledSpillEvents(), e => e.EventName == "E3");
             Assert.Equal(new DateTime(2010, 5, 1, 13, 0, 0), modelled.FirstObservationDate);
             Assert.Equal("2010-05-01 13:00:00", modelled.EndObservationDateString);
+            Assert.Equal("E3", modelled.EventID);
         }
 
         [Fact]
