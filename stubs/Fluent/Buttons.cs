@@ -26,7 +26,7 @@ namespace Fluent
 
     /// <summary>
     /// A click opens its items (ItemsSource, shown by DisplayMemberPath) in a menu under it; choosing one raises
-    /// MenuItem.Click, which bubbles up from the menu to the button and its parents.
+    /// MenuItem.Click, which the menu raises again from the button, so it bubbles up the button's parents.
     /// </summary>
     public class DropDownButton : Button
     {
@@ -45,7 +45,9 @@ namespace Fluent
         {
             base.OnClick();
             if (ItemsSource != null)
-                new ContextMenu { ItemsSource = ItemsSource, DisplayMemberPath = DisplayMemberPath, PlacementTarget = this, Placement = PlacementMode.Bottom, IsOpen = true };
+                // The menu's popup has no parent, where a routed event stops (WPF's Popup ends the route there).
+                new ContextMenu { ItemsSource = ItemsSource, DisplayMemberPath = DisplayMemberPath, PlacementTarget = this, Placement = PlacementMode.Bottom, IsOpen = true }
+                    .AddHandler(MenuItem.ClickEvent, new RoutedEventHandler((s, e) => RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent, e.OriginalSource))));
         }
     }
 
