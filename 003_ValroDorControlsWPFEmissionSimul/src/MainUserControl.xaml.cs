@@ -39,6 +39,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             glMap.GlLoaded += glMap_GlLoaded;
             glMap.DrawingFinished += glMap_DrawingFinished;
             glMap.ShowPopupPointRun += glMap_ShowPopupPointRun;
+            // The time keys (Right/Left, bound on this control) act while the keyboard focus is in it: the map
+            // takes no focus, so a click on it gives the focus to the control.
+            Focusable = true;
+            glMap.PreviewMouseDown += (s, e) => Focus();
         }
 
         /// <summary>
