@@ -21,15 +21,6 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
 
             projectFile = Path.Combine(projFile, "INPUT");
             projectText = File.ReadAllText(projectFile);
-            // A trailing "&" continues a line, so continued lines are joined first. Without this,
-            // a TABLE command split across lines would be captured only in part.
-            fulltext = Regex.Replace(projectText, @"&\s*\r\n", " ");
-            MatchCollection outputFilesRegex = Regex.Matches(fulltext, @"^\s*TABLE(.)*", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            ouputFiles = new List<string>();
-            foreach (Match ma in outputFilesRegex)
-            {
-                ouputFiles.Add(ma.Value);
-            }
         }
 
         public void SetProjectDate(DateTime start, DateTime end)
@@ -119,9 +110,16 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
             // the path written in a TABLE line.
             fileAndDir = fileAndDir.Replace(Path.GetDirectoryName(fileAndDir), "").Trim().TrimStart('\\').TrimStart('/') + @"\" + Path.GetFileName(outputFile).Trim();
             string fileAndDir2 = fileAndDir.Replace(@"\", "/");
-            // TABLE lines are read again from the current text, so dates set by SetProjectDate count.
+            // TABLE lines are read from the current text, so dates set by SetProjectDate count.
+            // A trailing "&" continues a line, so continued lines are joined first. Without this,
+            // a TABLE command split across lines would be captured only in part.
             fulltext = Regex.Replace(projectText, @"&\s*\r\n", " ");
-            ouputFiles = Regex.Matches(fulltext, @"^\s*TABLE(.)*", RegexOptions.IgnoreCase | RegexOptions.Multiline).Cast<Match>().Select(m => m.Value).ToList();
+            MatchCollection outputFilesRegex = Regex.Matches(fulltext, @"^\s*TABLE(.)*", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            ouputFiles = new List<string>();
+            foreach (Match ma in outputFilesRegex)
+            {
+                ouputFiles.Add(ma.Value);
+            }
 
             string matchedTableLine = string.Empty;
 

@@ -80,19 +80,17 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 string[] blockValues = this.splitValues(currentBlock);
                 if (category.Equals("Subcatchment"))
                 {
-                    // Subcatchment rows have 5 fields: date, time and three values. Link and node
-                    // rows have 6.
-                    finalTS = this.specificTimeSerie(blockValues, variable, category, 5);
+                    finalTS = this.specificTimeSerie(blockValues, variable, category);
                     finalTS.Name = variable;
                 }
                 else if (category.Equals("Link"))
                 {
-                    finalTS = this.specificTimeSerie(blockValues, variable, category, 6);
+                    finalTS = this.specificTimeSerie(blockValues, variable, category);
                     finalTS.Name = variable;
                 }
                 else if (category.Equals("Node"))
                 {
-                    finalTS = this.specificTimeSerie(blockValues, variable, category, 6);
+                    finalTS = this.specificTimeSerie(blockValues, variable, category);
                     finalTS.Name = variable;
                 }
             }
@@ -253,7 +251,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             return finalTSList;
         }
 
-        private TimeSerie specificTimeSerie(string[] results, string variable, string category, int jump)
+        private TimeSerie specificTimeSerie(string[] results, string variable, string category)
         {
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US"); 
             TimeSerie finalTS = new TimeSerie();
