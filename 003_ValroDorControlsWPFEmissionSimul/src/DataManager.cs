@@ -46,7 +46,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         public DataManager Engine { get { return this; } }
 
         string SimulationsFile { get { return Path.Combine(ProjectFolder, "Simulations.xml"); } }
-        string DataFile { get { return Path.Combine(ProjectFolder, "DownloadData.xml"); } }
+        internal string DataFile { get { return Path.Combine(ProjectFolder, "DownloadData.xml"); } }
         string OilsFile { get { return Path.Combine(ProjectFolder, "Oils.xml"); } }
 
         /// <summary>

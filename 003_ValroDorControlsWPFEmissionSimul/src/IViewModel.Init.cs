@@ -123,7 +123,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             ProjectSpills = data.ImportedSpills.Concat(data.CreatedPointSpills).Concat(data.CreatedPolygonSpills).ToList();
             loadProjectSpills();
 
-            loadDownloadedLayers();
+            loadDownloadedLayers(data);
             resetDates();
             // The slider starts at MinDate, so the run dialogs have a display date even without field layers.
             TimeValue = 0;
@@ -136,7 +136,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         private void refreshAvailableLayers(object obj)
         {
             int loaded = LayersOn.Count;
-            loadDownloadedLayers();
+            // The update service marks the layers it has downloaded in the saved project data, so that is read.
+            loadDownloadedLayers(DownloadData.Load(DataManager.Current.DataFile));
             foreach (ILayer layer in LayersOn.Skip(loaded).ToList())
                 if (AddLayer != null)
                     AddLayer(layer);
@@ -147,11 +148,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// Adds a data layer for each available download whose HDF5 file the update service has written
         /// (named as it names them) and that is not shown yet.
         /// </summary>
-        private void loadDownloadedLayers()
+        private void loadDownloadedLayers(DownloadData data)
         {
             DataManager dm = DataManager.Current;
-            // The update service marks the layers it has downloaded in the saved project data, so that is read.
-            var files = DownloadData.Load(Path.Combine(dm.ProjectFolder, "DownloadData.xml")).AvaylableSets.Where(s => s.Downloads != null).SelectMany(s => s.Downloads).SelectMany(j => j.Files);
+            var files = data.AvaylableSets.Where(s => s.Downloads != null).SelectMany(s => s.Downloads).SelectMany(j => j.Files);
             foreach (DownloadFile file in files.Where(f => f.IsAvailable).ToList())
             {
                 string name = file.Provider.Replace(" ", "") + file.Model.Replace(" ", "") + file.Solution.Replace(" ", "") + ".hdf5";
