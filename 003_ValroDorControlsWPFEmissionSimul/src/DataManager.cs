@@ -46,7 +46,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         public DataManager Engine { get { return this; } }
 
         string SimulationsFile { get { return Path.Combine(ProjectFolder, "Simulations.xml"); } }
-        internal string DataFile { get { return Path.Combine(ProjectFolder, "DownloadData.xml"); } }
+        string DataFile { get { return Path.Combine(ProjectFolder, "DownloadData.xml"); } }
         string OilsFile { get { return Path.Combine(ProjectFolder, "Oils.xml"); } }
 
         /// <summary>
@@ -68,9 +68,10 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             RunsFolder = Path.Combine(ProjectFolder, "Runs");
             foreach (string folder in new[] { BathymetryFolder, CurrentsFolder, TempSalinityFolder, WindFolder, WavesFolder, AtmosphereFolder, RunsFolder })
                 Directory.CreateDirectory(folder);
-            // A new project starts with the oils shipped beside the program.
+            // A new project starts with the oils shipped beside the program's assemblies (where they were loaded from:
+            // a host such as mono-service has its own base folder, and a shadow copy leaves the oils behind).
             if (!File.Exists(OilsFile))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Oils.xml"), OilsFile);
+                File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(DataManager).Assembly.CodeBase).LocalPath), "Oils.xml"), OilsFile);
 
             OriginalProject = ConfigurationManager.AppSettings["MohidProject"] ?? Path.Combine(ProjectFolder, "MohidProject");
             WorkingFolder = ConfigurationManager.AppSettings["MohidWorkingFolder"] ?? "MultiSolution";
@@ -104,6 +105,15 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         public void SaveDataSources()
         {
             Data.Save(DataFile);
+        }
+
+        /// <summary>
+        /// Takes the download jobs from the saved project data, with the layers the update service has marked
+        /// available since, so that the next save keeps those marks. The spill lists stay the ones in use.
+        /// </summary>
+        public void ReloadDownloadJobs()
+        {
+            Data.DownloadJobs = DownloadData.Load(DataFile).DownloadJobs;
         }
     }
 }

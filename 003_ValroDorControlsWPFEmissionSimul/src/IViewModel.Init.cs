@@ -137,7 +137,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         {
             int loaded = LayersOn.Count;
             // The update service marks the layers it has downloaded in the saved project data, so that is read.
-            loadDownloadedLayers(DownloadData.Load(DataManager.Current.DataFile));
+            DataManager.Current.ReloadDownloadJobs();
+            loadDownloadedLayers(DataManager.Current.Data);
             foreach (ILayer layer in LayersOn.Skip(loaded).ToList())
                 if (AddLayer != null)
                     AddLayer(layer);

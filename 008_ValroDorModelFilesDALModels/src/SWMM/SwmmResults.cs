@@ -132,7 +132,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 precipitation = results[i + 2];
                 losses = results[i + 3];
                 runoff = results[i + 4];
-                DateTime TSdate = Convert.ToDateTime(currentDate);
+                DateTime TSdate = this.toDate(currentDate);
                 precitationValue.DateTime = TSdate;
                 // string.ToString(IFormatProvider) returns the same string. The parse culture
                 // actually comes from the thread culture set above.
@@ -180,7 +180,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 velocity = results[i + 3];
                 depth = results[i + 4];
                 percent = results[i + 5];
-                DateTime TSdate = Convert.ToDateTime(currentDate);
+                DateTime TSdate = this.toDate(currentDate);
                 flowValue.DateTime = TSdate;
                 flowValue.Value = Convert.ToDouble(flow.ToString(this.swimCulture));
                 velocityValue.DateTime = TSdate;
@@ -230,7 +230,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 flood = results[i + 3];
                 depth = results[i + 4];
                 hydaulic = results[i + 5];
-                DateTime TSdate = Convert.ToDateTime(currentDate);
+                DateTime TSdate = this.toDate(currentDate);
                 inflowValue.DateTime = TSdate;
                 inflowValue.Value = Convert.ToDouble(inflow.ToString(this.swimCulture));
                 floodValue.DateTime = TSdate;
@@ -265,7 +265,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 // The enum value is the field's offset within a row, after date and time. An
                 // unknown variable gives -1, which reads the token before the row.
                 currentVariable = results[i + variableType];
-                DateTime TSdate = Convert.ToDateTime(currentDate);
+                DateTime TSdate = this.toDate(currentDate);
                 currentTSval.DateTime = TSdate;
                 currentTSval.Value = Convert.ToDouble(currentVariable.ToString(this.swimCulture));
                 finalTS.AddSeriesValue(currentTSval);
@@ -294,9 +294,23 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
         /// </summary>
         private IEnumerable<int> rowStarts(string[] results)
         {
+            DateTime date;
             for (int i = 0; i < results.Length; i++)
-                if (Regex.IsMatch(results[i], @"^\d+/\d+/\d+$"))
+                if (DateTime.TryParseExact(results[i], dateFormats, this.swimCulture, DateTimeStyles.None, out date))
                     yield return i;
+        }
+
+        /// <summary>
+        /// SWMM writes a report's dates with the month's abbreviation, in the order of its DATE_FORMAT option
+        /// (M/D/Y, Y/M/D or D/M/Y); a date in numbers is read as month/day/year.
+        /// </summary>
+        private static readonly string[] dateFormats = { "MMM-dd-yyyy", "yyyy-MMM-dd", "dd-MMM-yyyy", "M/d/yyyy" };
+
+        /// <summary>A row's date and time (HH:mm:ss), joined by a space.</summary>
+        private DateTime toDate(string dateAndTime)
+        {
+            string[] date = dateAndTime.Split(' ');
+            return DateTime.ParseExact(date[0], dateFormats, this.swimCulture, DateTimeStyles.None).Add(TimeSpan.Parse(date[1], this.swimCulture));
         }
 
         private string[] splitValues(string input) 

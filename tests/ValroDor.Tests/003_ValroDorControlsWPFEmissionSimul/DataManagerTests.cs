@@ -64,6 +64,27 @@ namespace ValroDor.Tests.EmissionSimulation
         }
 
         [Fact]
+        public void RefreshTakesTheServicesMarksIntoTheDataTheProgramSaves()
+        {
+            DataManager dm = DataManager.Current;
+            dm.ConfigureProjectData(project);
+            DownloadFile wind = new DownloadFile { Name = "Wind", Category = LayerCategory.Wind };
+            dm.Data.DownloadJobs.Add(new DownloadSetJob { DownloadSets = new List<DownloadSet> { new DownloadSet { Downloads = new List<DownloadedJob> { new DownloadedJob { Files = new List<DownloadFile> { wind } } } } } });
+            dm.SaveDataSources();
+            // The update service marks the layer in the saved file.
+            string file = Path.Combine(project, "DownloadData.xml");
+            DownloadData service = DownloadData.Load(file);
+            service.AvaylableSets.Single().Downloads.Single().Files.Single().IsAvailable = true;
+            service.Save(file);
+
+            List<SpillEventBinder> spills = dm.Data.ImportedSpills;
+            dm.ReloadDownloadJobs();
+            Assert.Same(spills, dm.Data.ImportedSpills);
+            dm.SaveDataSources();
+            Assert.True(DownloadData.Load(file).AvaylableSets.Single().Downloads.Single().Files.Single().IsAvailable);
+        }
+
+        [Fact]
         public void NewProjectGetsTheShippedOils()
         {
             DataManager.Current.ConfigureProjectData(project);

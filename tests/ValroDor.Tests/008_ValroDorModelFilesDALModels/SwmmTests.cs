@@ -112,21 +112,25 @@ namespace ValroDor.Tests.ModelFiles
         }
 
         [Fact]
-        public void TextReportSeries()
+        public void TextReportSeriesInEachOfSwmmsDateOrders()
         {
             string rpt = Path.Combine(Path.GetTempPath(), "swmm.rpt");
-            File.WriteAllText(rpt,
-                "  <<< Subcatchment S1 >>>\r\n  ----------\r\n                      Precip.    Losses    Runoff\r\n  Date        Time      in/hr     in/hr       CFS\r\n  ----------\r\n" +
-                "  01/01/2020  00:10:00    1.000     0.250     0.500\r\n  01/01/2020  00:20:00    2.000     0.500     1.500\r\n\r\n" +
-                "  <<< Link C1 >>>\r\n  ----------\r\n                          Flow  Velocity     Depth  Capacity/\r\n  Date        Time         CFS    ft/sec        ft   Setting\r\n  ----------\r\n" +
-                "  01/01/2020  00:10:00    3.000     0.700     0.400     0.100\r\n\r\n  ***********\r\n");
-            var report = new SwmmResults();
-            var link = report.GetAllTimeSeries(rpt, "C1", "Link");
-            Assert.Equal(new[] { "Flow", "Velocity", "Depth", "Percent" }, link.Select(s => s.Name));
-            Assert.Equal(new[] { 3.0, 0.7, 0.4, 0.1 }, link.Select(s => s.Values.Single().Value));
-            var runoff = report.GetSpecificTimeSerie(rpt, "S1", "Subcatchment", "Runoff");
-            Assert.Equal(new[] { 0.5, 1.5 }, runoff.Values.Select(v => v.Value));
-            Assert.Equal(new DateTime(2020, 1, 1, 0, 20, 0), runoff.Values[1].DateTime);
+            // January 1st 2020 as SWMM writes it under DATE_FORMAT M/D/Y, Y/M/D and D/M/Y.
+            foreach (string day in new[] { "JAN-01-2020", "2020-JAN-01", "01-JAN-2020" })
+            {
+                File.WriteAllText(rpt,
+                    "  <<< Subcatchment S1 >>>\r\n  ----------\r\n                      Precip.    Losses    Runoff\r\n  Date        Time      in/hr     in/hr       CFS\r\n  ----------\r\n" +
+                    "  " + day + " 00:10:00    1.000     0.250     0.500\r\n  " + day + " 00:20:00    2.000     0.500     1.500\r\n\r\n" +
+                    "  <<< Link C1 >>>\r\n  ----------\r\n                          Flow  Velocity     Depth  Capacity/\r\n  Date        Time         CFS    ft/sec        ft   Setting\r\n  ----------\r\n" +
+                    "  " + day + " 00:10:00    3.000     0.700     0.400     0.100\r\n\r\n  ***********\r\n");
+                var report = new SwmmResults();
+                var link = report.GetAllTimeSeries(rpt, "C1", "Link");
+                Assert.Equal(new[] { "Flow", "Velocity", "Depth", "Percent" }, link.Select(s => s.Name));
+                Assert.Equal(new[] { 3.0, 0.7, 0.4, 0.1 }, link.Select(s => s.Values.Single().Value));
+                var runoff = report.GetSpecificTimeSerie(rpt, "S1", "Subcatchment", "Runoff");
+                Assert.Equal(new[] { 0.5, 1.5 }, runoff.Values.Select(v => v.Value));
+                Assert.Equal(new DateTime(2020, 1, 1, 0, 20, 0), runoff.Values[1].DateTime);
+            }
         }
 
         [Fact]
@@ -139,7 +143,7 @@ namespace ValroDor.Tests.ModelFiles
                 "  <<< Node J2 >>>\r\n  ----------------------------------------------------------------------------\r\n" +
                 "                           Inflow  Flooding     Depth      Head       TSS\r\n  Date        Time            CFS       CFS      feet      feet      MG/L\r\n" +
                 "  ----------------------------------------------------------------------------\r\n" +
-                "   01/01/2020 00:10:00      1.000     0.000     0.500    10.500    12.000\r\n   01/01/2020 00:20:00      2.000     0.000     0.600    10.600    13.000\r\n  \r\n\r\n" +
+                "   JAN-01-2020 00:10:00      1.000     0.000     0.500    10.500    12.000\r\n   JAN-01-2020 00:20:00      2.000     0.000     0.600    10.600    13.000\r\n  \r\n\r\n" +
                 "  Analysis begun on:  Wed Jan  1 10:00:00 2020\r\n  Analysis ended on:  Wed Jan  1 10:00:02 2020\r\n  Total elapsed time: 00:00:02");
             var report = new SwmmResults();
             var node = report.GetAllTimeSeries(rpt, "J2", "Node");

@@ -73,13 +73,14 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             string config = Path.Combine(folder, "service.config");
             File.WriteAllText(config, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valrodor.Server.EmissionSimulationUpdateService.exe.config"))
                 .Replace("127.0.0.1:8733", "127.0.0.1:" + port).Replace("<configuration>", "<configuration><appSettings><add key='ProjectsFolder' value='" + folder + "'/></appSettings>"));
-            AppDomain service = AppDomain.CreateDomain("service", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            // As under mono-service: the domain's base folder is not the service's, whose assemblies are loaded from their own folder.
+            AppDomain service = AppDomain.CreateDomain("service", null, new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = config });
             try
             {
                 DownloadSet saved;
                 string wind, currents;
                 using (new DataServicesHost(folder, port))
-                    saved = ((JobRun)service.CreateInstanceAndUnwrap(typeof(JobRun).Assembly.FullName, typeof(JobRun).FullName)).Run(out wind, out currents);
+                    saved = ((JobRun)service.CreateInstanceFromAndUnwrap(new Uri(typeof(JobRun).Assembly.CodeBase).LocalPath, typeof(JobRun).FullName)).Run(out wind, out currents);
 
                 // The wizard's list of the service's data sets, recorded with the area and window; the job marks those it downloaded.
                 Assert.Equal(new[] { -10.0, 38, -9, 39, 1, 2 }, new[] { saved.LowerLeftX, saved.LowerLeftY, saved.UpperRightX, saved.UpperRightY, saved.Hindcast, saved.Forecast });
@@ -106,6 +107,8 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
         {
             public JobRun()
             {
+                // Loaded from its own folder, the test finds the desktop program (an .exe, which that folder's probing passes over) there.
+                Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(typeof(JobRun).Assembly.Location), "Garsaza.Client.WPF.Aplication.exe"));
                 // Mono's WCF finds a configured contract through the types of the loaded assemblies in load order, and
                 // fails at the first whose types can't load (the WPF parts this test assembly brings in; in the service,
                 // 001 comes first), skipping that assembly on the next try.
