@@ -108,7 +108,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
         private List<TimeSerie> subcatchmentResults(string[] results)
         {
             // This changes the calling thread's culture permanently and not only for this method.
-            // Convert.ToDateTime relies on it.
+            // Convert.ToDouble relies on it (the dates are read with swimCulture).
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             List<TimeSerie> finalTSList = new List<TimeSerie>();
             TimeSerie timeSeriesPrecipitation = new TimeSerie() { Name = "Precipitation" };
