@@ -133,6 +133,8 @@ namespace ValroDor.Client.WPF.CommonDialogs {
 
         private void filterWorker() {
             ICollectionView cview = CollectionViewSource.GetDefaultView(this.ListBoxRisks.ItemsSource);
+            if(cview == null)
+                return;
             // Empty text removes the filter and shows every risk. With null text the predicate
             // stays, and filterCallback then hides every item.
             cview.Filter = (FilterText == string.Empty) ? null : new Predicate<object>(filterCallback);
