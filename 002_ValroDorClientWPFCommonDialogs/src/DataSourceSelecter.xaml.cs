@@ -65,20 +65,27 @@ namespace ValroDor.Client.WPF.CommonDialogs {
         private void loadSources() {
             Loading = true;
             var dClient = new DataServiceClient();
-            var souces = dClient.GetWorkingDataSourcesAsDataSources();
-            // Every source starts unticked. Ticks come only from SetSelectedSources, the check
-            // boxes or a double-click.
-            this.DataSources = new ObservableCollection<DataSourceContainer>(souces.Select(p => new DataSourceContainer { ContaindedSource = p , Selected = false}));
-            dClient.Close();
+            try {
+                var souces = dClient.GetWorkingDataSourcesAsDataSources();
+                // Every source starts unticked. Ticks come only from SetSelectedSources, the check
+                // boxes or a double-click.
+                this.DataSources = new ObservableCollection<DataSourceContainer>(souces.Select(p => new DataSourceContainer { ContaindedSource = p , Selected = false}));
+                dClient.Close();
 
-            Action sendToLogger = delegate {
-                this.SourcesView.Source = DataSources;
-                OnPropertyChanged("SourcesView");
-            };
-            // The view is a UI object, so its Source is set on the dispatcher thread. Invoke
-            // blocks until that is done, so Loading turns false only after the view has its items.
-            this.uiDispathcer.Invoke(sendToLogger);
-            Loading = false;
+                Action sendToLogger = delegate {
+                    this.SourcesView.Source = DataSources;
+                    OnPropertyChanged("SourcesView");
+                };
+                // The view is a UI object, so its Source is set on the dispatcher thread. Invoke
+                // blocks until that is done, so Loading turns false only after the view has its items.
+                this.uiDispathcer.Invoke(sendToLogger);
+            } catch(CommunicationException) {
+                dClient.Abort();
+            } catch(TimeoutException) {
+                dClient.Abort();
+            } finally {
+                Loading = false;
+            }
         }
 
         /// <summary>
