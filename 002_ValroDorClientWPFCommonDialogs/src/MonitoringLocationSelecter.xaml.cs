@@ -74,7 +74,9 @@ namespace ValroDor.Client.WPF.CommonDialogs {
         }
 
         private void loadSources() {
-            DataServiceClient dataServiceClient = new DataServiceClient();
+            DataServiceClient dataServiceClient = null;
+            try {
+            dataServiceClient = new DataServiceClient();
             IList<MonitoringLocation> loadedLocations = dataServiceClient.GetAllMonitoringLocations();
             DataSources = new ObservableCollection<LocationContainer>(
                 loadedLocations.Select(p => new LocationContainer { ContaindedLocation = p, Selected = false })
@@ -90,7 +92,13 @@ namespace ValroDor.Client.WPF.CommonDialogs {
             // Invoke blocks until the UI thread has attached the view, so Loading turns false only
             // after the items are visible.
             uiDispathcer.Invoke(a);
-            Loading = false;
+            }
+            catch (Exception) {
+                if (dataServiceClient != null) dataServiceClient.Abort();
+            }
+            finally {
+                Loading = false;
+            }
         }
 
         public void SetSingleSelectSource(MonitoringLocation loc) {
