@@ -121,6 +121,8 @@ namespace ValroDor.Client.WPF.CommonDialogs
         void loadStations()
         {
             Loading = true;
+            try
+            {
             var serviceClient = new DataServiceClient();
             var data = serviceClient.GetAllMonitoringLocations();
 
@@ -139,8 +141,15 @@ namespace ValroDor.Client.WPF.CommonDialogs
 
             // Invoke waits for the UI thread, so Loading is cleared only after the views exist.
             uiDispathcer.Invoke(updateCollecitonAction);
-
+            }
+            catch (Exception)
+            {
+                // The server could not be reached; the lists stay empty.
+            }
+            finally
+            {
             Loading = false;
+            }
 
         }
 
