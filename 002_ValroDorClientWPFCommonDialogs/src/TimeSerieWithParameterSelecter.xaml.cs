@@ -79,13 +79,13 @@ namespace ValroDor.Client.WPF.CommonDialogs {
                         if (_filterByStations)
                             ListBoxParameters.ItemTemplate = (DataTemplate)FindResource("SingleSelectParameter");
                         else
-                            ListBoxParameters.ItemTemplate = (DataTemplate)FindResource("SingleSelectStation");
+                            ListBoxStations.ItemTemplate = (DataTemplate)FindResource("SingleSelectStation");
                     }
                     else {
                         if (_filterByStations)
                             ListBoxParameters.ItemTemplate = (DataTemplate)FindResource("SelectParameter");
                         else
-                            ListBoxParameters.ItemTemplate = (DataTemplate)FindResource("SelectStation");
+                            ListBoxStations.ItemTemplate = (DataTemplate)FindResource("SelectStation");
                     }
 
                 }
@@ -313,7 +313,7 @@ namespace ValroDor.Client.WPF.CommonDialogs {
         public void LoadTimeSeries(bool singleSelect) {
             btnStationToogle.IsEnabled = true;
             SingleSelect = singleSelect;
-            if (SingleSelect)
+            if (SingleSelect && _filterByStations)
                 ListBoxParameters.ItemTemplate = (DataTemplate)FindResource("SingleSelectParameter");
             Loading = true;
 
@@ -453,15 +453,19 @@ namespace ValroDor.Client.WPF.CommonDialogs {
         public void finalListFromStations() {
             if (SingleSelect) {
                 SelectedTimeSeries = new List<TimeSerie>();
-                ICollectionView viewStation = CollectionViewSource.GetDefaultView(ListBoxStations.ItemsSource);
-                ICollectionView viewParameter = CollectionViewSource.GetDefaultView(ListBoxParameters.ItemsSource);
-                var group = (GroupByStation)viewStation.CurrentItem;
-                var parameter = (SelectedParameter)viewParameter.CurrentItem;
+                GroupByStation group = null;
+                SelectedParameter parameter = null;
+                _uidDispatcher.Invoke(new Action(() => {
+                    ICollectionView viewStation = CollectionViewSource.GetDefaultView(ListBoxStations.ItemsSource);
+                    ICollectionView viewParameter = CollectionViewSource.GetDefaultView(ListBoxParameters.ItemsSource);
+                    group = (GroupByStation)viewStation.CurrentItem;
+                    parameter = (SelectedParameter)viewParameter.CurrentItem;
+                }));
                 // StationCode is used to carry a display label, the station name followed by the
                 // parameter name. It is not the station's real code.
                 if (group != null && parameter != null)
                     SelectedTimeSeries.Add(new TimeSerie {
-                        Id = group.Station.TimeSerieId,
+                        Id = parameter.TimeSerieId,
                         Source = new DataSource {
                             Id = group.Station.DomainID,
                             Name = group.Station.SourceName,
@@ -501,13 +505,17 @@ namespace ValroDor.Client.WPF.CommonDialogs {
         public void finalListFromParameters() {
             if (SingleSelect) {
                 SelectedTimeSeries = new List<TimeSerie>();
-                ICollectionView viewStation = CollectionViewSource.GetDefaultView(ListBoxStations.ItemsSource);
-                ICollectionView viewParameter = CollectionViewSource.GetDefaultView(ListBoxParameters.ItemsSource);
-                var group = (GroupByParameter)viewParameter.CurrentItem;
-                var station = (SelectedStation)viewStation.CurrentItem;
+                GroupByParameter group = null;
+                SelectedStation station = null;
+                _uidDispatcher.Invoke(new Action(() => {
+                    ICollectionView viewStation = CollectionViewSource.GetDefaultView(ListBoxStations.ItemsSource);
+                    ICollectionView viewParameter = CollectionViewSource.GetDefaultView(ListBoxParameters.ItemsSource);
+                    group = (GroupByParameter)viewParameter.CurrentItem;
+                    station = (SelectedStation)viewStation.CurrentItem;
+                }));
                 if (group != null && station != null)
                     SelectedTimeSeries.Add(new TimeSerie {
-                        Id = group.Parameter.TimeSerieId,
+                        Id = station.TimeSerieId,
                         Source = new DataSource {
                             Id = station.DomainID,
                             Name = station.SourceName,
