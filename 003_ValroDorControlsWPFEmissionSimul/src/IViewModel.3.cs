@@ -564,7 +564,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// <summary>
         /// Loading is set and the fetch started before the dialog opens, because
         /// ShowLockedScreenDialog blocks until the popup closes. loadSpillEvents clears Loading
-        /// when both lists arrive.
+        /// when both lists arrive or the fetch fails.
         /// </summary>
         private void checkSpills(object obj)
         {
@@ -584,14 +584,23 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         }
 
         /// <summary>
-        /// Runs on a worker thread. Loading is cleared only after both the observed and the
-        /// modelled lists have been assigned.
+        /// Runs on a worker thread. Loading is cleared after both the observed and the modelled
+        /// lists have been assigned, or when the fetch fails; the lists then stay as they were.
         /// </summary>
         private void loadSpillEvents()
         {
-            ObservedSpillEvents = wfs.GetObservedSpillEvents().ToList();
-            ModelledSpillEvents = wfs.GetModelledSpillEvents().ToList();
-            Loading = false;
+            try
+            {
+                ObservedSpillEvents = wfs.GetObservedSpillEvents().ToList();
+                ModelledSpillEvents = wfs.GetModelledSpillEvents().ToList();
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Loading = false;
+            }
         }
         #endregion
 
