@@ -121,7 +121,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 MaxDate = DateTime.Now;
             }
 
-            VerifyAreaIntersected(points, DisplayDate.Value, MaxDate.Value);
+            VerifyAreaIntersected(points, DisplayDate.Value, MaxDate ?? areaSimulation.ModelEndTime);
 
             createSPillRunPopup.BathymetryRunFiles = BathymetryRunFiles;
             createSPillRunPopup.CurrentsRunFiles = CurrentsRunFiles;
