@@ -12,9 +12,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
     public class ShapeFileReader
     {
         /// <summary>
-        /// Static, so the path given to the most recent instance is used by all of them.
+        /// Path of the table this instance reads.
         /// </summary>
-        private static string Filename { get; set; }
+        private string Filename { get; set; }
         public List<string> ObservationTimes { get; set; }
         public List<double> Thicknesses { get; set; }
 
