@@ -132,6 +132,7 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
             client = new ValroDor.Client.Proxy.DataServiceProxy.DataServiceClient();
             client.GetRisksCompleted += new EventHandler<GetRisksCompletedEventArgs>(client_GetRisksCompleted);
             Configuration = new AlarmLayerConfiguration();
+            uiDispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
             downloadVisibility = Visibility.Collapsed;
             Visible = true;
             LayerDisplayName = "Alarms";
@@ -180,7 +181,9 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
         /// </summary>
         private void client_GetRisksCompleted(object sender, GetRisksCompletedEventArgs e)
         {
-            // e.Result throws here if the call failed, since the error is not checked first.
+            // A failed call leaves the risks as they were.
+            if (e.Error != null)
+                return;
             ContainedRisks = e.Result.Where(p => Configuration.ContainedRisksIDs.Contains(p.Id)).ToList();
             CreateRisks();
         }
@@ -224,8 +227,8 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
                 RedrawLayer(this);
             keepUpdating = true;
             updateThread = new Thread(new ThreadStart(updateRisksCyclic));
-            // The worker thread uses a single-threaded apartment; Loading and the display values
-            // are set from it, not through the UI dispatcher.
+            // The worker thread uses a single-threaded apartment; Loading is set from it, and the
+            // display values are passed to the UI dispatcher.
             updateThread.SetApartmentState(ApartmentState.STA);
             updateThread.Start();
         }
@@ -238,7 +241,14 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
                 // the thread short during its sleep.
                 isUpdating = true;
                 Loading = true;
-                updateRisks();
+                try
+                {
+                    updateRisks();
+                }
+                catch (Exception)
+                {
+                    // A failed cycle is skipped; the next one tries again after RefreshTime.
+                }
                 Loading = false;
                 isUpdating = false;
                 // Checking again after the update lets a stop request made mid-cycle skip the
@@ -285,7 +295,9 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
                     }
                 }
                 // Calculate risks
-                ContainedDisplays[i].CurVal = Convert.ToInt32(combinations[i].CalulateIntegratedRisk(timeserieslist, ContainedRisks[i].Intervals, ContainedRisks[i].Persistence));
+                int value = Convert.ToInt32(combinations[i].CalulateIntegratedRisk(timeserieslist, ContainedRisks[i].Intervals, ContainedRisks[i].Persistence));
+                AlarmDisplay display = ContainedDisplays[i];
+                uiDispatcher.BeginInvoke(new Action(() => display.CurVal = value));
             }
         }
 
