@@ -25,8 +25,6 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
 		///	flag reflecting the state of the window
 		/// </summary>
 		private bool loading = false;
-		// client to fetch new data from web services
-		private DataServiceClient client;
 		/// <summary>
 		/// dispatcher to interact with ui thread
 		/// </summary>
@@ -94,7 +92,6 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
 			this.Config = new AlarmLayerConfiguration();
 			// The XAML bindings resolve against this control's own properties.
 			this.DataContext = this;
-			this.client = new DataServiceClient();
 			this.ExistingRisks = new ObservableCollection<RiskContainer>();
 			// Captures the dispatcher of the constructing thread, so the control must be built on
 			// the UI thread for the worker to marshal back to it.
@@ -119,27 +116,43 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
 		private void updateRisks()
 		{
 			// Runs on the worker thread so the blocking service call stays off the UI thread.
-			var newList = client.GetRisks();
-			this.client.Close();
-			// The query is deferred, so the containers are created when it is enumerated inside
-			// the dispatched action, on the UI thread. Every risk starts unselected.
-			IEnumerable<RiskContainer> fetched = (from p in newList
-												  select new RiskContainer()
-												  {
-													  ContainedRisk = p,
-													  Selected = false
-												  });
-			Action epa = () => 
+			// A new client is used for each fetch, since a closed channel cannot be reopened.
+			DataServiceClient client = new DataServiceClient();
+			try
 			{
-				// A new collection replaces the old one, so ItemsSource has to be reassigned. The
-				// grid belongs to the UI thread, so this must go through the dispatcher.
-				this.ExistingRisks = new ObservableCollection<RiskContainer>(fetched);
-				this.mainGrid.ItemsSource = this.ExistingRisks;
-			};
-			// Invoke is synchronous, so Loading turns false only after the grid holds the new
-			// rows.
-			this.uiDispatcher.Invoke(epa);
-			this.Loading = false;
+				var newList = client.GetRisks();
+				client.Close();
+				// The query is deferred, so the containers are created when it is enumerated inside
+				// the dispatched action, on the UI thread. Every risk starts unselected.
+				IEnumerable<RiskContainer> fetched = (from p in newList
+													  select new RiskContainer()
+													  {
+														  ContainedRisk = p,
+														  Selected = false
+													  });
+				Action epa = () => 
+				{
+					// A new collection replaces the old one, so ItemsSource has to be reassigned. The
+					// grid belongs to the UI thread, so this must go through the dispatcher.
+					this.ExistingRisks = new ObservableCollection<RiskContainer>(fetched);
+					this.mainGrid.ItemsSource = this.ExistingRisks;
+				};
+				// Invoke is synchronous, so Loading turns false only after the grid holds the new
+				// rows.
+				this.uiDispatcher.Invoke(epa);
+			}
+			catch (CommunicationException)
+			{
+				client.Abort();
+			}
+			catch (TimeoutException)
+			{
+				client.Abort();
+			}
+			finally
+			{
+				this.Loading = false;
+			}
 		}
 
 
