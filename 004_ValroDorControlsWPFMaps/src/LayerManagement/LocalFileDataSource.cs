@@ -172,6 +172,7 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
                 try
                 {
                     SucessfullDownload = false;
+                    privateReadedBytes = 0;
 
                     proxy = new DataServiceClient();
 
@@ -216,6 +217,7 @@ namespace ValroDor.Controls.WPF.Maps.LayerManagement
                             numBytes = privateInputStream.Read(buffer, 0, bytesToRead);
                             if (numBytes == 0)
                             {
+                                privateReadError = true;
                                 break;
                             }
 
