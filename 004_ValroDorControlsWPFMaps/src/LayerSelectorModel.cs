@@ -131,8 +131,18 @@ namespace ValroDor.Controls.WPF.Maps
         {
 
             DataServiceClient client = new DataServiceClient();
-            IList<DataSourceImageRendering> renderings = client.GetDataSourceRenderingImages();
-            client.Close();
+            IList<DataSourceImageRendering> renderings;
+            try
+            {
+                renderings = client.GetDataSourceRenderingImages();
+                client.Close();
+            }
+            catch (Exception)
+            {
+                client.Abort();
+                Loading = false;
+                return;
+            }
             // The collection is replaced rather than cleared, so a reload gives a new instance and
             // bindings learn of it only from the "DataSourcesCollection" notification raised on
             // the UI thread.
@@ -279,7 +289,7 @@ namespace ValroDor.Controls.WPF.Maps
                       }).ToList();
 
              var dataSourceStructures = from p in DataSourcesCollection
-                          where p.ParameterColection.Count == 0
+                          where p.StructureColection.Count > 0
                           from l in p.StructureColection
                           select new { source = p, structures = l };
              // Each entry is copied into a new SelectedStructure that shares the same Parameters
