@@ -48,6 +48,7 @@ namespace ValroDor.Controls.WPF.Maps
         #region private members
         private Visibility timeSliderLayerDetailsVisibility;
         private int layerCounter = 0;
+        private int nextLayerID = 0;
         private int viewsCounter = 0;
         private bool lockControls = false;
         private bool frozen = false;
@@ -603,10 +604,11 @@ namespace ValroDor.Controls.WPF.Maps
            alarmSelect.UpdateRisks();
            if (Dialogs.Current.ShowLockedScreenDialog(alarmSelect).Value)
            {
-               // The counter is raised before it is used, so layer IDs start at 1.
+               // LayerCounter counts the layers shown; IDs come from nextLayerID, raised before use,
+               // so they start at 1 and are never reused.
                LayerCounter++;
                AlarmLayer alarmLayer = new AlarmLayer(alarmSelect.SelectedRisks,alarmSelect.Config);
-               alarmLayer.LayerID = layerCounter;
+               alarmLayer.LayerID = ++nextLayerID;
                // The handler is attached and the layer added before CreateRisks, so any
                // RedrawLayer raised while risks are created is already handled.
                alarmLayer.RedrawLayer += this.layer_redrawLayer;
@@ -858,7 +860,7 @@ namespace ValroDor.Controls.WPF.Maps
                 LayerCounter++;
                 BindableLayer layer = new BindableLayer(layerData);
                 layer.RedrawLayer += this.layer_redrawLayer;
-                layer.LayerID = layerCounter;
+                layer.LayerID = ++nextLayerID;
                 this.Layers.Add(layer);
             }
             this.SaveViewHas.RaiseCanExecuteChanged();
@@ -873,7 +875,7 @@ namespace ValroDor.Controls.WPF.Maps
                 // create another entry for the UI to bind layer data to
                 LayerCounter++;
                 AlarmLayer layer = new AlarmLayer();
-                layer.LayerID = layerCounter;
+                layer.LayerID = ++nextLayerID;
                 layer.RedrawLayer += this.layer_redrawLayer;
                 this.Layers.Add(layer);
                 layer.CreateRisks(cfg);
@@ -947,6 +949,13 @@ namespace ValroDor.Controls.WPF.Maps
             this.Layers.Remove(layer);
             this.LayerCounter--;
 
+            if (this.scaleDisplays.ContainsKey(layer.LayerID))
+            {
+                this.glMap.RemoveControlsTopWindow(this.scaleDisplays[layer.LayerID]);
+                this.scaleDisplays[layer.LayerID].Dispose();
+                this.scaleDisplays.Remove(layer.LayerID);
+            }
+
             if (layer is AlarmLayer)
                 this.glMap.RemoveTopWindowLayer(layer.LayerID);     
 
@@ -955,7 +964,7 @@ namespace ValroDor.Controls.WPF.Maps
                 this.glMap.RemoveLayer(((BindableLayer)layer).LayerData.Layer);
                 // This keeps timeLayerCount in step with the increment made when the layer was
                 // added.
-                if (((BindableLayer)layer).LayerData.Layer is ITimeLayer)
+                if (!((BindableLayer)layer).NewLayer && ((BindableLayer)layer).LayerData.Layer is ITimeLayer)
                     this.timeLayerCount--;
             }
 
@@ -1091,6 +1100,7 @@ namespace ValroDor.Controls.WPF.Maps
                 // are then applied from it.
                 this.loadedConfiguration.LoadedView = Serializable<MapView>.LoadFromBin(SelectedView.Configuration);
                 this.addLayers(this.loadedConfiguration.LoadedView.Layers);
+                this.addAlarmLayers(this.loadedConfiguration.LoadedView.AlarmLayers);
                 this.glMap.ChangeBackGroundAndZoom((MapType)this.loadedConfiguration.LoadedView.MapBackGroundType, this.loadedConfiguration.LoadedView.CameraSettings);                
             }
         }
@@ -1201,10 +1211,13 @@ namespace ValroDor.Controls.WPF.Maps
         void MapControl_LayoutUpdated(object sender, EventArgs e)
         {
             // The handler is detached at once, so the saved pane states are applied on the first
-            // layout pass only. loadedConfiguration must not be null here.
+            // layout pass only. Without a loaded configuration the panes are left as they are.
             this.navigationPane.LayoutUpdated -= this.MapControl_LayoutUpdated;
-            this.MinimizeDetailsPane = ! this.loadedConfiguration.IsDetailsOpen;
-            this.MinimizeNavigationPane = !this.loadedConfiguration.IsNavOpened;
+            if (this.loadedConfiguration != null)
+            {
+                this.MinimizeDetailsPane = ! this.loadedConfiguration.IsDetailsOpen;
+                this.MinimizeNavigationPane = !this.loadedConfiguration.IsNavOpened;
+            }
         }
 
         private void mainWindowMinimized(bool minimized)
@@ -1446,11 +1459,10 @@ namespace ValroDor.Controls.WPF.Maps
                 if (currentLayer != null && tmpLayer.LayerData.Layer is IEntityLayer)
                 {
                     IList<EntityDescription> listOfEntities = ((IEntityLayer)tmpLayer.LayerData.Layer).GetSelectedEntities();
-                    if (listOfEntities.Count > 0)
+                    if (listOfEntities.Count > 0 && this.LayerEntities != null && this.LayerEntities.Source is ObservableCollection<EntityDescription>)
                     {
                         // The last selected entity is looked up by Id in LayerEntities. Its Source
-                        // must be an ObservableCollection of EntityDescription that contains that
-                        // Id, or the cast or First throws.
+                        // must contain that Id, or First throws.
                         SelectedDescription = ((ObservableCollection<EntityDescription>)this.LayerEntities.Source).Where(
                             p =>
                             p.Id == listOfEntities.Last().Id
