@@ -84,7 +84,7 @@ namespace ValroDor.Controls.WPF.Maps
                 if (Parameter!=null)
                 {
                     if(selected)
-                        Parameter.NumberSelectedStations++;
+                        Parameter.NumberSelectedStations = (Parameter.NumberSelectedStations ?? 0) + 1;
                     else
                         Parameter.NumberSelectedStations--;
                 }
