@@ -140,8 +140,8 @@ namespace ValroDor.MetaData.Domain.DrainageNetwork
                 string ret = "";
                 for (int i = 0; i < sectionValues.Count; i++)
                 {
-                    // Uses the current culture's number format and leaves a trailing space.
-                    ret += sectionValues[i].X.ToString() + " ";
+                    // Uses the invariant number format and leaves a trailing space.
+                    ret += sectionValues[i].X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
                 }
                 return ret;
             }
@@ -166,7 +166,7 @@ namespace ValroDor.MetaData.Domain.DrainageNetwork
                 string ret = "";
                 for (int i = 0; i < sectionValues.Count; i++)
                 {
-                    ret += sectionValues[i].Y.ToString() + " ";
+                    ret += sectionValues[i].Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
                 }
                 return ret;
             }
@@ -264,7 +264,7 @@ namespace ValroDor.MetaData.Domain.DrainageNetwork
             DNet.WriteLine("ID", this.id);
 
             // Throws if no coordinate is set.
-            DNet.WriteLine("COORDINATES", coordinate.X.ToString()+" "+coordinate.Y.ToString());
+            DNet.WriteLine("COORDINATES", coordinate.X.ToString(System.Globalization.CultureInfo.InvariantCulture)+" "+coordinate.Y.ToString(System.Globalization.CultureInfo.InvariantCulture));
             DNet.WriteLine("GRID_I", this.gridI);
             DNet.WriteLine("GRID_J", this.gridJ);
             DNet.WriteLine("CROSS_SECTION_TYPE", (int) this.sectionType);
@@ -296,8 +296,8 @@ namespace ValroDor.MetaData.Domain.DrainageNetwork
                 string strYValues = "";
                 for (int i = 0; i < sectionValues.Count; i++)
                 {
-                    strXValues += sectionValues[i].X.ToString() + " ";
-                    strYValues += sectionValues[i].Y.ToString() + " ";
+                    strXValues += sectionValues[i].X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
+                    strYValues += sectionValues[i].Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
                 }
                 if (this.associatedCrossSection != string.Empty)
                     DNet.WriteLine("ASSOCIATEDSTATION_NAME", this.associatedCrossSection);
