@@ -173,7 +173,7 @@ namespace ValroDor.MetaData.Domain.DrainageNetwork
 
         public NetworkReachSWMM GetPumpByID(int PumpID)
         {
-            foreach (NetworkReachSWMM reach in reaches)
+            foreach (NetworkReachSWMM reach in pumps)
                 if (reach.ID == PumpID) return reach;
 
             return null;
