@@ -120,10 +120,10 @@ namespace ValroDor.MetaData.Domain.Networks
         {
             #region Fill the Reach list for each node
             // A reach flows into its downstream node, so it is added to that node's
-            // UpStreamReaches. These lists are only appended to, so each further call adds every
-            // reach again.
+            // UpStreamReaches. These lists are cleared first, so each further call rebuilds them.
             foreach (NetworkNode node in nodes)
             {
+                node.UpStreamReaches.Clear();
                 foreach (NetworkReach reach in reaches)
                 {
                     if (node.ID == reach.DownStreamNodeID)
