@@ -265,7 +265,7 @@ namespace ValroDor.MetaData.Domain.Networks
                 string str = "";
                 for (int i = 0; i < sectionValues.Count; i++)
                 {
-                    str = str + sectionValues[i].X.ToString() + " ";
+                    str = str + sectionValues[i].X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
                 }
                 return str;
             }
@@ -292,7 +292,7 @@ namespace ValroDor.MetaData.Domain.Networks
                 string str = "";
                 for (int i = 0; i < sectionValues.Count; i++)
                 {
-                    str = str + sectionValues[i].Y.ToString() + " ";
+                    str = str + sectionValues[i].Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
                 }
                 return str;
             }
@@ -434,7 +434,7 @@ namespace ValroDor.MetaData.Domain.Networks
             DNet.WriteLine("<BeginNode>");
             DNet.WriteLine("ID", id);
             IList<double> coord = new List<double>();
-            DNet.WriteLine("COORDINATES", coordinate.X.ToString() + " " + coordinate.Y.ToString());
+            DNet.WriteLine("COORDINATES", coordinate.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + coordinate.Y.ToString(System.Globalization.CultureInfo.InvariantCulture));
             DNet.WriteLine("GRID_I", gridI);
             DNet.WriteLine("GRID_J", gridJ);
             DNet.WriteLine("CROSS_SECTION_TYPE", (int)sectionType);
@@ -461,8 +461,8 @@ namespace ValroDor.MetaData.Domain.Networks
                 string stationArray = "", levelArray = "";
                 for (int i = 0; i < sectionValues.Count; i++)
                 {
-                    stationArray = stationArray  + sectionValues[i].X.ToString() + " ";
-                    levelArray = levelArray + sectionValues[i].Y.ToString() + " ";
+                    stationArray = stationArray  + sectionValues[i].X.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
+                    levelArray = levelArray + sectionValues[i].Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
                 }
                 // Written only when non-empty, matching the reader, which leaves the name empty
                 // when the key is missing.
