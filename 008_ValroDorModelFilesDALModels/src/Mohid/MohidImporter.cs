@@ -184,10 +184,10 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
             // Set before the children are added, so only this domain's own files get its name.
             initialConditions.ForEach(l => l.FirstLevel = domain.SimulationName);
 
-            // Child results come through GetInitialConditions, so they arrive already merged by
-            // path.
+            // Child results come through getInitialConditionsCycle, so they arrive unmerged and
+            // are grouped once by GetInitialConditions.
             foreach (var childDomain in domain.ChildDomains)
-                initialConditions.AddRange(GetInitialConditions(rootDir, childDomain));
+                initialConditions.AddRange(getInitialConditionsCycle(rootDir, childDomain));
 
             return initialConditions;
         }
@@ -369,7 +369,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
             var ms = r.Matches(mohidProj);
             foreach (Match m in ms)
             {
-                var tokens = m.Value.Trim().Split(':');
+                var tokens = m.Value.Trim().Split(new[] { ':' }, 2);
                 var key = Regex.Replace(tokens[0].Trim(), @"\s+", "_").ToLower();
                 if (key.StartsWith("!")) key = key.Replace('!', '_');
 
