@@ -72,7 +72,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
 
         /// <summary>
         /// files[1..] are replaced in the caller's list by header-less copies, deleted at the end;
-        /// the originals stay. A single file is copied to targetFile, then deleted. An empty list
+        /// the originals stay. A single file is copied to targetFile and kept. An empty list
         /// throws.
         /// </summary>
         public void ConcatenateBoundaryFiles(IList<string> files, string targetFile)
@@ -97,7 +97,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
             }
             //copy to file destination
             File.Copy(file1, targetFile, true);
-            File.Delete(file1);
+            if (delFile != string.Empty) File.Delete(file1);
             //delete temp files
             for (int i = 1; i < files.Count(); i++)
                 File.Delete(files[i]);
