@@ -72,8 +72,9 @@ namespace ValroDor.ModelFiles.DAL.Models.SWAN
 
                 list = seriesList.Where(p => p.Parameter != null).ToList<TimeSerie>();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Errors = ex.Message;
                 list = new List<TimeSerie>();
             }
 
