@@ -232,6 +232,8 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             // end copy means the run did not finish writing.
             if (this.magicNumber != num2 || this.magicNumber != num3)
                 return "Run imcompleta";
+            if (num1 != 0)
+                return "Run com erros";
             if (this.NPeriods <= 0L)
                 return "Run sem resultados";
             if (num4 < this.versionD1 || num4 > this.versionD2)
