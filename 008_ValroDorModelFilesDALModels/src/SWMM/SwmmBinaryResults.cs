@@ -224,7 +224,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
 
         /// <summary>
         /// Reads one value at one reporting period. A name that is neither a standard variable nor
-        /// a pollutant still yields an index, from the pollutant offset with position -1.
+        /// a pollutant throws an ArgumentException.
         /// </summary>
         public float GetTimeSerieValue(int elementIndex, string variable, StructureTypes category, int timeIndex)
         {
@@ -580,13 +580,17 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             if (category == StructureTypes.Node || category == StructureTypes.Subcatchment)
             {
                 var position = pollutName.IndexOf(var.Trim());
-                // An unknown name gives IndexOf -1, which becomes 5, a non-pollutant variable
-                // slot, rather than an error.
+                // An unknown name gives IndexOf -1 and is rejected rather than mapped to a
+                // non-pollutant variable slot.
+                if (position == -1)
+                    throw new ArgumentException("Unknown variable: " + var);
                 return position + 6; //offset for others variables
             }
             else if (category == StructureTypes.Link)
             {
                 var position = pollutName.IndexOf(var.Trim());
+                if (position == -1)
+                    throw new ArgumentException("Unknown variable: " + var);
                 return position + 5;
             }
 
