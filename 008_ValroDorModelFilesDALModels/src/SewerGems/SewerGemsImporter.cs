@@ -323,7 +323,12 @@ namespace ValroDor.ModelFiles.DAL.Models.SewerGems
             if (filesDir.Contains("file:\\")) filesDir = filesDir.Remove(0, 6);
 
             int index2 = filesDir.LastIndexOf("Trunk3\\");
-            filesDir = filesDir.Substring(0, index2 + 7);
+            if (index2 >= 0) filesDir = filesDir.Substring(0, index2 + 7);
+            else
+            {
+                filesDir = filesDir.TrimEnd('\\') + "\\";
+                executableFile = System.IO.Path.GetFileName(executableFile);
+            }
 
             string directoryofEngines = filesDir + executableFile;
 
