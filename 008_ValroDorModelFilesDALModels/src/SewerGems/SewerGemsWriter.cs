@@ -52,9 +52,15 @@ namespace ValroDor.ModelFiles.DAL.Models.SewerGems
             if (thisasmpath.Contains(@"file:\")) thisasmpath = thisasmpath.Remove(0, 6);
             int lastIndex = thisasmpath.LastIndexOf(@"Trunk3\");
             // Adding 7, the length of "Trunk3\", keeps the folder and its trailing backslash, so
-            // the relative exe path appends directly. If "Trunk3\" is absent, lastIndex is -1 and
-            // the substring is the first six characters.
-            thisasmpath = thisasmpath.Substring(0, lastIndex + 7);
+            // the relative exe path appends directly. If "Trunk3\" is absent, the exe is looked
+            // for beside this assembly.
+            if (lastIndex >= 0)
+                thisasmpath = thisasmpath.Substring(0, lastIndex + 7);
+            else
+            {
+                thisasmpath = thisasmpath.TrimEnd('\\') + "\\";
+                appRelativeLocation = Path.GetFileName(appRelativeLocation);
+            }
 
             string appExeLocation = thisasmpath + appRelativeLocation;
 
