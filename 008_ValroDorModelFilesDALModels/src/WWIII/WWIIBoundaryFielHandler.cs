@@ -121,12 +121,12 @@ namespace ValroDor.ModelFiles.DAL.Models.WWIII
                 // "T_concatenated01".
                 currentTarget = currentTarget + i;            
             }
-            // With a single input, firstFile is still files[0], so this copy and the delete that
-            // follows remove the original input file.
+            // With a single input, firstFile is still files[0], so it is copied and kept.
             File.Copy(firstFile, targetFile,true);
             // Only the last intermediate file is left at this point, because each earlier one was
             // deleted inside the loop.
-            File.Delete(firstFile);
+            if (concatenatedFile != string.Empty)
+                File.Delete(firstFile);
             //Delete temporary files
             for (int i =1; i < files.Count(); i++)
                 File.Delete(files[i]);
