@@ -32,7 +32,7 @@ namespace ValroDor.Reporting.Domain
             if (obj == null)
                 return false;
             else if (obj is ReportTemplateFile && Id == ((ReportTemplateFile)obj).Id
-                && Path.Equals(((ReportTemplateFile)obj).Path) && TemplateName.Equals(((ReportTemplateFile)obj).TemplateName))
+                && object.Equals(Path, ((ReportTemplateFile)obj).Path) && object.Equals(TemplateName, ((ReportTemplateFile)obj).TemplateName))
                 return true;
             else
                 return false;
