@@ -174,9 +174,10 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
                                     // and solution "S" give "BathymetryABMS". download() adds the
                                     // .hdf5 and .nc extensions.
                                     string pathToFile = Path.Combine(DataManager.Current.BathymetryFolder, "Bathymetry" + dataInfo.Provider.Name.Replace(" ", "") + dataInfo.Model.Name.Replace(" ", "") + dataInfo.Solution.Name.Replace(" ", ""));
-                                    // Unlike the other categories, this one does not set
+                                    // Like the other categories, this one sets
                                     // IsAvailable after downloading.
                                     download(dataInfo, pathToFile);
+                                    layer.IsAvailable = true;
                                 }
                         }
                     }
