@@ -143,10 +143,11 @@ namespace ValroDor.WaterGems.DataLib
             // The "before" run ends one step before the split. That is the last boundary at or
             // before now, 10:00 in the example above.
             cadWriter.SetSimulationTimes(originalStartModelDateTime, dateTime - TimeSpan.FromSeconds(originalTimeStep));
+            cadWriter.Dispose();
             // ReportFilePath and OutputFilePath read prefix, so it is set before run() to keep the
             // two runs' report and output files apart.
             prefix = "Before";
-            this.run();
+            bool beforeSucceeded = this.run();
 
             cadWriter = new WaterCadWriter(InputFilePath);
             DateTime secondDateTime = originalEndModelDateTime;
@@ -162,10 +163,11 @@ namespace ValroDor.WaterGems.DataLib
                     secondDateTime = secondDateTime - TimeSpan.FromSeconds(originalTimeStep);
             }
             cadWriter.SetSimulationTimes(secondDateTime + TimeSpan.FromSeconds(originalTimeStep), originalEndModelDateTime);
+            cadWriter.Dispose();
             prefix = "After";
-            this.run();
+            bool afterSucceeded = this.run();
 
-            return true;
+            return beforeSucceeded && afterSucceeded;
         }
 
         /// <summary>
