@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace ValroDor.TimeSeries.Domain
@@ -108,6 +111,7 @@ namespace ValroDor.TimeSeries.Domain
         {
 
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new RestrictedBinder();
             MemoryStream ms = new MemoryStream();
             try
             {
@@ -131,6 +135,7 @@ namespace ValroDor.TimeSeries.Domain
         {
 
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new RestrictedBinder();
             MemoryStream ms = new MemoryStream();
             try
             {
@@ -164,6 +169,62 @@ namespace ValroDor.TimeSeries.Domain
                 }
             }
             return (T)new T();
+        }
+
+        /// <summary>
+        /// Admits the types of T's graph: those from the assemblies that the serialized fields of T,
+        /// and of each type admitted so far, name, and from mscorlib only plain values and collections.
+        /// </summary>
+        private sealed class RestrictedBinder : SerializationBinder
+        {
+            private readonly HashSet<Assembly> fieldAssemblies = new HashSet<Assembly>();
+            private readonly HashSet<Type> walked = new HashSet<Type>();
+
+            public RestrictedBinder()
+            {
+                addFieldAssemblies(typeof(T));
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                    throw new SerializationException("Type not permitted: " + typeName);
+                addFieldAssemblies(type);
+                return type;
+            }
+
+            private void addFieldAssemblies(Type type)
+            {
+                if (type == null || !walked.Add(type))
+                    return;
+                fieldAssemblies.Add(type.Assembly);
+                if (type.HasElementType)
+                    addFieldAssemblies(type.GetElementType());
+                foreach (Type arg in type.GetGenericArguments())
+                    addFieldAssemblies(arg);
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!field.IsNotSerialized)
+                        addFieldAssemblies(field.FieldType);
+                addFieldAssemblies(type.BaseType);
+            }
+
+            private bool IsAllowed(Type type)
+            {
+                if (type.IsArray) return IsAllowed(type.GetElementType());
+                if (type.IsGenericType)
+                {
+                    foreach (Type arg in type.GetGenericArguments())
+                        if (!IsAllowed(arg)) return false;
+                    type = type.GetGenericTypeDefinition();
+                }
+                if (type.Assembly != typeof(object).Assembly) return fieldAssemblies.Contains(type.Assembly);
+                if (typeof(Delegate).IsAssignableFrom(type)) return false;
+                return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
+                    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(DateTimeOffset)
+                    || type == typeof(Guid) || type == typeof(Nullable<>)
+                    || type.Namespace == "System.Collections.Generic" || type.Namespace == "System.Collections";
+            }
         }
 
         private static XmlReaderSettings CreateReaderSettings()
