@@ -69,7 +69,7 @@ namespace ValroDor.TimeSeries.Domain
             if (par.Count() > 0)
             {
                 var parameter = ExistingParameter.Where(p => p.Name.Equals(par.First().ValroDorName)).First();
-                return parameter.Units.Where(p => p.Unit == par.First().ValroDorUnit).First();
+                return parameter.Units.Where(p => string.Equals(p.Unit, par.First().ValroDorUnit, StringComparison.InvariantCultureIgnoreCase)).First();
             }
             return null;
         }

@@ -21,7 +21,7 @@ namespace ValroDor.TimeSeries.Domain
         public int GetHashCode(ParameterUnits obj)
         {
             if (Object.ReferenceEquals(obj, null) || Object.ReferenceEquals(obj.Unit, null)) return 0;
-            return obj.Unit.GetHashCode();
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(obj.Unit);
         }
     }
 
@@ -32,7 +32,7 @@ namespace ValroDor.TimeSeries.Domain
     {
         public bool Equals(ParameterUnits x, ParameterUnits y)
         {
-            if (x.Unit != null && y != null)
+            if (x != null && x.Unit != null && y != null)
                 return x.Id == y.Id;
             else
                 if (x == null && y == null)
