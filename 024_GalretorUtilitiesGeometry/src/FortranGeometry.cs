@@ -812,26 +812,33 @@ namespace Galretor.Utilities.Geometry
                     if (IndexLimitesFound)
                     {
                         cont = 0;
-                        ai = new int[2 * IUB + (2 * JUB)];
-                        bi = new int[2 * IUB + (2 * JUB)];
+                        ai = new int[4 * (IUB - ILB + JUB - JLB)];
+                        bi = new int[4 * (IUB - ILB + JUB - JLB)];
 
-                        for (var z = 0; z < PolygonDomain.Count - 2; z++)
+                        for (var z = 0; z < PolygonDomain.Count - 1; z++)
                         {
                             var x3 = PolygonDomain.Vertices[z].X;
                             var y3 = PolygonDomain.Vertices[z].Y;
 
                             if (pointInsideCell(x3, y3, WindowIn))
                             {
-                                ai[cont] = j;
-                                bi[cont] = i;
-                                cont = cont + 1;
+                                // A border vertex is a corner of the cells on both sides of it.
+                                var vertexIndex = domainVertexIndex(z, ILB, IUB, JLB, JUB);
+                                ai[cont] = Math.Min(vertexIndex.X, JUB - 1);
+                                bi[cont] = Math.Min(vertexIndex.Y, IUB - 1);
+                                ai[cont + 1] = Math.Max(vertexIndex.X - 1, JLB);
+                                bi[cont + 1] = Math.Max(vertexIndex.Y - 1, ILB);
+                                cont = cont + 2;
                             }
                         }
 
-                        INF = bi.Min();
-                        SUP = bi.Max();
-                        ESQ = ai.Min();
-                        DIR = ai.Max();
+                        var rowsFound = bi.Take(cont).Concat(pointIndex.Select(p => p.Y)).ToList();
+                        var colsFound = ai.Take(cont).Concat(pointIndex.Select(p => p.X)).ToList();
+
+                        INF = rowsFound.Min();
+                        SUP = rowsFound.Max();
+                        ESQ = colsFound.Min();
+                        DIR = colsFound.Max();
                     }
                     else
                     {
@@ -1125,6 +1132,26 @@ namespace Galretor.Utilities.Geometry
             // Returns true only after the loop reached a single cell. The loop has no other exit,
             // so shown callers always get true.
             return finish;
+        }
+
+        /// <summary>
+        /// Returns (column, row) of vertex z of the ring built by createDomainPolygon.
+        /// </summary>
+        private T_PointI domainVertexIndex(int z, int ILB, int IUB, int JLB, int JUB)
+        {
+            int nj = JUB - JLB;
+            int ni = IUB - ILB;
+
+            if (z < nj)
+                return new T_PointI(JLB + z, ILB);
+            z -= nj;
+            if (z < ni)
+                return new T_PointI(JUB, ILB + z);
+            z -= ni;
+            if (z < nj)
+                return new T_PointI(JUB - z, IUB);
+            z -= nj;
+            return new T_PointI(JLB, IUB - z);
         }
 
         /// <summary>
