@@ -15,7 +15,7 @@ namespace Galretor.Controls.WPF
     {
 
         public static readonly DependencyProperty SelectedColorProperty =
-            DependencyProperty.Register("SelectedColor", typeof(Color), typeof(ColorPicker), new FrameworkPropertyMetadata(ChangeColor));
+            DependencyProperty.Register("SelectedColor", typeof(Color), typeof(ColorPicker), new FrameworkPropertyMetadata(Colors.Transparent, ChangeColor));
 
         private Color selectedColor = Colors.Transparent;
 
@@ -27,20 +27,20 @@ namespace Galretor.Controls.WPF
         {
             get
             {
-                return selectedColor;
+                return (Color)GetValue(SelectedColorProperty);
             }
             set
             {
                 if (selectedColor != value)
                 {
-                    selectedColor = value;
+                    SetValue(SelectedColorProperty, value);
                 }
             }
         }
 
         private static void ChangeColor(DependencyObject source, DependencyPropertyChangedEventArgs e)
         {
-
+            ((ColorPicker)source).selectedColor = (Color)e.NewValue;
         }
 
         public ColorPicker()
