@@ -32,8 +32,11 @@ namespace Galretor.Maps.Base.Geometries
 
     public Mesh BuildPolygon(LinearPath outerRing, IList<LinearPath> holes)
     {
-      // loops stays empty, so only the outer ring bounds the triangulation.
+      // loops holds the hole rings, which are left out of the triangulation.
       var loops = new List<IList<Point2D>>();
+      if (holes != null)
+        foreach (var hole in holes)
+          loops.Add(hole.Vertices.Select(v => new Point2D(v.X, v.Y)).ToList());
 
       //Recupera os pontos do poligono para montar a malha
       var delau = new Delaunay(null, outerRing.Vertices, loops, true);
