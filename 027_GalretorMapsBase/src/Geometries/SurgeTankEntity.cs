@@ -65,7 +65,7 @@ namespace Galretor.Maps.Base.Geometries
         gl.End();
         gl.Begin(gl.LINES);
         new Point3D(-surgeTankGeometry.WaterWidth1, + surgeTankGeometry.WaterHeigth1, 0).DrawGL();
-        new Point3D(+surgeTankGeometry.WaterWidth1, +surgeTankGeometry.WaterHeigth, 0).DrawGL();
+        new Point3D(+surgeTankGeometry.WaterWidth1, +surgeTankGeometry.WaterHeigth1, 0).DrawGL();
 
         // Each Begin must be closed by End before the next Begin.
         gl.End();
