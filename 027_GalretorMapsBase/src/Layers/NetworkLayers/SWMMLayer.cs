@@ -278,9 +278,10 @@ namespace Galretor.Maps.Base.Layers.NetworkLayers
         {
             FilePath = fileName;
             // A provider must already be set. The source is refreshed before Dates and the
-            // structures are read from it. Entities is appended to and never cleared here, so each
-            // call adds entities for the current structure type.
+            // structures are read from it. Entities is cleared here, so each call holds only the
+            // entities for the current structure type.
             provider.UpdateProviderSource(fileName);
+            Entities.Clear();
             Dates = provider.Dates;
             loadStructures();
 
