@@ -140,7 +140,7 @@ namespace Galretor.Maps.UI.OpenGL
             ColorPopup.IsOpen = !ColorPopup.IsOpen;
             // A second click on the same swatch clears its flag. Clearing the other flag makes a
             // picked colour go to only one target.
-            editingAboveMax = !editingAboveMax;
+            editingAboveMax = ColorPopup.IsOpen;
             editingBelowMin = false;
         }
 
@@ -149,7 +149,7 @@ namespace Galretor.Maps.UI.OpenGL
             ColorPopup.PlacementTarget = BelowMinColorBorder;
             ColorPopup.StaysOpen = false;
             ColorPopup.IsOpen = !ColorPopup.IsOpen;
-            editingBelowMin = !editingBelowMin;
+            editingBelowMin = ColorPopup.IsOpen;
             editingAboveMax = false;
         }
 
