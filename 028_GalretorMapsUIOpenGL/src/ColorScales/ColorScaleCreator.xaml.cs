@@ -126,7 +126,7 @@ namespace Galretor.Maps.UI.OpenGL.ColorScales
             
             // Clicking the same swatch again toggles editing off; clicking the other swatch
             // switches the target.
-            editingStart = !editingStart;
+            editingStart = ColorPopup.IsOpen;
             editingEnd = false;
         }
         private void endColor_Click(object sender, MouseButtonEventArgs e)
@@ -135,7 +135,7 @@ namespace Galretor.Maps.UI.OpenGL.ColorScales
             ColorPopup.StaysOpen = false;
             ColorPopup.IsOpen = !ColorPopup.IsOpen;
             
-            editingEnd = !editingEnd;
+            editingEnd = ColorPopup.IsOpen;
             editingStart = false;
         }
     }
