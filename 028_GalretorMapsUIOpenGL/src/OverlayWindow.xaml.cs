@@ -36,6 +36,9 @@ namespace Galretor.Maps.UI.OpenGL
             // The slopes are rebuilt from the new ActualWidth and ActualHeight before any position
             // is recomputed, so markers placed afterwards use the resized window.
             updateScreenCoordinates();
+            // Until the window has a size, panels keep -1 and are first placed on the first resize.
+            if (ActualWidth == 0 || ActualHeight == 0)
+                return;
             foreach (FrameworkElement element in Maincanvas.Children)
             {
                 if (element is IHaveCanvasPosition)
@@ -137,6 +140,9 @@ namespace Galretor.Maps.UI.OpenGL
             if (sender is IHaveCanvasPosition)
             {
                 Control ctrl = (Control)sender;
+                // A panel still at -1 waits for UpdateControllPOsitions to apply its first placement.
+                if (Canvas.GetLeft(ctrl) == -1)
+                    return;
                 //truncate positions mi resturtuisce le posizioni entro i limiti della finestra
                 double left = truncatePositionX(Canvas.GetLeft(ctrl), ctrl.ActualWidth, 5);
                 double top = truncatePositionY(Canvas.GetTop(ctrl), ctrl.ActualHeight, 5);
@@ -236,10 +242,14 @@ namespace Galretor.Maps.UI.OpenGL
                 // sits on the map point.
                 point.Y -= control.Height;
                 //controlla che il poin ssia entro i limiti della finestra
-                if (point.X > ActualWidth || point.X < 0)
+                if (point.X > ActualWidth || point.X < 0 || point.Y > ActualHeight || point.Y < 0)
+                {
+                    if (control.Visibility == Visibility.Visible)
+                        offScreenControls.Add(control);
                     control.Visibility = Visibility.Hidden;
-                if (point.Y > ActualHeight || point.Y < 0)
-                    control.Visibility = Visibility.Hidden;
+                }
+                else if (offScreenControls.Remove(control))
+                    control.Visibility = Visibility.Visible;
                 //imposta la posizione
                 Canvas.SetLeft(control, point.X);
                 Canvas.SetTop(control, point.Y);
@@ -250,6 +260,7 @@ namespace Galretor.Maps.UI.OpenGL
         /// </summary>
         public void ShowHideLocatableControls(bool show)
         {
+            offScreenControls.Clear();
             if (show)
                 LocatableControl.ForEach(x => x.Visibility = Visibility.Visible);
             else
@@ -335,6 +346,7 @@ namespace Galretor.Maps.UI.OpenGL
 
         private List<UserControl> deactivatedControls;
         private List<UserControl> locatableControls;
+        private readonly HashSet<UserControl> offScreenControls = new HashSet<UserControl>();
 
         /// <summary>
         /// In base all id layer rimuove le label dei singoli punti in caso di rimozione del layer (settata invocamdo il metodo RemovePoint)
@@ -350,6 +362,7 @@ namespace Galretor.Maps.UI.OpenGL
                 if (Maincanvas.Children.Contains(ctrl))
                     Maincanvas.Children.Remove(ctrl);
                 LocatableControl.Remove(ctrl);
+                offScreenControls.Remove(ctrl);
             }
         }
     }
