@@ -72,9 +72,9 @@ namespace Galretor.MohidHandler.Base
                             {
                                 validConfiguration = true;
                                 createWorkingDirectories();
-                                // Records the reference folder time, not the possibly newer NetCDF
-                                // time found above.
-                                serviceIndex.LastDataUpdate = dirInfo.LastWriteTime.Ticks;
+                                // Records the newest time found above, from the reference or
+                                // NetCDF folder.
+                                serviceIndex.LastDataUpdate = lastUpdate;
                             }
                             else
                             {
@@ -429,9 +429,10 @@ namespace Galretor.MohidHandler.Base
         {
             // Waits until every copy handed out has been returned, because the folders below are
             // deleted and recreated; a copy never returned keeps this loop waiting.
+            lock (locked) {
             while (locked.Count > 0)
             {
-                Thread.Sleep(10000);
+                Monitor.Wait(locked, 10000);
             }
 
             // The pool is emptied before the folders are deleted so the old entries cannot be
@@ -471,6 +472,7 @@ namespace Galretor.MohidHandler.Base
                     });
                 }
             }
+            }
         }
         /// <summary>
         /// Copies the tree recursively and overwrites files already at the destination.
@@ -507,8 +509,10 @@ namespace Galretor.MohidHandler.Base
         /// </summary>
         internal void Unlock(WorkingArea workingArea)
         {
-            if (locked.Contains(workingArea))
-                locked.Remove(workingArea);
+            lock (locked) {
+                if (locked.Contains(workingArea))
+                    locked.Remove(workingArea);
+            }
         }
         internal WorkingArea getFreeWorkingArea(string mohidDomain) {   
             WorkingArea workingArea = null;
@@ -516,8 +520,8 @@ namespace Galretor.MohidHandler.Base
             // so callers must check for null before using it.
             DateTime timout = DateTime.Now.Add(new TimeSpan(0, 5, 0));
             
-            // The whole wait runs under the lock on the locked list, so only one caller searches
-            // or sleeps at a time and two callers can never claim the same copy.
+            // Each search and claim runs under the lock on the locked list, which is released
+            // during each pause, so two callers can never claim the same copy.
             lock (locked) {
                 while (timout > DateTime.Now)
                 {
@@ -533,7 +537,7 @@ namespace Galretor.MohidHandler.Base
                     }
                     // Polls every five seconds, so at most about sixty attempts are made within
                     // the five minute window.
-                    Thread.Sleep(5000);
+                    Monitor.Wait(locked, 5000);
                 } 
             }
             return workingArea;            
