@@ -454,10 +454,10 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                         else if (stripedLine.ToLowerInvariant().StartsWith("dt_partic"))
                         {
                             // The particle time step is dx × 100000 seconds, rounded down to whole
-                            // minutes, then lowered by 60 s until it divides an hour exactly. For
+                            // minutes but at least 60 s, then lowered by 60 s until it divides an hour exactly. For
                             // example, dx = 0.01 gives 1000 → 960; 3600/960 is not whole, so dt
                             // drops to 900, which divides 3600 four times.
-                            var dt = (int)(dx * 100000 / 60) * 60;
+                            var dt = Math.Max(60, (int)(dx * 100000 / 60) * 60);
                             var x1 = 3600d;
                             var time = x1 / dt;
                             while (time != (int)time)
@@ -666,7 +666,7 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                         }
                         else if (stripedLine.ToLowerInvariant().StartsWith("dt_partic"))
                         {
-                            var dt = (int)(dx * 100000 / 60) * 60;
+                            var dt = Math.Max(60, (int)(dx * 100000 / 60) * 60);
                             var x1 = 3600d;
                             var time = x1 / dt;
                             while (time != (int)time)
