@@ -99,7 +99,13 @@ namespace ValroDor.ModelFiles.DAL.Models.SewerGems
                     //remove the rest of the path
                     int indexOfTrunk3 = pathToWaterSewerGemsApp.LastIndexOf("Trunk3\\");
 
-                    pathToWaterSewerGemsApp = pathToWaterSewerGemsApp.Substring(0, indexOfTrunk3 + 7);
+                    if (indexOfTrunk3 >= 0)
+                        pathToWaterSewerGemsApp = pathToWaterSewerGemsApp.Substring(0, indexOfTrunk3 + 7);
+                    else
+                    {
+                        pathToWaterSewerGemsApp = pathToWaterSewerGemsApp.TrimEnd('\\') + "\\";
+                        developersPath = Path.GetFileName(developersPath);
+                    }
 
                     string toExecute = pathToWaterSewerGemsApp + developersPath;
 
