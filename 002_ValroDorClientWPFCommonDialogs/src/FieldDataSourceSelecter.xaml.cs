@@ -184,6 +184,8 @@ namespace ValroDor.Client.WPF.CommonDialogs
         void filterWorker()
         {
             var defaview = CollectionViewSource.GetDefaultView(ListBoxRisks.ItemsSource);
+            if (defaview == null)
+                return;
             // Only an empty string removes the filter. With null text the predicate is installed
             // and hides every item.
             defaview.Filter = (FilterText == string.Empty) ? null : new Predicate<object>(filterCallback);
