@@ -71,9 +71,21 @@ namespace ValroDor.Controls.WPF.Maps
         {
             DataServiceClient proxy = new DataServiceClient();
 
-            IList<MonitoringStation> msts = proxy.GetAllMonitoringStations();
-            List<TimeSerie> alltss = proxy.GetTimeSeriesWithMonitoringStations();
-            proxy.Close();
+            IList<MonitoringStation> msts;
+            List<TimeSerie> alltss;
+            try
+            {
+                msts = proxy.GetAllMonitoringStations();
+                alltss = proxy.GetTimeSeriesWithMonitoringStations();
+                proxy.Close();
+            }
+            catch (Exception)
+            {
+                // The server could not be reached; the list stays as it was.
+                proxy.Abort();
+                Loading = false;
+                return;
+            }
 
             // One group per parameter ID. Each group takes its Parameter object from the group's
             // first series.
