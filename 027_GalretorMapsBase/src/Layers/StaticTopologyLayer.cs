@@ -63,9 +63,9 @@ namespace Galretor.Maps.Base.Layers
 
     public void UpdateProvider(string fileName)
     {
-      // Entities is never cleared, so each call appends. Calling this twice duplicates every
-      // entity.
+      // Entities is cleared first, so each call holds only the provider's current entities.
       FilePath = fileName;
+      Entities.Clear();
 
       /// Converte pontos, linhas e poligonos adicionando ao Entities
       foreach (LinearPath line in Provider.Lines)
