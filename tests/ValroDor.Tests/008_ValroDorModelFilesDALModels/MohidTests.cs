@@ -29,7 +29,7 @@ namespace ValroDor.Tests.ModelFiles
             string level = "<begin_waterlevel>\nNAME : water level\nFILE_IN_TIME : HDF\nFILENAME : level.hdf5\n<end_waterlevel>\n";
             File.WriteAllText(Path.Combine(dir, "Hydro_1.dat"), level);
             File.WriteAllText(Path.Combine(dir, "Hydro_2.dat"), level);
-            File.WriteAllText(Path.Combine(dir, "Water_1.dat"), "<beginproperty>\nNAME : salinity\n<begin_boundary>\nFILE_IN_TIME : TIMESERIE\nFILENAME : salt.srw\n<end_boundary>\n<endproperty>\n");
+            File.WriteAllText(Path.Combine(dir, "Water_1.dat"), "<beginproperty>\nNAME : salinity\n<begin_boundary>\nFILE_IN_TIME : TIMESERIE\nFILENAME : C:\\data\\salt.srw\n<end_boundary>\n<endproperty>\n");
             File.WriteAllText(Path.Combine(dir, "Disch_1.dat"), "<begindischarge>\nNAME : river\nDATA_BASE_FILE : river.srh\n<<beginproperty>>\nNAME : temperature\n<<endproperty>>\n<enddischarge>\n");
 
             var importer = new MohidImporter();
@@ -40,7 +40,8 @@ namespace ValroDor.Tests.ModelFiles
             Assert.Equal(new[] { "hydrodynamic", "waterproperties", "atmosphere", "discharges" }, tagus.Runs[0].Modules.Select(m => m.ModuleName));
 
             var initial = importer.GetInitialConditions(dir, tagus);
-            Assert.Equal(new[] { "level.hdf5", "salt.srw" }, initial.Select(f => f.PathToFile));
+            // A value with a drive letter keeps its colon.
+            Assert.Equal(new[] { "level.hdf5", @"C:\data\salt.srw" }, initial.Select(f => f.PathToFile));
             Assert.Equal(new[] { MOHIDFileType.HDF, MOHIDFileType.TimeSerie }, initial.Select(f => f.FileType).ToArray());
             Assert.Equal(new[] { "Tagus HYDRODYNAMIC", "Estuary HYDRODYNAMIC" }, initial[0].Properties.Single().Aplications);
             Assert.Equal("salinity", initial[1].Properties.Single().MohidPropertyName);

@@ -26,7 +26,7 @@ namespace ValroDor.Tests.ModelFiles
         /// A SWMM 5.0 binary results file: header, property and variable sections, start date
         /// 2020-01-01 with a 600 s step, the periods, and the closing records.
         /// </summary>
-        internal static void WriteOut(string path, int nSub, int nNodes, int nLinks, int nPoll, int periods, int version = 50018, int magicAtEnd = 516114522)
+        internal static void WriteOut(string path, int nSub, int nNodes, int nLinks, int nPoll, int periods, int version = 50018, int magicAtEnd = 516114522, int errorCode = 0)
         {
             int[] vars = { 6 + nPoll, 6 + nPoll, 5 + nPoll, 2 };
             int[] counts = { nSub, nNodes, nLinks, 1 };
@@ -54,7 +54,7 @@ namespace ValroDor.Tests.ModelFiles
                         for (int e = 0; e < counts[kind]; e++)
                             for (int v = 0; v < vars[kind]; v++) w.Write(Value(p, kind, e, v));
                 }
-                foreach (int v in new[] { inputPos, inputPos, outputPos, periods, 0, magicAtEnd }) w.Write(v);
+                foreach (int v in new[] { inputPos, inputPos, outputPos, periods, errorCode, magicAtEnd }) w.Write(v);
             }
         }
 
@@ -77,6 +77,9 @@ namespace ValroDor.Tests.ModelFiles
 
             WriteOut(file, 1, 1, 1, 0, 1, magicAtEnd: 0);
             Assert.Equal("Run imcompleta", reader.CheckRunStatus(file));
+            reader.CloseOutputFile();
+            WriteOut(file, 1, 1, 1, 0, 1, errorCode: 1);
+            Assert.Equal("Run com erros", reader.CheckRunStatus(file));
             reader.CloseOutputFile();
             WriteOut(file, 1, 1, 1, 0, 0);
             Assert.Equal("Run sem resultados", reader.CheckRunStatus(file));
@@ -101,6 +104,8 @@ namespace ValroDor.Tests.ModelFiles
                 Assert.Equal(new double[] { Value(0, 2, 4, 0), Value(1, 2, 4, 0) }, results.GetSpecificTimeSerie("OL1", "Flow").Values.Select(v => v.Value));
                 Assert.Equal(Value(1, 1, 2, 0), results.GetSpecificTimeSerie("O1", "DepthNode").Values[1].Value);
                 Assert.Equal(Value(0, 1, 1, 6), results.GetSpecificTimeSerie("J2", "TSS").Values[0].Value);
+                // A name that is neither a node variable nor a pollutant reads no other variable.
+                Assert.Null(results.GetSpecificTimeSerie("J2", "Depth"));
                 var all = results.GetAllTimeSeries(2, SwmmBinaryResults.StructureTypes.Link);
                 Assert.Equal(new[] { "Flow", "Velocity", "Depth", "Percent", "TSS" }, all.Select(s => s.Name));
                 Assert.Equal(Value(1, 2, 2, 1), all[2].Values[1].Value);

@@ -75,6 +75,11 @@ namespace ValroDor.Tests.ModelFiles
             Assert.Equal(new DateTime(2020, 1, 1).AddSeconds(4 * step), joined.EndDate);
             Assert.Equal(1, File.ReadLines(target).Count(l => l.StartsWith(kind == "swan" ? "SWAN" : "'WAVEWATCH")));
             Assert.Equal(new[] { "a", "b", "c", "header", "joined" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(f => f));
+
+            // A single input is copied to the target and kept.
+            handler.ConcatenateBoundaryFiles(new List<string> { file }, target);
+            Assert.True(File.Exists(file));
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(target));
         }
 
         [Fact]

@@ -55,14 +55,18 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             string folder = Path.Combine(Path.GetTempPath(), "updatejob-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(folder, "wind"));
             Directory.CreateDirectory(Path.Combine(folder, "currents"));
+            Directory.CreateDirectory(Path.Combine(folder, "bathy"));
             string fresh = DateTime.Today.AddDays(3).ToString("yyyy-MM-dd"), today = DateTime.Today.ToString("yyyy-MM-dd");
             File.WriteAllText(Path.Combine(folder, "catalogue.xml"), "<catalogue>" +
                 "<dataSet provider='IST' model='M' solution='S' start='2026-01-01' end='" + fresh + "' folder='wind'/>" +
                 "<dataSet provider='NOAA' model='M' solution='S' start='2026-01-01' end='" + today + "' folder='wind'/>" +
                 "<dataSet provider='IST' model='M' solution='S' start='2026-01-01' end='" + fresh + "' folder='currents'/>" +
+                "<dataSet provider='IST' model='B' solution='S' start='2026-01-01' end='" + fresh + "' folder='bathy'/>" +
                 "</catalogue>");
             File.WriteAllBytes(Path.Combine(folder, "currents", "u.hdf5"), new byte[] { 1 });
             File.WriteAllBytes(Path.Combine(folder, "currents", "v.hdf5"), new byte[] { 2 });
+            File.WriteAllBytes(Path.Combine(folder, "bathy", "bathymetry.hdf5"), new byte[] { 5 });
+            File.WriteAllBytes(Path.Combine(folder, "bathy", "u.hdf5"), new byte[] { 6 });
             File.WriteAllBytes(Path.Combine(folder, "wind", "x_wind.nc"), new byte[] { 3 });
             File.WriteAllBytes(Path.Combine(folder, "wind", "y_wind.nc"), new byte[] { 4 });
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -84,7 +88,7 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
 
                 // The wizard's list of the service's data sets, recorded with the area and window; the job marks those it downloaded.
                 Assert.Equal(new[] { -10.0, 38, -9, 39, 1, 2 }, new[] { saved.LowerLeftX, saved.LowerLeftY, saved.UpperRightX, saved.UpperRightY, saved.Hindcast, saved.Forecast });
-                Assert.Equal(new[] { "Currents IST M S True", "Wind IST M S True", "Wind NOAA M S False" }, saved.Downloads[0].Files.Select(f => f.Category + " " + f.Provider + " " + f.Model + " " + f.Solution + " " + f.IsAvailable));
+                Assert.Equal(new[] { "Bathymetry IST B S True", "Currents IST M S True", "Wind IST M S True", "Wind NOAA M S False" }, saved.Downloads[0].Files.Select(f => f.Category + " " + f.Provider + " " + f.Model + " " + f.Solution + " " + f.IsAvailable));
                 // The IST wind data set holds NetCDF files only, so its old HDF5 download is removed and not replaced.
                 Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(Path.Combine(currents, "CurrentISTMS.hdf5")));
                 Assert.Equal(new byte[] { 3 }, File.ReadAllBytes(Path.Combine(wind, "WindISTMS.nc")));
@@ -100,7 +104,7 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
 
         /// <summary>
         /// In the service's domain: the desktop program's download set of the layers its wizard lists from the service
-        /// (an IST currents, an IST wind and a NOAA wind layer, the last marked available), and an old IST wind
+        /// (an IST bathymetry, an IST currents, an IST wind and a NOAA wind layer, the last marked available), and an old IST wind
         /// download; then the job.
         /// </summary>
         public class JobRun : MarshalByRefObject
@@ -120,7 +124,7 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             {
                 DataManager.Current.ConfigureProjectData("Garsaza Oil Client");
                 List<FilesToDownload> listed = FilesToDownload.List();
-                listed[2].IsAvailable = true;
+                listed[3].IsAvailable = true;
                 // As the wizard's Finish (IViewModel downloadFiles) records the layers checked.
                 var set = new DownloadSet { Hindcast = 1, Forecast = 2, LowerLeftX = -10, LowerLeftY = 38, UpperRightX = -9, UpperRightY = 39, Downloads = new List<DownloadedJob> { new DownloadedJob { Files = listed.Select(f => f.ToDownloadFile()).ToList() } } };
                 DataManager.Current.Data.DownloadJobs.Add(new DownloadSetJob { DownloadSets = new List<DownloadSet> { set } });

@@ -55,9 +55,9 @@ namespace ValroDor.Tests.MohidRequestBuilders
             return points;
         }
 
-        static DefaultRequestBuilder Default(List<Point> points, DateTime end)
+        static DefaultRequestBuilder Default(List<Point> points, DateTime end, double radius = 0.5)
         {
-            return new DefaultRequestBuilder(points, 0.5, Start, end, false, 2, 0, 0, 100, 10, 1, 2, 0, 0, 0, 0,
+            return new DefaultRequestBuilder(points, radius, Start, end, false, 2, 0, 0, 100, 10, 1, 2, 0, 0, 0, 0,
                 null, 10, null, 0, 0, null, 0, 0, null, 0, 0, 0, null, 0, 0, 0, false);
         }
 
@@ -82,6 +82,10 @@ namespace ValroDor.Tests.MohidRequestBuilders
             Assert.Contains("START : 2020 1 2 3 0 0", model);
             Assert.Contains("END : 2020 1 3 3 0 0", model);
             Assert.Contains("BACKTRACKING : 0", model);
+
+            // A cell crossed in under a minute still gets a positive step of 60 s.
+            Assert.Equal("", Default(Spill(-9.5, 38.5), Start.AddDays(1), 0.02).ValidateAndCreate(area, index, mapping));
+            Assert.Matches(@"DT_PARTIC : 60\s", Read("work/Base/data/Lagrangian_1.dat"));
         }
 
         [Fact]
