@@ -40,8 +40,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
             // dereferenced below.
             set
             {
-                var value2 = value;
-                currentLayer = value2;
+                currentLayer = value;
                 OnPropertyChanged("CurrentLayer");
 
                 // Scalar and Lagrangean point layers show the scalar panel and every other layer

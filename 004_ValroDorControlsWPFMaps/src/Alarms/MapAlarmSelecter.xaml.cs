@@ -170,26 +170,26 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
 			add
 			{
 				PropertyChangedEventHandler handler = this.propertyChanged;
-				PropertyChangedEventHandler obj2;
+				PropertyChangedEventHandler expected;
 				do
 				{
-					obj2 = handler;
-					PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Combine(obj2, value);
-					handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, handler3, obj2);
+					expected = handler;
+					PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine(expected, value);
+					handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, updated, expected);
 				}
-				while (handler != obj2);
+				while (handler != expected);
 			}
 			remove
 			{
 				PropertyChangedEventHandler handler = this.propertyChanged;
-				PropertyChangedEventHandler obj2;
+				PropertyChangedEventHandler expected;
 				do
 				{
-					obj2 = handler;
-					PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Remove(obj2, value);
-					handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, handler3, obj2);
+					expected = handler;
+					PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove(expected, value);
+					handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, updated, expected);
 				}
-				while (handler != obj2);
+				while (handler != expected);
 			}
 		}
 
@@ -202,26 +202,26 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
 			add
 			{
 				Action<bool> handler = this.dialogResultHandler;
-				Action<bool> obj2;
+				Action<bool> expected;
 				do
 				{
-					obj2 = handler;
-					Action<bool> handler3 = (Action<bool>)Delegate.Combine(obj2, value);
-					handler = Interlocked.CompareExchange<Action<bool>>(ref this.dialogResultHandler, handler3, obj2);
+					expected = handler;
+					Action<bool> updated = (Action<bool>)Delegate.Combine(expected, value);
+					handler = Interlocked.CompareExchange<Action<bool>>(ref this.dialogResultHandler, updated, expected);
 				}
-				while (handler != obj2);
+				while (handler != expected);
 			}
 			remove
 			{
 				Action<bool> handler = this.dialogResultHandler;
-				Action<bool> obj2;
+				Action<bool> expected;
 				do
 				{
-					obj2 = handler;
-					Action<bool> handler3 = (Action<bool>)Delegate.Remove(obj2, value);
-					handler = Interlocked.CompareExchange<Action<bool>>(ref this.dialogResultHandler, handler3, obj2);
+					expected = handler;
+					Action<bool> updated = (Action<bool>)Delegate.Remove(expected, value);
+					handler = Interlocked.CompareExchange<Action<bool>>(ref this.dialogResultHandler, updated, expected);
 				}
-				while (handler != obj2);
+				while (handler != expected);
 			}
 		}
 		/// <summary>

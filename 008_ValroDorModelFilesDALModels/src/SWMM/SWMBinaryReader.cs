@@ -223,20 +223,20 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             this.offSet0 = (long)this.reader.ReadInt32();
             this.offSet1 = (long)this.reader.ReadInt32();
             this.NPeriods = (long)this.reader.ReadInt32();
-            int num1 = this.reader.ReadInt32();
-            int num2 = this.reader.ReadInt32();
+            int errorCode = this.reader.ReadInt32();
+            int endMagicNumber = this.reader.ReadInt32();
             this.fileStream.Seek(0L, SeekOrigin.Begin);
-            int num3 = this.reader.ReadInt32();
-            int num4 = this.reader.ReadInt32();
+            int startMagicNumber = this.reader.ReadInt32();
+            int version = this.reader.ReadInt32();
             // The magic number must appear both at the start and at the end of the file; a missing
             // end copy means the run did not finish writing.
-            if (this.magicNumber != num2 || this.magicNumber != num3)
+            if (this.magicNumber != endMagicNumber || this.magicNumber != startMagicNumber)
                 return "Run imcompleta";
-            if (num1 != 0)
+            if (errorCode != 0)
                 return "Run com erros";
             if (this.NPeriods <= 0L)
                 return "Run sem resultados";
-            if (num4 < this.versionD1 || num4 > this.versionD2)
+            if (version < this.versionD1 || version > this.versionD2)
                 return "Versão Errada";
             return string.Empty;
         }

@@ -140,14 +140,13 @@ namespace Galretor.Maps.UI.OpenGL.GMapLayer
         private Point3D getTileCoordinates(int tileX, int tileY, int Zoom)
         {
             double d = Math.Pow(2, Zoom) * 256;
-            double num2 = d;
-            double num3 = tileX * 256;
-            double num4 = tileY * 256;
+            double pixelX = tileX * 256;
+            double pixelY = tileY * 256;
             // Clipping to d − 1 keeps the far edge inside the map. At zoom 0, tileX = 1 gives
             // 255/256 − 0.5 ≈ 0.496, i.e. about 178.6°, not 180°.
-            double num5 = (Clip(num3, 0.0, d - 1.0) / d) - 0.5;
-            double num6 = 0.5 - (Clip(num4, 0.0, num2 - 1.0) / num2);
-            return new Point3D(360 * num5, 90 - ((360 * Math.Atan(Math.Exp(-num6 * 2 * Math.PI))) / Math.PI));
+            double x = (Clip(pixelX, 0.0, d - 1.0) / d) - 0.5;
+            double y = 0.5 - (Clip(pixelY, 0.0, d - 1.0) / d);
+            return new Point3D(360 * x, 90 - ((360 * Math.Atan(Math.Exp(-y * 2 * Math.PI))) / Math.PI));
         }
         private double Clip(double n, double minValue, double maxValue)
         {
