@@ -93,7 +93,7 @@ namespace ValroDor.TimeSeries.Domain
             }
             catch
             {
-                return (T)new T();
+                return new T();
             }
             finally
             {
@@ -165,10 +165,10 @@ namespace ValroDor.TimeSeries.Domain
                 }
                 catch (Exception)
                 {
-                    return (T)new T();
+                    return new T();
                 }
             }
-            return (T)new T();
+            return new T();
         }
 
         /// <summary>

@@ -215,14 +215,14 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             this.OpenOutputFile(filename);
             // The file ends with six 4-byte integers: section offsets, the period count, an error
             // code and a closing magic number.
-            this.offSet0 = (long) (-6 * this.recordSize);
+            this.offSet0 = -6 * this.recordSize;
             this.fileStream.Seek(this.offSet0, SeekOrigin.End);
             // The first trailer word is read and then overwritten; offSet0 keeps the second word,
             // which locates the header section used by GetBasicOutput.
-            this.offSet0 = (long)this.reader.ReadInt32();
-            this.offSet0 = (long)this.reader.ReadInt32();
-            this.offSet1 = (long)this.reader.ReadInt32();
-            this.NPeriods = (long)this.reader.ReadInt32();
+            this.offSet0 = this.reader.ReadInt32();
+            this.offSet0 = this.reader.ReadInt32();
+            this.offSet1 = this.reader.ReadInt32();
+            this.NPeriods = this.reader.ReadInt32();
             int errorCode = this.reader.ReadInt32();
             int endMagicNumber = this.reader.ReadInt32();
             this.fileStream.Seek(0L, SeekOrigin.Begin);
