@@ -1,4 +1,4 @@
-// A type of the operational domain that the first commit names but does not hold: the data-service contract
+// A type of the operational domain: the data-service contract
 // returns it (GetDataSourceRenderingImages) and 004 groups the renderings by their Source,
 // offering their parameters and structures as map layers.
 using System.Collections.Generic;

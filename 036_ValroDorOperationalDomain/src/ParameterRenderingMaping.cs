@@ -1,4 +1,4 @@
-// A type of the operational domain that the first commit names but does not hold: one way the
+// A type of the operational domain: one way the
 // server offers to draw a parameter of a data source (004 builds a map layer from it).
 using System.Runtime.Serialization;
 using ValroDor.TimeSeries.Domain;

@@ -1,4 +1,4 @@
-// A type of the operational domain that the first commit names but does not hold: the renderings
+// A type of the operational domain: the renderings
 // of the parameters of one structure of a network data source.
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -1,5 +1,5 @@
-// Operations 101-108 of IDataService and the DeleteFileByIdAsync(long, object) overload: the slice of the
-// generated client that the first commit lacks, written in the layout of the other slices.
+// Operations 101-108 of IDataService and the DeleteFileByIdAsync(long, object) overload: this slice of the
+// generated client is written in the layout of the other slices.
 namespace ValroDor.Client.Proxy.DataServiceProxy {
     using System.ComponentModel;
     

@@ -1,4 +1,4 @@
-// Data types of the LogServiceProxy client that the first commit does not hold: the data contracts and message contracts its
+// Data types of the LogServiceProxy client: the data contracts and message contracts its
 // signatures name, with the members the client reads or sets (members of types nobody reads are not known).
 // Message contracts stay wrapped; a Stream goes as the one body member, the other members as headers.
 namespace ValroDor.Client.Proxy.LogServiceProxy {

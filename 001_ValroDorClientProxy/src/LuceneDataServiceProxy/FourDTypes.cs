@@ -1,5 +1,5 @@
-// Data contracts, enums and message contracts of the 4D data service that the LuceneDataServiceProxy client uses and the
-// first commit does not hold. Members are those the client and its callers read or set; the stream-carrying
+// Data contracts, enums and message contracts of the 4D data service that the LuceneDataServiceProxy client uses.
+// Members are those the client and its callers read or set; the stream-carrying
 // FileMessage is a message contract (headers and one Stream body member), so it can go over the wire.
 namespace ValroDor.Client.Proxy.LuceneDataServiceProxy {
     

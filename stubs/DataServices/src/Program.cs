@@ -1,4 +1,4 @@
-// Stand-in of the project's data servers (not in the first commit): a small program that self-hosts, on
+// Stand-in of the project's data servers: a small program that self-hosts, on
 // 127.0.0.1 only, the data-service operations the program calls (IDataService) and the 4D data service
 // (I4DDataService), over BasicHttpBinding. Every answer is computed from the data folder given on the
 // command line (catalogue.xml and the files it names; see the README).
