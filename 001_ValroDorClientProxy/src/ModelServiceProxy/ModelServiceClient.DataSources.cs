@@ -5,9 +5,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
     public partial class ModelServiceClient : System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>, ValroDor.Client.Proxy.ModelServiceProxy.IModelService {
         
         private void OnGetOPCSignalsCompleted(object state) {
-            if ((this.aa != null)) {
+            if ((this.getOPCSignalsCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.aa(this, new GetOPCSignalsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOPCSignalsCompleted(this, new GetOPCSignalsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -57,9 +57,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnBatchImportOPCCompleted(object state) {
-            if ((this.ab != null)) {
+            if ((this.batchImportOPCCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ab(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.batchImportOPCCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -108,9 +108,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateModelSourceCompleted(object state) {
-            if ((this.ac != null)) {
+            if ((this.createModelSourceCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ac(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.createModelSourceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -157,9 +157,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteDataSourceCompleted(object state) {
-            if ((this.ad != null)) {
+            if ((this.deleteDataSourceCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ad(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteDataSourceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -209,9 +209,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateCyclicTimeSeriesCompleted(object state) {
-            if ((this.ae != null)) {
+            if ((this.createCyclicTimeSeriesCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ae(this, new CreateCyclicTimeSeriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createCyclicTimeSeriesCompleted(this, new CreateCyclicTimeSeriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -261,9 +261,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnGetDataBaseTablesCompleted(object state) {
-            if ((this.af != null)) {
+            if ((this.getDataBaseTablesCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.af(this, new GetDataBaseTablesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getDataBaseTablesCompleted(this, new GetDataBaseTablesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -312,9 +312,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnGetDataTableColumnsCompleted(object state) {
-            if ((this.ag != null)) {
+            if ((this.getDataTableColumnsCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ag(this, new GetDataTableColumnsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getDataTableColumnsCompleted(this, new GetDataTableColumnsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -365,9 +365,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnGetDataBaseSignalsCompleted(object state) {
-            if ((this.ah != null)) {
+            if ((this.getDataBaseSignalsCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ah(this, new GetDataBaseSignalsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getDataBaseSignalsCompleted(this, new GetDataBaseSignalsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateOPCDataSourceCompleted(object state) {
-            if ((this.ai != null)) {
+            if ((this.createOPCDataSourceCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ai(this, new CreateOPCDataSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createOPCDataSourceCompleted(this, new CreateOPCDataSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -469,9 +469,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateDataSourceCompleted(object state) {
-            if ((this.aj != null)) {
+            if ((this.createDataSourceCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.aj(this, new CreateDataSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createDataSourceCompleted(this, new CreateDataSourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -32,13 +32,13 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         private void OnDeletePumpOperatorsCompleted(object state) {
             // With no subscriber the outcome is dropped, including any error from
             // EndDeletePumpOperators. The caller then never learns that the call failed.
-            if ((this.av != null)) {
+            if ((this.deletePumpOperatorsCompleted != null)) {
                 // The cast holds because ClientBase.InvokeAsync always passes its
                 // InvokeAsyncCompletedEventArgs as the state of the completion callback.
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // An exception thrown by the end delegate is caught by InvokeAsync and arrives
                 // here as e.Error instead of propagating to the caller.
-                this.av(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deletePumpOperatorsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -103,11 +103,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSavePumpGroupCompleted(object state) {
-            if ((this.aw != null)) {
+            if ((this.savePumpGroupCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results is the array from OnEndSavePumpGroup. When e.Error is set, that array
                 // was never produced.
-                this.aw(this, new SavePumpGroupCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.savePumpGroupCompleted(this, new SavePumpGroupCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -161,9 +161,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeletePumpGroupCompleted(object state) {
-            if ((this.ax != null)) {
+            if ((this.deletePumpGroupCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ax(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deletePumpGroupCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -220,11 +220,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveOrUpdatePublisherCompleted(object state) {
-            if ((this.ay != null)) {
+            if ((this.saveOrUpdatePublisherCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results holds the SavedPublisher from OnEndSaveOrUpdatePublisher, or nothing
                 // usable when e.Error is set.
-                this.ay(this, new SaveOrUpdatePublisherCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveOrUpdatePublisherCompleted(this, new SaveOrUpdatePublisherCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -281,9 +281,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeletePublishersCompleted(object state) {
-            if ((this.az != null)) {
+            if ((this.deletePublishersCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.az(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deletePublishersCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -339,10 +339,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSendTestEMailCompleted(object state) {
-            if ((this.ba != null)) {
+            if ((this.sendTestEMailCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results carries the reply string from OnEndSendTestEMail.
-                this.ba(this, new SendTestEMailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.sendTestEMailCompleted(this, new SendTestEMailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -398,10 +398,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateDistributionCompleted(object state) {
-            if ((this.bb != null)) {
+            if ((this.createDistributionCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results holds the boxed long from OnEndCreateDistribution.
-                this.bb(this, new CreateDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createDistributionCompleted(this, new CreateDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -457,9 +457,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnUpdateDistributionCompleted(object state) {
-            if ((this.bc != null)) {
+            if ((this.updateDistributionCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.bc(this, new UpdateDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateDistributionCompleted(this, new UpdateDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -512,9 +512,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteDistributionCompleted(object state) {
-            if ((this.bd != null)) {
+            if ((this.deleteDistributionCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.bd(this, new DeleteDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteDistributionCompleted(this, new DeleteDistributionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -567,9 +567,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveReportTemplateCompleted(object state) {
-            if ((this.be != null)) {
+            if ((this.saveReportTemplateCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.be(this, new SaveReportTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveReportTemplateCompleted(this, new SaveReportTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -621,11 +621,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleReportTemplatesCompleted(object state) {
-            if ((this.bf != null)) {
+            if ((this.deleReportTemplatesCompleted != null)) {
                 System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // Only Error, Cancelled and UserState are forwarded, because a void operation has
                 // no results.
-                this.bf(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleReportTemplatesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -10,98 +10,98 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         /// alive by it.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeletePumpGroupCompleted {
-            add { this.ax += value; }
-            remove { this.ax -= value; }
+            add { this.deletePumpGroupCompleted += value; }
+            remove { this.deletePumpGroupCompleted -= value; }
         }
         
         public event System.EventHandler<SaveOrUpdatePublisherCompletedEventArgs> SaveOrUpdatePublisherCompleted {
-            add { this.ay += value; }
-            remove { this.ay -= value; }
+            add { this.saveOrUpdatePublisherCompleted += value; }
+            remove { this.saveOrUpdatePublisherCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeletePublishersCompleted {
-            add { this.az += value; }
-            remove { this.az -= value; }
+            add { this.deletePublishersCompleted += value; }
+            remove { this.deletePublishersCompleted -= value; }
         }
         
         public event System.EventHandler<SendTestEMailCompletedEventArgs> SendTestEMailCompleted {
-            add { this.ba += value; }
-            remove { this.ba -= value; }
+            add { this.sendTestEMailCompleted += value; }
+            remove { this.sendTestEMailCompleted -= value; }
         }
         
         public event System.EventHandler<CreateDistributionCompletedEventArgs> CreateDistributionCompleted {
-            add { this.bb += value; }
-            remove { this.bb -= value; }
+            add { this.createDistributionCompleted += value; }
+            remove { this.createDistributionCompleted -= value; }
         }
         
         public event System.EventHandler<UpdateDistributionCompletedEventArgs> UpdateDistributionCompleted {
-            add { this.bc += value; }
-            remove { this.bc -= value; }
+            add { this.updateDistributionCompleted += value; }
+            remove { this.updateDistributionCompleted -= value; }
         }
         
         public event System.EventHandler<DeleteDistributionCompletedEventArgs> DeleteDistributionCompleted {
-            add { this.bd += value; }
-            remove { this.bd -= value; }
+            add { this.deleteDistributionCompleted += value; }
+            remove { this.deleteDistributionCompleted -= value; }
         }
         
         public event System.EventHandler<SaveReportTemplateCompletedEventArgs> SaveReportTemplateCompleted {
-            add { this.be += value; }
-            remove { this.be -= value; }
+            add { this.saveReportTemplateCompleted += value; }
+            remove { this.saveReportTemplateCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleReportTemplatesCompleted {
-            add { this.bf += value; }
-            remove { this.bf -= value; }
+            add { this.deleReportTemplatesCompleted += value; }
+            remove { this.deleReportTemplatesCompleted -= value; }
         }
         
         public event System.EventHandler<SaveReportCompletedEventArgs> SaveReportCompleted {
-            add { this.bg += value; }
-            remove { this.bg -= value; }
+            add { this.saveReportCompleted += value; }
+            remove { this.saveReportCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteReportsCompleted {
-            add { this.bh += value; }
-            remove { this.bh -= value; }
+            add { this.deleteReportsCompleted += value; }
+            remove { this.deleteReportsCompleted -= value; }
         }
         
         public event System.EventHandler<SavePublicationCompletedEventArgs> SavePublicationCompleted {
-            add { this.bi += value; }
-            remove { this.bi -= value; }
+            add { this.savePublicationCompleted += value; }
+            remove { this.savePublicationCompleted -= value; }
         }
         
         public event System.EventHandler<DeletePublicationsCompletedEventArgs> DeletePublicationsCompleted {
-            add { this.bj += value; }
-            remove { this.bj -= value; }
+            add { this.deletePublicationsCompleted += value; }
+            remove { this.deletePublicationsCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CreateParametersCompleted {
-            add { this.bk += value; }
-            remove { this.bk -= value; }
+            add { this.createParametersCompleted += value; }
+            remove { this.createParametersCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteParametersCompleted {
-            add { this.bl += value; }
-            remove { this.bl -= value; }
+            add { this.deleteParametersCompleted += value; }
+            remove { this.deleteParametersCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CreateParameterUnitsCompleted {
-            add { this.bm += value; }
-            remove { this.bm -= value; }
+            add { this.createParameterUnitsCompleted += value; }
+            remove { this.createParameterUnitsCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteParameterUnitsCompleted {
-            add { this.bn += value; }
-            remove { this.bn -= value; }
+            add { this.deleteParameterUnitsCompleted += value; }
+            remove { this.deleteParameterUnitsCompleted -= value; }
         }
         
         public event System.EventHandler<SaveOrUpdateProgramCompletedEventArgs> SaveOrUpdateProgramCompleted {
-            add { this.bo += value; }
-            remove { this.bo -= value; }
+            add { this.saveOrUpdateProgramCompleted += value; }
+            remove { this.saveOrUpdateProgramCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteProgramsCompleted {
-            add { this.bp += value; }
-            remove { this.bp -= value; }
+            add { this.deleteProgramsCompleted += value; }
+            remove { this.deleteProgramsCompleted -= value; }
         }
         
         /// <summary>

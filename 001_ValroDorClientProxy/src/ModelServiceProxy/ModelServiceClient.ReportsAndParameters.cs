@@ -100,10 +100,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 		{
 			// With no subscriber, both the result and any error of the asynchronous call are
 			// dropped without notice.
-			if ((this.bg != null))
+			if ((this.saveReportCompleted != null))
 			{
 				InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-				this.bg(this, new SaveReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.saveReportCompleted(this, new SaveReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 
@@ -187,10 +187,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 		/// </summary>
 		private void OnDeleteReportsCompleted(object state)
 		{
-			if ((this.bh != null))
+			if ((this.deleteReportsCompleted != null))
 			{
 				InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-				this.bh(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+				this.deleteReportsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
 			}
 		}
 
@@ -264,10 +264,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 		/// </summary>
 		private void OnSavePublicationCompleted(object state)
 		{
-			if ((this.bi != null))
+			if ((this.savePublicationCompleted != null))
 			{
 				InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-				this.bi(this, new SavePublicationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.savePublicationCompleted(this, new SavePublicationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 
@@ -342,10 +342,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 		/// </summary>
 		private void OnDeletePublicationsCompleted(object state)
 		{
-			if ((this.bj != null))
+			if ((this.deletePublicationsCompleted != null))
 			{
 				InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-				this.bj(this, new DeletePublicationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+				this.deletePublicationsCompleted(this, new DeletePublicationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 			}
 		}
 
@@ -416,10 +416,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnCreateParametersCompleted(object state)
         {
-            if ((this.bk != null))
+            if ((this.createParametersCompleted != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bk(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.createParametersCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -483,10 +483,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnDeleteParametersCompleted(object state)
         {
-            if ((this.bl != null))
+            if ((this.deleteParametersCompleted != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bl(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteParametersCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -554,10 +554,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnCreateParameterUnitsCompleted(object state)
         {
-            if ((this.bm != null))
+            if ((this.createParameterUnitsCompleted != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bm(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.createParameterUnitsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -622,10 +622,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnDeleteParameterUnitsCompleted(object state)
         {
-            if ((this.bn != null))
+            if ((this.deleteParameterUnitsCompleted != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bn(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteParameterUnitsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -700,10 +700,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// </summary>
         private void OnSaveOrUpdateProgramCompleted(object state)
         {
-            if ((this.bo != null))
+            if ((this.saveOrUpdateProgramCompleted != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bo(this, new SaveOrUpdateProgramCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveOrUpdateProgramCompleted(this, new SaveOrUpdateProgramCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -767,10 +767,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private void OnDeleteProgramsCompleted(object state)
         {
-            if ((this.bp != null))
+            if ((this.deleteProgramsCompleted != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bp(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteProgramsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -12,20 +12,20 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
             // Delegate += and -= create a new combined delegate and assign it back, so these
             // accessors take no lock; concurrent subscribe and unsubscribe from different threads
             // can lose a handler.
-            add { this.f += value; }
+            add { this.startCyclicDataSourceCompleted += value; }
             // Removing a handler that was never added leaves the field unchanged; removing the
             // last one sets the field to null, so any raise must check for null first.
-            remove { this.f -= value; }
+            remove { this.startCyclicDataSourceCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StopCyclicDataSourceCompleted {
-            add { this.g += value; }
-            remove { this.g -= value; }
+            add { this.stopCyclicDataSourceCompleted += value; }
+            remove { this.stopCyclicDataSourceCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StartCustomCyclicDataSourceRunCompleted {
-            add { this.h += value; }
-            remove { this.h -= value; }
+            add { this.startCustomCyclicDataSourceRunCompleted += value; }
+            remove { this.startCustomCyclicDataSourceRunCompleted -= value; }
         }
         
         /// <summary>
@@ -33,88 +33,88 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         /// so callers learn that the remote operation finished, not any result from it.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StartModelsCompleted {
-            add { this.i += value; }
-            remove { this.i -= value; }
+            add { this.startModelsCompleted += value; }
+            remove { this.startModelsCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StopModelsCompleted {
-            add { this.j += value; }
-            remove { this.j -= value; }
+            add { this.stopModelsCompleted += value; }
+            remove { this.stopModelsCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StartFTPCompleted {
-            add { this.k += value; }
-            remove { this.k -= value; }
+            add { this.startFTPCompleted += value; }
+            remove { this.startFTPCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StopFTPCompleted {
-            add { this.l += value; }
-            remove { this.l -= value; }
+            add { this.stopFTPCompleted += value; }
+            remove { this.stopFTPCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StartHttpCompleted {
-            add { this.m += value; }
-            remove { this.m -= value; }
+            add { this.startHttpCompleted += value; }
+            remove { this.startHttpCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StopHttpCompleted {
-            add { this.n += value; }
-            remove { this.n -= value; }
+            add { this.stopHttpCompleted += value; }
+            remove { this.stopHttpCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StartOPCDataTransferCompleted {
-            add { this.o += value; }
-            remove { this.o -= value; }
+            add { this.startOPCDataTransferCompleted += value; }
+            remove { this.startOPCDataTransferCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StopOPCDataTransferCompleted {
-            add { this.p += value; }
-            remove { this.p -= value; }
+            add { this.stopOPCDataTransferCompleted += value; }
+            remove { this.stopOPCDataTransferCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StartSingleOPCDataTransferCompleted {
-            add { this.q += value; }
-            remove { this.q -= value; }
+            add { this.startSingleOPCDataTransferCompleted += value; }
+            remove { this.startSingleOPCDataTransferCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StopSingleOPCDataTransferCompleted {
-            add { this.r += value; }
-            remove { this.r -= value; }
+            add { this.stopSingleOPCDataTransferCompleted += value; }
+            remove { this.stopSingleOPCDataTransferCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StartCustomModelRunCompleted {
-            add { this.s += value; }
-            remove { this.s -= value; }
+            add { this.startCustomModelRunCompleted += value; }
+            remove { this.startCustomModelRunCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DownloadCustomRunCompleted {
-            add { this.t += value; }
-            remove { this.t -= value; }
+            add { this.downloadCustomRunCompleted += value; }
+            remove { this.downloadCustomRunCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CreateWgemsScenarioCompleted {
-            add { this.u += value; }
-            remove { this.u -= value; }
+            add { this.createWgemsScenarioCompleted += value; }
+            remove { this.createWgemsScenarioCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteScenarioCompleted {
-            add { this.v += value; }
-            remove { this.v -= value; }
+            add { this.deleteScenarioCompleted += value; }
+            remove { this.deleteScenarioCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StartScenarioCompleted {
-            add { this.w += value; }
-            remove { this.w -= value; }
+            add { this.startScenarioCompleted += value; }
+            remove { this.startScenarioCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> StopScenarioCompleted {
-            add { this.x += value; }
-            remove { this.x -= value; }
+            add { this.stopScenarioCompleted += value; }
+            remove { this.stopScenarioCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ExecuteScenarioCompleted {
-            add { this.y += value; }
-            remove { this.y -= value; }
+            add { this.executeScenarioCompleted += value; }
+            remove { this.executeScenarioCompleted -= value; }
         }
         
         /// <summary>
@@ -123,8 +123,8 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         /// AsyncCompletedEventArgs throws on result access after a failure.
         /// </summary>
         public event System.EventHandler<GetOPCServersCompletedEventArgs> GetOPCServersCompleted {
-            add { this.z += value; }
-            remove { this.z -= value; }
+            add { this.getOPCServersCompleted += value; }
+            remove { this.getOPCServersCompleted -= value; }
         }
     }
 }

@@ -11,14 +11,14 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         private void OnStartSingleOPCDataTransferCompleted(object state) {
             // Raised only when a handler is attached. Without one, a failed start is never
             // reported, because the error lives only in e.Error.
-            if ((this.q != null)) {
+            if ((this.startSingleOPCDataTransferCompleted != null)) {
                 // The state posted by InvokeAsync is always an InvokeAsyncCompletedEventArgs, so
                 // this cast holds for every callback registered through
                 // StartSingleOPCDataTransferAsync.
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // A void operation has no results to carry, so the plain AsyncCompletedEventArgs
                 // is enough. Error, Cancelled and UserState are copied over unchanged.
-                this.q(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startSingleOPCDataTransferCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -95,10 +95,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnStopSingleOPCDataTransferCompleted(object state) {
-            if ((this.r != null)) {
+            if ((this.stopSingleOPCDataTransferCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // Void result, so only Error, Cancelled and UserState reach the handler.
-                this.r(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.stopSingleOPCDataTransferCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -163,9 +163,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnStartCustomModelRunCompleted(object state) {
-            if ((this.s != null)) {
+            if ((this.startCustomModelRunCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.s(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startCustomModelRunCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -229,9 +229,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDownloadCustomRunCompleted(object state) {
-            if ((this.t != null)) {
+            if ((this.downloadCustomRunCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.t(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.downloadCustomRunCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -294,9 +294,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnCreateWgemsScenarioCompleted(object state) {
-            if ((this.u != null)) {
+            if ((this.createWgemsScenarioCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.u(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.createWgemsScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -357,9 +357,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteScenarioCompleted(object state) {
-            if ((this.v != null)) {
+            if ((this.deleteScenarioCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.v(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -412,9 +412,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnStartScenarioCompleted(object state) {
-            if ((this.w != null)) {
+            if ((this.startScenarioCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.w(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -463,9 +463,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnStopScenarioCompleted(object state) {
-            if ((this.x != null)) {
+            if ((this.stopScenarioCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.x(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.stopScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -522,9 +522,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnExecuteScenarioCompleted(object state) {
-            if ((this.y != null)) {
+            if ((this.executeScenarioCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.y(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.executeScenarioCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -589,12 +589,12 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         private void OnGetOPCServersCompleted(object state) {
             // With no subscriber the completion is dropped, and so is any error it carried.
             // Nothing is rethrown to the caller of the Async method.
-            if ((this.z != null)) {
+            if ((this.getOPCServersCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // Service faults and transport exceptions raised by EndGetOPCServers arrive here
                 // as e.Error rather than being thrown. Reading the result from the event args when
                 // Error is set throws.
-                this.z(this, new ValroDor.Client.Proxy.ModelServiceProxy.GetOPCServersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOPCServersCompleted(this, new ValroDor.Client.Proxy.ModelServiceProxy.GetOPCServersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

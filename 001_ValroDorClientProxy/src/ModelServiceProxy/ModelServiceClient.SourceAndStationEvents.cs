@@ -28,7 +28,7 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
                 // The first read of aa is only a starting guess. A stale value costs one extra
                 // pass round the loop, never a lost subscriber, because the CompareExchange below
                 // checks it against the live field.
-                EventHandler<GetOPCSignalsCompletedEventArgs> handler = this.aa;
+                EventHandler<GetOPCSignalsCompletedEventArgs> handler = this.getOPCSignalsCompleted;
                 EventHandler<GetOPCSignalsCompletedEventArgs> left;
                 do
                 {
@@ -42,7 +42,7 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
                     // always returns the value aa held before the call. The loop condition
                     // compares that returned value with left by reference to tell whether the
                     // write happened.
-                    handler = Interlocked.CompareExchange<EventHandler<GetOPCSignalsCompletedEventArgs>>(ref this.aa, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<GetOPCSignalsCompletedEventArgs>>(ref this.getOPCSignalsCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -51,7 +51,7 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
             // null, so whatever raises the event must allow for an empty field.
             remove
             {
-                EventHandler<GetOPCSignalsCompletedEventArgs> handler = this.aa;
+                EventHandler<GetOPCSignalsCompletedEventArgs> handler = this.getOPCSignalsCompleted;
                 EventHandler<GetOPCSignalsCompletedEventArgs> left;
                 do
                 {
@@ -62,7 +62,7 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
                     // Exits only once this thread's own snapshot was the one replaced. Under
                     // contention the removal is recomputed from the newer list, so a handler
                     // another thread added at the same moment is kept.
-                    handler = Interlocked.CompareExchange<EventHandler<GetOPCSignalsCompletedEventArgs>>(ref this.aa, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<GetOPCSignalsCompletedEventArgs>>(ref this.getOPCSignalsCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -79,20 +79,20 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
             {
                 // Snapshot of ab. Each event has its own field, so a race on one event never
                 // forces a retry on another.
-                EventHandler<AsyncCompletedEventArgs> handler = this.ab;
+                EventHandler<AsyncCompletedEventArgs> handler = this.batchImportOPCCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Combine(left, value);
                     // Retry until ab still held the snapshot when the swap ran.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.ab, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.batchImportOPCCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.ab;
+                EventHandler<AsyncCompletedEventArgs> handler = this.batchImportOPCCompleted;
                 // Snapshot for removal from ab. Removing from an empty field leaves it null.
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
@@ -101,7 +101,7 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>)Delegate.Remove(left, value);
                     // Publishes the shortened list only if no other thread changed ab since the
                     // snapshot.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.ab, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.batchImportOPCCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -114,27 +114,27 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.ac;
+                EventHandler<AsyncCompletedEventArgs> handler = this.createModelSourceCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Combine(left, value);
                     // A failed swap hands back the current ac, which becomes the next snapshot.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.ac, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.createModelSourceCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.ac;
+                EventHandler<AsyncCompletedEventArgs> handler = this.createModelSourceCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Remove(left, value);
                     // Removal is recomputed against the newest ac on every failed swap.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.ac, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.createModelSourceCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -147,27 +147,27 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.ad;
+                EventHandler<AsyncCompletedEventArgs> handler = this.deleteDataSourceCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>)Delegate.Combine(left, value);
                     // Loops until ad still held the snapshot the combined list was built from.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.ad, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.deleteDataSourceCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.ad;
+                EventHandler<AsyncCompletedEventArgs> handler = this.deleteDataSourceCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>)Delegate.Remove(left, value);
                     // Same reference check for removal from ad.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.ad, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.deleteDataSourceCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -181,27 +181,27 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> handler = this.ae;
+                EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> handler = this.createCyclicTimeSeriesCompleted;
                 EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> right = (EventHandler<CreateCyclicTimeSeriesCompletedEventArgs>) Delegate.Combine(left, value);
                     // Retry until the swap on ae succeeds against an unchanged snapshot.
-                    handler = Interlocked.CompareExchange<EventHandler<CreateCyclicTimeSeriesCompletedEventArgs>>(ref this.ae, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<CreateCyclicTimeSeriesCompletedEventArgs>>(ref this.createCyclicTimeSeriesCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> handler = this.ae;
+                EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> handler = this.createCyclicTimeSeriesCompleted;
                 EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> right = (EventHandler<CreateCyclicTimeSeriesCompletedEventArgs>) Delegate.Remove(left, value);
                     // Removal from ae follows the same retry rule.
-                    handler = Interlocked.CompareExchange<EventHandler<CreateCyclicTimeSeriesCompletedEventArgs>>(ref this.ae, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<CreateCyclicTimeSeriesCompletedEventArgs>>(ref this.createCyclicTimeSeriesCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -214,7 +214,7 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<GetDataBaseTablesCompletedEventArgs> handler = this.af;
+                EventHandler<GetDataBaseTablesCompletedEventArgs> handler = this.getDataBaseTablesCompleted;
                 EventHandler<GetDataBaseTablesCompletedEventArgs> left;
                 do
                 {
@@ -222,19 +222,19 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
                     EventHandler<GetDataBaseTablesCompletedEventArgs> right = (EventHandler<GetDataBaseTablesCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on af. A returned value different from left means another
                     // thread changed the list first.
-                    handler = Interlocked.CompareExchange<EventHandler<GetDataBaseTablesCompletedEventArgs>>(ref this.af, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<GetDataBaseTablesCompletedEventArgs>>(ref this.getDataBaseTablesCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<GetDataBaseTablesCompletedEventArgs> handler = this.af;
+                EventHandler<GetDataBaseTablesCompletedEventArgs> handler = this.getDataBaseTablesCompleted;
                 EventHandler<GetDataBaseTablesCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<GetDataBaseTablesCompletedEventArgs> right = (EventHandler<GetDataBaseTablesCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<GetDataBaseTablesCompletedEventArgs>>(ref this.af, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<GetDataBaseTablesCompletedEventArgs>>(ref this.getDataBaseTablesCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -247,26 +247,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<GetDataTableColumnsCompletedEventArgs> handler = this.ag;
+                EventHandler<GetDataTableColumnsCompletedEventArgs> handler = this.getDataTableColumnsCompleted;
                 EventHandler<GetDataTableColumnsCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<GetDataTableColumnsCompletedEventArgs> right = (EventHandler<GetDataTableColumnsCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on ag, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<GetDataTableColumnsCompletedEventArgs>>(ref this.ag, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<GetDataTableColumnsCompletedEventArgs>>(ref this.getDataTableColumnsCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<GetDataTableColumnsCompletedEventArgs> handler = this.ag;
+                EventHandler<GetDataTableColumnsCompletedEventArgs> handler = this.getDataTableColumnsCompleted;
                 EventHandler<GetDataTableColumnsCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<GetDataTableColumnsCompletedEventArgs> right = (EventHandler<GetDataTableColumnsCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<GetDataTableColumnsCompletedEventArgs>>(ref this.ag, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<GetDataTableColumnsCompletedEventArgs>>(ref this.getDataTableColumnsCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -279,26 +279,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<GetDataBaseSignalsCompletedEventArgs> handler = this.ah;
+                EventHandler<GetDataBaseSignalsCompletedEventArgs> handler = this.getDataBaseSignalsCompleted;
                 EventHandler<GetDataBaseSignalsCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<GetDataBaseSignalsCompletedEventArgs> right = (EventHandler<GetDataBaseSignalsCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on ah, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<GetDataBaseSignalsCompletedEventArgs>>(ref this.ah, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<GetDataBaseSignalsCompletedEventArgs>>(ref this.getDataBaseSignalsCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<GetDataBaseSignalsCompletedEventArgs> handler = this.ah;
+                EventHandler<GetDataBaseSignalsCompletedEventArgs> handler = this.getDataBaseSignalsCompleted;
                 EventHandler<GetDataBaseSignalsCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<GetDataBaseSignalsCompletedEventArgs> right = (EventHandler<GetDataBaseSignalsCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<GetDataBaseSignalsCompletedEventArgs>>(ref this.ah, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<GetDataBaseSignalsCompletedEventArgs>>(ref this.getDataBaseSignalsCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -311,26 +311,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<CreateOPCDataSourceCompletedEventArgs> handler = this.ai;
+                EventHandler<CreateOPCDataSourceCompletedEventArgs> handler = this.createOPCDataSourceCompleted;
                 EventHandler<CreateOPCDataSourceCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<CreateOPCDataSourceCompletedEventArgs> right = (EventHandler<CreateOPCDataSourceCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on ai, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<CreateOPCDataSourceCompletedEventArgs>>(ref this.ai, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<CreateOPCDataSourceCompletedEventArgs>>(ref this.createOPCDataSourceCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<CreateOPCDataSourceCompletedEventArgs> handler = this.ai;
+                EventHandler<CreateOPCDataSourceCompletedEventArgs> handler = this.createOPCDataSourceCompleted;
                 EventHandler<CreateOPCDataSourceCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<CreateOPCDataSourceCompletedEventArgs> right = (EventHandler<CreateOPCDataSourceCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<CreateOPCDataSourceCompletedEventArgs>>(ref this.ai, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<CreateOPCDataSourceCompletedEventArgs>>(ref this.createOPCDataSourceCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -343,26 +343,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<CreateDataSourceCompletedEventArgs> handler = this.aj;
+                EventHandler<CreateDataSourceCompletedEventArgs> handler = this.createDataSourceCompleted;
                 EventHandler<CreateDataSourceCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<CreateDataSourceCompletedEventArgs> right = (EventHandler<CreateDataSourceCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on aj, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<CreateDataSourceCompletedEventArgs>>(ref this.aj, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<CreateDataSourceCompletedEventArgs>>(ref this.createDataSourceCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<CreateDataSourceCompletedEventArgs> handler = this.aj;
+                EventHandler<CreateDataSourceCompletedEventArgs> handler = this.createDataSourceCompleted;
                 EventHandler<CreateDataSourceCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<CreateDataSourceCompletedEventArgs> right = (EventHandler<CreateDataSourceCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<CreateDataSourceCompletedEventArgs>>(ref this.aj, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<CreateDataSourceCompletedEventArgs>>(ref this.createDataSourceCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -375,26 +375,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<CreatePointerTimeSeriesCompletedEventArgs> handler = this.ak;
+                EventHandler<CreatePointerTimeSeriesCompletedEventArgs> handler = this.createPointerTimeSeriesCompleted;
                 EventHandler<CreatePointerTimeSeriesCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<CreatePointerTimeSeriesCompletedEventArgs> right = (EventHandler<CreatePointerTimeSeriesCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on ak, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<CreatePointerTimeSeriesCompletedEventArgs>>(ref this.ak, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<CreatePointerTimeSeriesCompletedEventArgs>>(ref this.createPointerTimeSeriesCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<CreatePointerTimeSeriesCompletedEventArgs> handler = this.ak;
+                EventHandler<CreatePointerTimeSeriesCompletedEventArgs> handler = this.createPointerTimeSeriesCompleted;
                 EventHandler<CreatePointerTimeSeriesCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<CreatePointerTimeSeriesCompletedEventArgs> right = (EventHandler<CreatePointerTimeSeriesCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<CreatePointerTimeSeriesCompletedEventArgs>>(ref this.ak, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<CreatePointerTimeSeriesCompletedEventArgs>>(ref this.createPointerTimeSeriesCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -408,26 +408,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<SaveEnergySchedulleCompletedEventArgs> handler = this.al;
+                EventHandler<SaveEnergySchedulleCompletedEventArgs> handler = this.saveEnergySchedulleCompleted;
                 EventHandler<SaveEnergySchedulleCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SaveEnergySchedulleCompletedEventArgs> right = (EventHandler<SaveEnergySchedulleCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on al, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<SaveEnergySchedulleCompletedEventArgs>>(ref this.al, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SaveEnergySchedulleCompletedEventArgs>>(ref this.saveEnergySchedulleCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<SaveEnergySchedulleCompletedEventArgs> handler = this.al;
+                EventHandler<SaveEnergySchedulleCompletedEventArgs> handler = this.saveEnergySchedulleCompleted;
                 EventHandler<SaveEnergySchedulleCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SaveEnergySchedulleCompletedEventArgs> right = (EventHandler<SaveEnergySchedulleCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<SaveEnergySchedulleCompletedEventArgs>>(ref this.al, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SaveEnergySchedulleCompletedEventArgs>>(ref this.saveEnergySchedulleCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -440,26 +440,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.am;
+                EventHandler<AsyncCompletedEventArgs> handler = this.deleteEnergySchedulleCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on am, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.am, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.deleteEnergySchedulleCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.am;
+                EventHandler<AsyncCompletedEventArgs> handler = this.deleteEnergySchedulleCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.am, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.deleteEnergySchedulleCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -472,26 +472,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<SaveRiskCompletedEventArgs> handler = this.an;
+                EventHandler<SaveRiskCompletedEventArgs> handler = this.saveRiskCompleted;
                 EventHandler<SaveRiskCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SaveRiskCompletedEventArgs> right = (EventHandler<SaveRiskCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on an, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<SaveRiskCompletedEventArgs>>(ref this.an, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SaveRiskCompletedEventArgs>>(ref this.saveRiskCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<SaveRiskCompletedEventArgs> handler = this.an;
+                EventHandler<SaveRiskCompletedEventArgs> handler = this.saveRiskCompleted;
                 EventHandler<SaveRiskCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SaveRiskCompletedEventArgs> right = (EventHandler<SaveRiskCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<SaveRiskCompletedEventArgs>>(ref this.an, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SaveRiskCompletedEventArgs>>(ref this.saveRiskCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -504,26 +504,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.ao;
+                EventHandler<AsyncCompletedEventArgs> handler = this.deleteRiskCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on ao, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.ao, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.deleteRiskCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.ao;
+                EventHandler<AsyncCompletedEventArgs> handler = this.deleteRiskCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.ao, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.deleteRiskCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -536,26 +536,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<SaveMonitoringLocationCompletedEventArgs> handler = this.ap;
+                EventHandler<SaveMonitoringLocationCompletedEventArgs> handler = this.saveMonitoringLocationCompleted;
                 EventHandler<SaveMonitoringLocationCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SaveMonitoringLocationCompletedEventArgs> right = (EventHandler<SaveMonitoringLocationCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on ap, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<SaveMonitoringLocationCompletedEventArgs>>(ref this.ap, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SaveMonitoringLocationCompletedEventArgs>>(ref this.saveMonitoringLocationCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<SaveMonitoringLocationCompletedEventArgs> handler = this.ap;
+                EventHandler<SaveMonitoringLocationCompletedEventArgs> handler = this.saveMonitoringLocationCompleted;
                 EventHandler<SaveMonitoringLocationCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SaveMonitoringLocationCompletedEventArgs> right = (EventHandler<SaveMonitoringLocationCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<SaveMonitoringLocationCompletedEventArgs>>(ref this.ap, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SaveMonitoringLocationCompletedEventArgs>>(ref this.saveMonitoringLocationCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -568,26 +568,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<DeleteLocationsCompletedEventArgs> handler = this.aq;
+                EventHandler<DeleteLocationsCompletedEventArgs> handler = this.deleteLocationsCompleted;
                 EventHandler<DeleteLocationsCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<DeleteLocationsCompletedEventArgs> right = (EventHandler<DeleteLocationsCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on aq, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<DeleteLocationsCompletedEventArgs>>(ref this.aq, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<DeleteLocationsCompletedEventArgs>>(ref this.deleteLocationsCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<DeleteLocationsCompletedEventArgs> handler = this.aq;
+                EventHandler<DeleteLocationsCompletedEventArgs> handler = this.deleteLocationsCompleted;
                 EventHandler<DeleteLocationsCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<DeleteLocationsCompletedEventArgs> right = (EventHandler<DeleteLocationsCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<DeleteLocationsCompletedEventArgs>>(ref this.aq, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<DeleteLocationsCompletedEventArgs>>(ref this.deleteLocationsCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -600,26 +600,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<SaveMonitoringStationCompletedEventArgs> handler = this.ar;
+                EventHandler<SaveMonitoringStationCompletedEventArgs> handler = this.saveMonitoringStationCompleted;
                 EventHandler<SaveMonitoringStationCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SaveMonitoringStationCompletedEventArgs> right = (EventHandler<SaveMonitoringStationCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on ar, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<SaveMonitoringStationCompletedEventArgs>>(ref this.ar, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SaveMonitoringStationCompletedEventArgs>>(ref this.saveMonitoringStationCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<SaveMonitoringStationCompletedEventArgs> handler = this.ar;
+                EventHandler<SaveMonitoringStationCompletedEventArgs> handler = this.saveMonitoringStationCompleted;
                 EventHandler<SaveMonitoringStationCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SaveMonitoringStationCompletedEventArgs> right = (EventHandler<SaveMonitoringStationCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<SaveMonitoringStationCompletedEventArgs>>(ref this.ar, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SaveMonitoringStationCompletedEventArgs>>(ref this.saveMonitoringStationCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -633,26 +633,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<DeleteMonitoringStationsCompletedEventArgs> handler = this.at;
+                EventHandler<DeleteMonitoringStationsCompletedEventArgs> handler = this.deleteMonitoringStationsCompleted;
                 EventHandler<DeleteMonitoringStationsCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<DeleteMonitoringStationsCompletedEventArgs> right = (EventHandler<DeleteMonitoringStationsCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on at, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<DeleteMonitoringStationsCompletedEventArgs>>(ref this.at, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<DeleteMonitoringStationsCompletedEventArgs>>(ref this.deleteMonitoringStationsCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<DeleteMonitoringStationsCompletedEventArgs> handler = this.at;
+                EventHandler<DeleteMonitoringStationsCompletedEventArgs> handler = this.deleteMonitoringStationsCompleted;
                 EventHandler<DeleteMonitoringStationsCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<DeleteMonitoringStationsCompletedEventArgs> right = (EventHandler<DeleteMonitoringStationsCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<DeleteMonitoringStationsCompletedEventArgs>>(ref this.at, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<DeleteMonitoringStationsCompletedEventArgs>>(ref this.deleteMonitoringStationsCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -665,26 +665,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<SavePumpOperatorCompletedEventArgs> handler = this.au;
+                EventHandler<SavePumpOperatorCompletedEventArgs> handler = this.savePumpOperatorCompleted;
                 EventHandler<SavePumpOperatorCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SavePumpOperatorCompletedEventArgs> right = (EventHandler<SavePumpOperatorCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on au, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<SavePumpOperatorCompletedEventArgs>>(ref this.au, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SavePumpOperatorCompletedEventArgs>>(ref this.savePumpOperatorCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<SavePumpOperatorCompletedEventArgs> handler = this.au;
+                EventHandler<SavePumpOperatorCompletedEventArgs> handler = this.savePumpOperatorCompleted;
                 EventHandler<SavePumpOperatorCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SavePumpOperatorCompletedEventArgs> right = (EventHandler<SavePumpOperatorCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<SavePumpOperatorCompletedEventArgs>>(ref this.au, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SavePumpOperatorCompletedEventArgs>>(ref this.savePumpOperatorCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -697,26 +697,26 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.av;
+                EventHandler<AsyncCompletedEventArgs> handler = this.deletePumpOperatorsCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Combine(left, value);
                     // Compare-and-swap on av, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.av, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.deletePumpOperatorsCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<AsyncCompletedEventArgs> handler = this.av;
+                EventHandler<AsyncCompletedEventArgs> handler = this.deletePumpOperatorsCompleted;
                 EventHandler<AsyncCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<AsyncCompletedEventArgs> right = (EventHandler<AsyncCompletedEventArgs>) Delegate.Remove(left, value);
-                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.av, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<AsyncCompletedEventArgs>>(ref this.deletePumpOperatorsCompleted, right, left);
                 }
                 while (handler != left);
             }
@@ -729,20 +729,20 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         {
             add
             {
-                EventHandler<SavePumpGroupCompletedEventArgs> handler = this.aw;
+                EventHandler<SavePumpGroupCompletedEventArgs> handler = this.savePumpGroupCompleted;
                 EventHandler<SavePumpGroupCompletedEventArgs> left;
                 do
                 {
                     left = handler;
                     EventHandler<SavePumpGroupCompletedEventArgs> right = (EventHandler<SavePumpGroupCompletedEventArgs>)Delegate.Combine(left, value);
                     // Compare-and-swap on aw, repeated until it succeeds.
-                    handler = Interlocked.CompareExchange<EventHandler<SavePumpGroupCompletedEventArgs>>(ref this.aw, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SavePumpGroupCompletedEventArgs>>(ref this.savePumpGroupCompleted, right, left);
                 }
                 while (handler != left);
             }
             remove
             {
-                EventHandler<SavePumpGroupCompletedEventArgs> handler = this.aw;
+                EventHandler<SavePumpGroupCompletedEventArgs> handler = this.savePumpGroupCompleted;
                 EventHandler<SavePumpGroupCompletedEventArgs> left;
                 do
                 {
@@ -750,7 +750,7 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
                     EventHandler<SavePumpGroupCompletedEventArgs> right = (EventHandler<SavePumpGroupCompletedEventArgs>)Delegate.Remove(left, value);
                     // Removal from aw publishes only against an unchanged snapshot. Once the last
                     // handler is removed, aw is null again.
-                    handler = Interlocked.CompareExchange<EventHandler<SavePumpGroupCompletedEventArgs>>(ref this.aw, right, left);
+                    handler = Interlocked.CompareExchange<EventHandler<SavePumpGroupCompletedEventArgs>>(ref this.savePumpGroupCompleted, right, left);
                 }
                 while (handler != left);
             }

@@ -389,129 +389,129 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
 
         private System.Threading.SendOrPostCallback onDeleteProgramsCompletedDelegate;
 
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> f;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startCyclicDataSourceCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> g;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> stopCyclicDataSourceCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> h;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startCustomCyclicDataSourceRunCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> i;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startModelsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> j;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> stopModelsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> k;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startFTPCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> l;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> stopFTPCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> m;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startHttpCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> n;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> stopHttpCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> o;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startOPCDataTransferCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> p;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> stopOPCDataTransferCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> q;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startSingleOPCDataTransferCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> r;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> stopSingleOPCDataTransferCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> s;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startCustomModelRunCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> t;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> downloadCustomRunCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> u;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> createWgemsScenarioCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> v;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteScenarioCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> w;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> startScenarioCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> x;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> stopScenarioCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> y;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> executeScenarioCompleted;
         
-        private System.EventHandler<GetOPCServersCompletedEventArgs> z;
+        private System.EventHandler<GetOPCServersCompletedEventArgs> getOPCServersCompleted;
         
-        private System.EventHandler<GetOPCSignalsCompletedEventArgs> aa;
+        private System.EventHandler<GetOPCSignalsCompletedEventArgs> getOPCSignalsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ab;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> batchImportOPCCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ac;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> createModelSourceCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ad;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteDataSourceCompleted;
         
-        private System.EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> ae;
+        private System.EventHandler<CreateCyclicTimeSeriesCompletedEventArgs> createCyclicTimeSeriesCompleted;
         
-        private System.EventHandler<GetDataBaseTablesCompletedEventArgs> af;
+        private System.EventHandler<GetDataBaseTablesCompletedEventArgs> getDataBaseTablesCompleted;
         
-        private System.EventHandler<GetDataTableColumnsCompletedEventArgs> ag;
+        private System.EventHandler<GetDataTableColumnsCompletedEventArgs> getDataTableColumnsCompleted;
         
-        private System.EventHandler<GetDataBaseSignalsCompletedEventArgs> ah;
+        private System.EventHandler<GetDataBaseSignalsCompletedEventArgs> getDataBaseSignalsCompleted;
         
-        private System.EventHandler<CreateOPCDataSourceCompletedEventArgs> ai;
+        private System.EventHandler<CreateOPCDataSourceCompletedEventArgs> createOPCDataSourceCompleted;
         
-        private System.EventHandler<CreateDataSourceCompletedEventArgs> aj;
+        private System.EventHandler<CreateDataSourceCompletedEventArgs> createDataSourceCompleted;
         
-        private System.EventHandler<CreatePointerTimeSeriesCompletedEventArgs> ak;
+        private System.EventHandler<CreatePointerTimeSeriesCompletedEventArgs> createPointerTimeSeriesCompleted;
         
-        private System.EventHandler<SaveEnergySchedulleCompletedEventArgs> al;
+        private System.EventHandler<SaveEnergySchedulleCompletedEventArgs> saveEnergySchedulleCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> am;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteEnergySchedulleCompleted;
         
-        private System.EventHandler<SaveRiskCompletedEventArgs> an;
+        private System.EventHandler<SaveRiskCompletedEventArgs> saveRiskCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ao;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteRiskCompleted;
         
-        private System.EventHandler<SaveMonitoringLocationCompletedEventArgs> ap;
+        private System.EventHandler<SaveMonitoringLocationCompletedEventArgs> saveMonitoringLocationCompleted;
         
-        private System.EventHandler<DeleteLocationsCompletedEventArgs> aq;
+        private System.EventHandler<DeleteLocationsCompletedEventArgs> deleteLocationsCompleted;
         
-        private System.EventHandler<SaveMonitoringStationCompletedEventArgs> ar;
+        private System.EventHandler<SaveMonitoringStationCompletedEventArgs> saveMonitoringStationCompleted;
         
-        private System.EventHandler<DeleteMonitoringStationsCompletedEventArgs> at;
+        private System.EventHandler<DeleteMonitoringStationsCompletedEventArgs> deleteMonitoringStationsCompleted;
         
-        private System.EventHandler<SavePumpOperatorCompletedEventArgs> au;
+        private System.EventHandler<SavePumpOperatorCompletedEventArgs> savePumpOperatorCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> av;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deletePumpOperatorsCompleted;
         
-        private System.EventHandler<SavePumpGroupCompletedEventArgs> aw;
+        private System.EventHandler<SavePumpGroupCompletedEventArgs> savePumpGroupCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ax;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deletePumpGroupCompleted;
         
-        private System.EventHandler<SaveOrUpdatePublisherCompletedEventArgs> ay;
+        private System.EventHandler<SaveOrUpdatePublisherCompletedEventArgs> saveOrUpdatePublisherCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> az;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deletePublishersCompleted;
         
-        private System.EventHandler<SendTestEMailCompletedEventArgs> ba;
+        private System.EventHandler<SendTestEMailCompletedEventArgs> sendTestEMailCompleted;
         
-        private System.EventHandler<CreateDistributionCompletedEventArgs> bb;
+        private System.EventHandler<CreateDistributionCompletedEventArgs> createDistributionCompleted;
         
-        private System.EventHandler<UpdateDistributionCompletedEventArgs> bc;
+        private System.EventHandler<UpdateDistributionCompletedEventArgs> updateDistributionCompleted;
         
-        private System.EventHandler<DeleteDistributionCompletedEventArgs> bd;
+        private System.EventHandler<DeleteDistributionCompletedEventArgs> deleteDistributionCompleted;
         
-        private System.EventHandler<SaveReportTemplateCompletedEventArgs> be;
+        private System.EventHandler<SaveReportTemplateCompletedEventArgs> saveReportTemplateCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bf;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleReportTemplatesCompleted;
         
-        private System.EventHandler<SaveReportCompletedEventArgs> bg;
+        private System.EventHandler<SaveReportCompletedEventArgs> saveReportCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bh;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteReportsCompleted;
         
-        private System.EventHandler<SavePublicationCompletedEventArgs> bi;
+        private System.EventHandler<SavePublicationCompletedEventArgs> savePublicationCompleted;
         
-        private System.EventHandler<DeletePublicationsCompletedEventArgs> bj;
+        private System.EventHandler<DeletePublicationsCompletedEventArgs> deletePublicationsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bk;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> createParametersCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bl;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteParametersCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bm;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> createParameterUnitsCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bn;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteParameterUnitsCompleted;
         
-        private System.EventHandler<SaveOrUpdateProgramCompletedEventArgs> bo;
+        private System.EventHandler<SaveOrUpdateProgramCompletedEventArgs> saveOrUpdateProgramCompleted;
         
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> bp;
+        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> deleteProgramsCompleted;
         
         public ModelServiceClient()
         {

@@ -102,9 +102,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStartCyclicDataSourceCompleted(object state) {
-            if ((this.f != null)) {
+            if ((this.startCyclicDataSourceCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.f(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startCyclicDataSourceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -158,9 +158,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStopCyclicDataSourceCompleted(object state) {
-            if ((this.g != null)) {
+            if ((this.stopCyclicDataSourceCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.g(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.stopCyclicDataSourceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -223,9 +223,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// That includes an invalid cast of the date argument.
         /// </summary>
         private void OnStartCustomCyclicDataSourceRunCompleted(object state) {
-            if ((this.h != null)) {
+            if ((this.startCustomCyclicDataSourceRunCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.h(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startCustomCyclicDataSourceRunCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -291,9 +291,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// StartModelsAsync.
         /// </summary>
         private void OnStartModelsCompleted(object state) {
-            if ((this.i != null)) {
+            if ((this.startModelsCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.i(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startModelsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         }
         
         private void OnStopModelsCompleted(object state) {
-            if ((this.j != null)) {
+            if ((this.stopModelsCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.j(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.stopModelsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -395,9 +395,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStartFTPCompleted(object state) {
-            if ((this.k != null)) {
+            if ((this.startFTPCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.k(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startFTPCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -442,9 +442,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         }
         
         private void OnStopFTPCompleted(object state) {
-            if ((this.l != null)) {
+            if ((this.stopFTPCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.l(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.stopFTPCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -496,9 +496,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStartHttpCompleted(object state) {
-            if ((this.m != null)) {
+            if ((this.startHttpCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.m(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startHttpCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -543,9 +543,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         }
         
         private void OnStopHttpCompleted(object state) {
-            if ((this.n != null)) {
+            if ((this.stopHttpCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.n(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.stopHttpCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -598,9 +598,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStartOPCDataTransferCompleted(object state) {
-            if ((this.o != null)) {
+            if ((this.startOPCDataTransferCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.o(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.startOPCDataTransferCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -649,9 +649,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy
         /// property.
         /// </summary>
         private void OnStopOPCDataTransferCompleted(object state) {
-            if ((this.p != null)) {
+            if ((this.stopOPCDataTransferCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.p(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.stopOPCDataTransferCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

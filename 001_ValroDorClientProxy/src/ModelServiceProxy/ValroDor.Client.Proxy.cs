@@ -53,11 +53,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         /// in e.Error.
         /// </summary>
         private void OnCreatePointerTimeSeriesCompleted(object state) {
-            if ((this.ak != null)) {
+            if ((this.createPointerTimeSeriesCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // A failure from the end call arrives here in e.Error rather than as a thrown
                 // exception. Handlers should check Error and Cancelled before using the result.
-                this.ak(this, new CreatePointerTimeSeriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createPointerTimeSeriesCompleted(this, new CreatePointerTimeSeriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -124,9 +124,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         /// subscriber is attached.
         /// </summary>
         private void OnSaveEnergySchedulleCompleted(object state) {
-            if ((this.al != null)) {
+            if ((this.saveEnergySchedulleCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.al(this, new SaveEnergySchedulleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveEnergySchedulleCompleted(this, new SaveEnergySchedulleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -193,11 +193,11 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteEnergySchedulleCompleted(object state) {
-            if ((this.am != null)) {
+            if ((this.deleteEnergySchedulleCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // This uses plain AsyncCompletedEventArgs because the operation returns nothing.
                 // Only Error, Cancelled and UserState reach the handler.
-                this.am(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteEnergySchedulleCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -257,9 +257,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveRiskCompleted(object state) {
-            if ((this.an != null)) {
+            if ((this.saveRiskCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.an(this, new SaveRiskCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveRiskCompleted(this, new SaveRiskCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -315,10 +315,10 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteRiskCompleted(object state) {
-            if ((this.ao != null)) {
+            if ((this.deleteRiskCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
                 // AsyncCompletedEventArgs is used because DeleteRisk has no result.
-                this.ao(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.deleteRiskCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveMonitoringLocationCompleted(object state) {
-            if ((this.ap != null)) {
+            if ((this.saveMonitoringLocationCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ap(this, new SaveMonitoringLocationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveMonitoringLocationCompleted(this, new SaveMonitoringLocationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -435,9 +435,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteLocationsCompleted(object state) {
-            if ((this.aq != null)) {
+            if ((this.deleteLocationsCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.aq(this, new DeleteLocationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteLocationsCompleted(this, new DeleteLocationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -491,9 +491,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSaveMonitoringStationCompleted(object state) {
-            if ((this.ar != null)) {
+            if ((this.saveMonitoringStationCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ar(this, new SaveMonitoringStationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveMonitoringStationCompleted(this, new SaveMonitoringStationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -547,9 +547,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnDeleteMonitoringStationsCompleted(object state) {
-            if ((this.at != null)) {
+            if ((this.deleteMonitoringStationsCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.at(this, new DeleteMonitoringStationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteMonitoringStationsCompleted(this, new DeleteMonitoringStationsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -604,9 +604,9 @@ namespace ValroDor.Client.Proxy.ModelServiceProxy {
         }
         
         private void OnSavePumpOperatorCompleted(object state) {
-            if ((this.au != null)) {
+            if ((this.savePumpOperatorCompleted != null)) {
                 System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ValroDor.Client.Proxy.ModelServiceProxy.IModelService>.InvokeAsyncCompletedEventArgs)(state));
-                this.au(this, new SavePumpOperatorCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.savePumpOperatorCompleted(this, new SavePumpOperatorCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
