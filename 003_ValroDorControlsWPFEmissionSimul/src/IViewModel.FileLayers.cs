@@ -195,8 +195,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             // Listeners to RefreshDataLayer run before the table is rebuilt and before
             // TimeSliderUpdated fires.
-            if (this.bh != null)
-                this.bh(true);
+            if (this.refreshDataLayer != null)
+                this.refreshDataLayer(true);
             this.refreshTableChartValues();
         }
 
@@ -313,8 +313,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         {
             // The map type switches to OpenStreetMap first; the coast layers are then raised again
             // on the UI thread.
-            if (this.bm != null)
-                this.bm(GMap.NET.MapType.OpenStreetMap);
+            if (this.changeBackgroundView != null)
+                this.changeBackgroundView(GMap.NET.MapType.OpenStreetMap);
             Action action = delegate
             {
                 // The foreach casts each entry, so every item in coastLayers must be a

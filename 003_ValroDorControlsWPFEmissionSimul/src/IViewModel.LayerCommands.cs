@@ -277,8 +277,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         {
             if (result)
             {
-                if (bm != null)
-                    bm(BackgroundSelector.SelectedBackGround.Tipe);
+                if (changeBackgroundView != null)
+                    changeBackgroundView(BackgroundSelector.SelectedBackGround.Tipe);
             }
         }
         #endregion
@@ -341,8 +341,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
                 OnPropertyChanged("CurrentLayerdata");
 
-                if (bh != null)
-                    bh(true);
+                if (refreshDataLayer != null)
+                    refreshDataLayer(true);
 
             }
 
@@ -404,8 +404,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 CurrentLayer.ColorProvider = colorSelectorDialog.FinalColor;
                 OnPropertyChanged("CurrentLayerdata");
 
-                if (bh != null)
-                    bh(true);
+                if (refreshDataLayer != null)
+                    refreshDataLayer(true);
 
             }
 
@@ -445,8 +445,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 // runs.
                 timeValueChangedByKey = true;
                 TimeValue += 1;
-                if (bh != null)
-                    bh(true);
+                if (refreshDataLayer != null)
+                    refreshDataLayer(true);
 
                 refreshTableChartValues();
             }
@@ -460,8 +460,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 // runs.
                 timeValueChangedByKey = true;
                 TimeValue -= 1;
-                if (bh != null)
-                    bh(true);
+                if (refreshDataLayer != null)
+                    refreshDataLayer(true);
 
                 refreshTableChartValues();
             }

@@ -48,8 +48,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// </summary>
         public event Action<bool> RefreshDataLayer
         {
-            add { bh += value; }
-            remove { bh -= value; }
+            add { refreshDataLayer += value; }
+            remove { refreshDataLayer -= value; }
         }
 
         /// <summary>
@@ -57,40 +57,40 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// </summary>
         public event Action<bool> SetMapZoomMode
         {
-            add { bi += value; }
-            remove { bi -= value; }
+            add { setMapZoomMode += value; }
+            remove { setMapZoomMode -= value; }
         }
 
         public event Action<bool> SetMapZoomBoxMode
         {
-            add { bj += value; }
-            remove { bj -= value; }
+            add { setMapZoomBoxMode += value; }
+            remove { setMapZoomBoxMode -= value; }
         }
 
         public event Action<bool> SetMapPanMode
         {
-            add { bk += value; }
-            remove { bk -= value; }
+            add { setMapPanMode += value; }
+            remove { setMapPanMode -= value; }
         }
 
         public event Action<bool> SimulationFinished
         {
-            add { bl += value; }
-            remove { bl -= value; }
+            add { simulationFinished += value; }
+            remove { simulationFinished -= value; }
         }
 
         public event Action<MapType> ChangeBackgroundView
         {
-            add { bm += value; }
-            remove { bm -= value; }
+            add { changeBackgroundView += value; }
+            remove { changeBackgroundView -= value; }
         }
 
         #endregion
 
         #region vars
 
-        Action<bool> bh, bi, bj, bk, bl;
-        Action<MapType> bm;
+        Action<bool> refreshDataLayer, setMapZoomMode, setMapZoomBoxMode, setMapPanMode, simulationFinished;
+        Action<MapType> changeBackgroundView;
 
         /// <summary>
         /// Fixed en-US number format; the false flag ignores user overrides, so the decimal
@@ -543,20 +543,20 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         /// </summary>
         private void setNavMode(object obj)
         {
-            if (bk != null)
-                bk(true);
+            if (setMapPanMode != null)
+                setMapPanMode(true);
         }
 
         private void setZoomMode(object obj)
         {
-            if (bi != null)
-                bi(true);
+            if (setMapZoomMode != null)
+                setMapZoomMode(true);
         }
 
         private void setZoomBoxMode(object obj)
         {
-            if (bj != null)
-                bj(true);
+            if (setMapZoomBoxMode != null)
+                setMapZoomBoxMode(true);
         }
 
         #region Spills Popup

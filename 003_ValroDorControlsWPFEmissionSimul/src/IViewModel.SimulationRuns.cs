@@ -553,8 +553,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
                         FinishedGroup = group;
-                        if (bl != null)
-                            bl(true);
+                        if (simulationFinished != null)
+                            simulationFinished(true);
                     }
                 }
                 else
@@ -593,8 +593,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
                         FinishedGroup = group;
-                        if (bl != null)
-                            bl(true);
+                        if (simulationFinished != null)
+                            simulationFinished(true);
                     }
                 }
                 else
@@ -628,8 +628,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         group.CurrentSimulation = wrapper;
                         readResults(group, wrapper);
                         FinishedGroup = group;
-                        if (bl != null)
-                            bl(true);
+                        if (simulationFinished != null)
+                            simulationFinished(true);
                     }
                 }
                 else
