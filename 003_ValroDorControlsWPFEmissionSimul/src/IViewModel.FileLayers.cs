@@ -80,6 +80,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         layer.Enabled = false;
                         if (this.AddLayer != null)
                             this.AddLayer(layer);
+                        this.LoadingFile = false;
                     });
             else
             {
@@ -125,6 +126,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                         layer.Enabled = false;
                         if (this.AddLayer != null)
                             this.AddLayer(layer);
+                        this.LoadingFile = false;
                     });
             else
             {

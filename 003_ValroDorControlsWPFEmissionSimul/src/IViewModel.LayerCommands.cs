@@ -439,7 +439,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         #region Time keyevents
         private void keyTimeForward(object obj)
         {
-            if (TimeValue <= TimeStep)
+            if (TimeValue < TimeStep)
             {
                 // Set before TimeValue changes, so it is already raised when the property setter
                 // runs.
@@ -454,7 +454,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
         private void keyTimeBackward(object obj)
         {
-            if (TimeValue >= 0)
+            if (TimeValue > 0)
             {
                 // Set before TimeValue changes, so it is already raised when the property setter
                 // runs.

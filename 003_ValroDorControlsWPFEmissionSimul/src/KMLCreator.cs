@@ -117,19 +117,23 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 writer.WriteStartElement("outerBoundaryIs");
                 writer.WriteStartElement("LinearRing");
                 System.Text.StringBuilder sb = new StringBuilder();
-                string s = p.Geometry;
-
-                // Same WKT-to-KML coordinate conversion as in CreatePolygonKmlSingle.
-                s = s.Replace("POLYGON ((", "");
-                s = s.Replace("))", "");
-                s = s.Trim();
-                var ss = s.Split(',');
-                for (int i = 0; i < ss.Count(); i++)
+                // Same WKT-to-KML coordinate conversion as in CreatePolygonKmlSingle, which also
+                // writes no coordinates element for an outline without geometry.
+                if (!string.IsNullOrEmpty(p.Geometry))
                 {
-                    string[] s2 = ss[i].Trim().Split(' ');
-                    sb.Append(s2[0] + "," + s2[1] + ",0 ");
+                    string s = p.Geometry;
+
+                    s = s.Replace("POLYGON ((", "");
+                    s = s.Replace("))", "");
+                    s = s.Trim();
+                    var ss = s.Split(',');
+                    for (int i = 0; i < ss.Count(); i++)
+                    {
+                        string[] s2 = ss[i].Trim().Split(' ');
+                        sb.Append(s2[0] + "," + s2[1] + ",0 ");
+                    }
+                    writer.WriteElementString("coordinates", sb.ToString());
                 }
-                writer.WriteElementString("coordinates", sb.ToString());
 
                 writer.WriteEndElement();
                 writer.WriteEndElement();

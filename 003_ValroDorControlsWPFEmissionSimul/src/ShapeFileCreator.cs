@@ -170,7 +170,8 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             foreach (SpillEventPolygon currentSpill in CurrentSpillEvent.Spills)
             {
-                if(!String.IsNullOrEmpty(currentSpill.Geometry))
+                // Only polygons get a shape in CreatePolygonSHP_Single, so only they get a row.
+                if(!String.IsNullOrEmpty(currentSpill.Geometry) && currentSpill.Geometry.Contains("POLYGON"))
                 {
                     // inc walks the field indices in the order they were added: 0 for spillID, 1
                     // for Date.

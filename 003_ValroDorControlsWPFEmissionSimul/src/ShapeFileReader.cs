@@ -62,7 +62,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 {
                     // ShapeFileCreator writes "Date" as a string field, "yyyy-MM-dd HH:mm:ss".
                     DateTime obj = DateTime.ParseExact(ShapeLib.DBFReadStringAttribute(hDBF, i, index), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-                    ObservationTimes.Add(obj.ToString("dd-MM-yyyy hh:mm"));
+                    ObservationTimes.Add(obj.ToString("dd-MM-yyyy HH:mm"));
                 }
             }
 

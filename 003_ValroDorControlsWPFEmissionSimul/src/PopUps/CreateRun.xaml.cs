@@ -158,12 +158,14 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.PopUps
             get
             {
                 // The getter recomputes the flag on every read and raises PropertyChanged only
-                // when the result differs. Wind drag must lie in 0..6 inclusive. The simulation
+                // when the result differs. Volume, latitude and longitude must read as numbers the
+                // way Start converts them. Wind drag must lie in 0..6 inclusive. The simulation
                 // name is not required.
+                double number;
                 CanStart = !String.IsNullOrEmpty(SpillName) &&
-                           !String.IsNullOrEmpty(Volume) &&
-                           !String.IsNullOrEmpty(Latitude) &&
-                           !String.IsNullOrEmpty(Longitude) &&
+                           Double.TryParse(Volume, out number) &&
+                           Double.TryParse(Latitude, out number) &&
+                           Double.TryParse(Longitude, out number) &&
                            WindDrag >= 0 && WindDrag <= 6;
                 return canStart;
             }

@@ -49,6 +49,8 @@ namespace ValroDor.Tests.EmissionSimulation
             var kml = new KMLCreator(Path.Combine(folder, "spill.kml"), spill);
             kml.CreatePolygonKmlSingle();
             kml.CreatePointKmlSingle();
+            // An outline without geometry gets an empty ring, in one file each as in the single file.
+            spill.Spills[0].Geometry = null;
             kml.CreatePolygonKmlMulti();
 
             XDocument polygons = XDocument.Load(Path.Combine(folder, "spillPolygon.kml"));
@@ -61,18 +63,23 @@ namespace ValroDor.Tests.EmissionSimulation
             Assert.Equal(38.5, double.Parse(point[1], System.Globalization.CultureInfo.InvariantCulture), 3);
             Assert.Equal(new[] { "01-03-2026 10:00", "01-03-2026 13:00" }, XDocument.Load(Path.Combine(folder, "spillPoint.kml")).Descendants("name").Skip(1).Select(n => n.Value));
             Assert.True(File.Exists(Path.Combine(folder, "spillPolygon_20260301_1100.kml")));
+            Assert.Empty(XDocument.Load(Path.Combine(folder, "spillPolygon_20260301_1000.kml")).Descendants("coordinates"));
         }
 
         [Fact]
         public void ShapefilesReadBackThroughTheReader()
         {
-            var shape = new ShapeFileCreator(Path.Combine(folder, "spill.shp"), Spill(converter.GetPolygon, converter.GetPoint));
+            SpillEventBinder spill = Spill(converter.GetPolygon, converter.GetPoint);
+            // A point outline has no polygon shape, so no row either; an afternoon time reads as such.
+            spill.Spills.Insert(0, new SpillEventPolygon { Geometry = "POINT (-9.5 38.5)", ObservationTime = dates[0] });
+            spill.Spills[2].ObservationTime = new DateTime(2026, 3, 1, 13, 0, 0);
+            var shape = new ShapeFileCreator(Path.Combine(folder, "spill.shp"), spill);
             shape.CreatePolygonShapefileSingle();
             shape.CreatePointShapefileSingle();
 
             var polygons = new ShapeFileReader(Path.Combine(folder, "spillPolygon.dbf"));
             polygons.LoadObservationTimes();
-            Assert.Equal(new[] { "01-03-2026 10:00", "01-03-2026 11:00" }, polygons.ObservationTimes);
+            Assert.Equal(new[] { "01-03-2026 10:00", "01-03-2026 13:00" }, polygons.ObservationTimes);
             var points = new ShapeFileReader(Path.Combine(folder, "spillPoint.dbf"));
             points.LoadThicknesses();
             Assert.Equal(10, points.Thicknesses.Count);
