@@ -2875,7 +2875,10 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
             // On the first call the group is seeded with the series from newList, so later calls
             // only extend them.
             if (group.Count == 0)
+            {
                 group.AddRange(newList);
+                return;
+            }
             for (int i = 0; i < group.Count; i++)
             {
                 TimeSerie auxSerie = group[i];

@@ -71,8 +71,8 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
         public TimeSerie GetSpecificTimeSerie(string pathToFile, string elementID, string category, string variable)
         {
             TimeSerie finalTS = new TimeSerie();
-            // Any failure, including a missing file, a parse error, or an unknown variable, is
-            // swallowed, and finalTS is returned empty or partly filled.
+            // Any failure, including a missing file, a parse error, or an unknown variable, gives
+            // null, as SwmmBinaryResults does for an unknown variable.
             try
             {
                 string fileText = File.ReadAllText(pathToFile);
@@ -96,6 +96,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
             }
             catch (Exception)
             {
+                finalTS = null;
             }
             return finalTS;
         }

@@ -154,6 +154,7 @@ namespace ValroDor.Tests.ModelFiles
             var node = report.GetAllTimeSeries(rpt, "J2", "Node");
             Assert.Equal(new[] { 0.5, 0.6 }, node[2].Values.Select(v => v.Value));
             Assert.Equal(new[] { 10.5, 10.6 }, report.GetSpecificTimeSerie(rpt, "J2", "Node", "Head").Values.Select(v => v.Value));
+            Assert.Null(report.GetSpecificTimeSerie(rpt, "J2", "Node", "Level"));
         }
     }
 }

@@ -6,6 +6,7 @@ using Haestad.Domain;
 using Haestad.LicensingFacade;
 using Haestad.Support.Support;
 using Haestad.Support.Units;
+using ValroDor.ModelFiles.DAL.Models.Mohid;
 using ValroDor.WaterGems.DataLib;
 using Xunit;
 
@@ -119,6 +120,35 @@ namespace ValroDor.Tests.WaterGemsDataLib
 
             using (var results = new WaterCadResults(path, null))
                 Assert.Equal(0.3048, results.GetTSAllLinkVelocityResults().Single().Values[0].Value, 6);
+        }
+
+        [Fact]
+        public void NetworkExportOfTwoResultFilesWritesEachStepOnce()
+        {
+            // Two runs of the model, the second starting two hours on: the export's steps are the four hours in turn.
+            DomainDataSet ds;
+            string[] files = { NewModel(out ds), NewModel(out ds) };
+            for (int f = 0; f < 2; f++)
+            {
+                var output = new PressureResults { TimeSteps = new[] { 7200.0 * f, 7200.0 * f + 3600 } };
+                using (var importer = new WaterCadImporter(files[f]))
+                    foreach (var node in importer.GetActiveNodes(false))
+                    {
+                        string id = node.ElementId.ToString();
+                        output.NodeIDs.Add(id);
+                        output.Pressure[id] = output.HydraulicGrade[id] = output.Demand[id] = output.NodeWaterQuality[id] = new[] { 0.0, 0.0 };
+                    }
+                output.LinkIDs.Add("7");
+                output.Flow["7"] = new[] { 1.0 + 2 * f, 2.0 + 2 * f };
+                output.Velocity["7"] = output.Headloss["7"] = output.LinkWaterQuality["7"] = new[] { 0.0, 0.0 };
+                output.Save(Path.ChangeExtension(files[f], ".out"));
+            }
+            string hdf = Path.Combine(Path.GetDirectoryName(files[0]), "network.hdf5");
+
+            HDFFileHandler.CreateNetworkBasedHDFFile_WaterCad(hdf, files, null);
+
+            Assert.Equal(new[] { 1.0, 2.0, 3.0, 4.0 }, Enumerable.Range(1, 4).Select(t =>
+                Math.Round(HDFFileHandler.GetNetworkData(hdf, null, "ResultsLinks/Flow/Flow_" + t.ToString("00000"), null).ReachValues[0] * 15.850323, 3)));
         }
 
         [Fact]
