@@ -11,6 +11,7 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
         private string ctriggerGroup = "ArcTriggerupdateJob";
         private string jobName = "arcUpdateJob";
         private string job0Name = "arcUpdateJob0";
+        private IScheduler scheduler;
         public UpdateService()
         {
             InitializeComponent();
@@ -40,6 +41,7 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
 
             ISchedulerFactory sf = new StdSchedulerFactory();
             IScheduler s = sf.GetScheduler().Result;
+            scheduler = s;
 
             // The factory can hand back a scheduler that is already running, and Start is only
             // called when it is not.
@@ -76,6 +78,8 @@ namespace Valrodor.Server.EmissionSimulationUpdateService
 
         protected override void OnStop()
         {
+            // The scheduler started in OnStart stops with the service; OnStart makes a new one.
+            scheduler.Shutdown().Wait();
             base.OnStop();
         }
     }

@@ -23,7 +23,8 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
         [Fact]
         public void OnStartSchedulesTheNightlyJobAndAfterTwoTheOneShot()
         {
-            typeof(UpdateService).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new UpdateService(), new object[] { new string[0] });
+            var service = new UpdateService();
+            typeof(UpdateService).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { new string[0] });
             IScheduler scheduler = new StdSchedulerFactory().GetScheduler().Result;
             try
             {
@@ -43,10 +44,10 @@ namespace ValroDor.Tests.EmissionSimulationUpdateService
             }
             finally
             {
-                // The scheduler is the process's default one, so only this test's jobs are taken off it.
-                scheduler.DeleteJob(new JobKey("arcUpdateJob", "arcUpdateJob")).Wait();
-                scheduler.DeleteJob(new JobKey("arcUpdateJob0", "arcUpdateJob0")).Wait();
+                typeof(UpdateService).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
             }
+            // Stopped, the service leaves no scheduler running its jobs.
+            Assert.True(scheduler.IsShutdown);
         }
 
         [Fact]
