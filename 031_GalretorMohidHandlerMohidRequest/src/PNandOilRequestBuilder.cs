@@ -411,13 +411,13 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                                         // The match is on the end of the NAME line after
                                         // lowercasing, so "NAME : wind velocity X" with trailing
                                         // spaces still matches.
-                                        if (lineTL.TrimEnd().EndsWith("wind velocity x"))
+                                        if (windX.HasValue && lineTL.TrimEnd().EndsWith("wind velocity x"))
                                         {
                                             sbWindX.AppendLine(line);
                                             sbWindY = null;
                                             sbOtherProperty = null;
                                         }
-                                        else if (lineTL.TrimEnd().EndsWith("wind velocity y"))
+                                        else if (windY.HasValue && lineTL.TrimEnd().EndsWith("wind velocity y"))
                                         {
                                             sbWindX = null;
                                             sbWindY.AppendLine(line);
@@ -432,16 +432,15 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                                     else if (lineTL.StartsWith("defaultvalue"))
                                     {
                                         // Lines read before NAME go into all non-null buffers.
-                                        // After NAME, only the surviving buffer receives them.
-                                        if (sbWindX != null)
+                                        // After NAME, only the surviving buffer receives them. A
+                                        // component the request does not give keeps its property
+                                        // as it is (the NAME test above sends it to the raw buffer).
+                                        if (sbWindX != null && windX.HasValue)
                                         {
-                                            // windX.Value is read whenever a wind x property
-                                            // exists in the file, even if only windY was given in
-                                            // the request.
                                             sbWindX.AppendLine(line.Split(':')[0] + ": " + FortranMethods.getFortranDouble(windX.Value));
                                         }
 
-                                        if (sbWindY != null)
+                                        if (sbWindY != null && windY.HasValue)
                                         {
                                             sbWindY.AppendLine(line.Split(':')[0] + ": " + FortranMethods.getFortranDouble(windY.Value));
                                         }

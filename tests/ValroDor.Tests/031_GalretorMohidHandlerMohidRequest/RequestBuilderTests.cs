@@ -120,10 +120,15 @@ namespace ValroDor.Tests.MohidRequestBuilders
         [Fact]
         public void PnandOilOpensEachAtmospherePropertyOnce()
         {
-            Write("work/Base/data/atmosphere_1.dat", "<BeginProperty>\nNAME : wind velocity X\nDEFAULTVALUE : 0\n<EndProperty>\n<BeginProperty>\nNAME : air temperature\n<EndProperty>\n");
+            Write("work/Base/data/atmosphere_1.dat", "<BeginProperty>\nNAME : wind velocity X\nDEFAULTVALUE : 0\n<EndProperty>\n<BeginProperty>\nNAME : air temperature\n<EndProperty>\n" +
+                "<BeginProperty>\nNAME : wind velocity Y\nDEFAULTVALUE : 0.5\nFILE_IN_TIME : HDF\n<EndProperty>\n");
 
             Assert.Equal("", new PnandOilRequestBuilder(Spill(-9.5, 38.5), Start, "Flutuante-Inerte", 7, null, null, 5, null, null, null, null).ValidateAndCreate(area, index, mapping));
-            Assert.Equal(2, Read("work/Base/data/atmosphere_1.dat").Split(new[] { "<BeginProperty>" }, StringSplitOptions.None).Length - 1);
+            string atmosphere = Read("work/Base/data/atmosphere_1.dat");
+            Assert.Equal(3, atmosphere.Split(new[] { "<BeginProperty>" }, StringSplitOptions.None).Length - 1);
+            // Only the wind component given is made constant; the other keeps its file.
+            Assert.Contains("NAME : wind velocity X\nDEFAULTVALUE : " + FortranMethods.getFortranDouble(5) + "\n", atmosphere);
+            Assert.Contains("NAME : wind velocity Y\nDEFAULTVALUE : 0.5\nFILE_IN_TIME : HDF\n", atmosphere);
         }
     }
 }
