@@ -381,11 +381,13 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                                 string lineTL = line.TrimStart().ToLowerInvariant();
                                 if (!inProperty && lineTL.StartsWith("<beginproperty>"))
                                 {
-                                    // All three buffers are recreated for every property, so the
+                                    // The buffers are recreated for every property, so the
                                     // nulling done for the previous property does not carry over.
+                                    // A wind buffer exists only for a component the request gives;
+                                    // the other component's property stays as it is, in the raw buffer.
                                     inProperty = true;
-                                    sbWindX = new StringBuilder();
-                                    sbWindY = new StringBuilder();
+                                    sbWindX = windX.HasValue ? new StringBuilder() : null;
+                                    sbWindY = windY.HasValue ? new StringBuilder() : null;
                                     sbOtherProperty = new StringBuilder();
                                     sbWriter.AppendLine(line);
                                     continue;
@@ -411,13 +413,13 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                                         // The match is on the end of the NAME line after
                                         // lowercasing, so "NAME : wind velocity X" with trailing
                                         // spaces still matches.
-                                        if (windX.HasValue && lineTL.TrimEnd().EndsWith("wind velocity x"))
+                                        if (sbWindX != null && lineTL.TrimEnd().EndsWith("wind velocity x"))
                                         {
                                             sbWindX.AppendLine(line);
                                             sbWindY = null;
                                             sbOtherProperty = null;
                                         }
-                                        else if (windY.HasValue && lineTL.TrimEnd().EndsWith("wind velocity y"))
+                                        else if (sbWindY != null && lineTL.TrimEnd().EndsWith("wind velocity y"))
                                         {
                                             sbWindX = null;
                                             sbWindY.AppendLine(line);
@@ -432,15 +434,13 @@ namespace Galretor.MohidHandler.MohidRequestBuilders
                                     else if (lineTL.StartsWith("defaultvalue"))
                                     {
                                         // Lines read before NAME go into all non-null buffers.
-                                        // After NAME, only the surviving buffer receives them. A
-                                        // component the request does not give keeps its property
-                                        // as it is (the NAME test above sends it to the raw buffer).
-                                        if (sbWindX != null && windX.HasValue)
+                                        // After NAME, only the surviving buffer receives them.
+                                        if (sbWindX != null)
                                         {
                                             sbWindX.AppendLine(line.Split(':')[0] + ": " + FortranMethods.getFortranDouble(windX.Value));
                                         }
 
-                                        if (sbWindY != null && windY.HasValue)
+                                        if (sbWindY != null)
                                         {
                                             sbWindY.AppendLine(line.Split(':')[0] + ": " + FortranMethods.getFortranDouble(windY.Value));
                                         }
