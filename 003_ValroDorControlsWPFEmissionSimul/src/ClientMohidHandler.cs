@@ -44,6 +44,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
 
             if (nomFichFile.Count() == 0)
             {
+                ExitStatus = ModelEngineExitStatus.INVALID_DIRECTORY;
                 ModelLog += "Cant find valid MOHID Nomfich.dat below " + workingDirectory;
                 return;
             }

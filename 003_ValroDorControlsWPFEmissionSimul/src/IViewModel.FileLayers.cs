@@ -37,16 +37,33 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                 {
                     // A plain Thread is a foreground thread, so a load in progress keeps the
                     // process alive until it finishes.
-                    Thread thr = new Thread(loadShapeFileLayer);
+                    Thread thr = new Thread(() => loadFileLayer(loadShapeFileLayer));
                     thr.Start();
                 }
                 else if (Path.GetExtension(dlg.FileName).Contains("kml"))
                 {
-                    Thread thr = new Thread(loadKmlFileLayer);
+                    Thread thr = new Thread(() => loadFileLayer(loadKmlFileLayer));
                     thr.Start();
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Runs a file layer load on its worker thread; a file that can't be read is reported and
+        /// ends the load instead of the program.
+        /// </summary>
+        private void loadFileLayer(Action load)
+        {
+            try
+            {
+                load();
+            }
+            catch (Exception ex)
+            {
+                this.LoadingFile = false;
+                System.Windows.MessageBox.Show("Cannot load " + this.openFilePath + ": " + ex.Message, "Error", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+            }
         }
 
         private void loadShapeFileLayer()

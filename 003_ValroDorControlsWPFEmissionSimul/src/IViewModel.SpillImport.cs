@@ -380,7 +380,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
                     LayersOn.Remove(spillLayerFound);
                     RemoveLayer(spillLayerFound);
                 }
-                else
+                // Whether or not the layer was on the map, the spill's runs go too.
                 {
                     //Remove all modelled files - folder...
                     SimulationGroup sim = Simulations.Where(s => s.SpillSource.LayerName.Equals(CurrentSpillEvent.ContainedEvent.EventName)).FirstOrDefault();

@@ -31,11 +31,11 @@ namespace ValroDor.Controls.WPF.EmissionSimulation
         {
             get
             {
-                return Instant.ToString("dd-MM-yyyy hh:mm");
+                return Instant.ToString("dd-MM-yyyy HH:mm");
             }
             set
             {
-                Instant = DateTime.ParseExact(value, "dd-MM-yyyy hh:mm", System.Globalization.CultureInfo.InvariantCulture);
+                Instant = DateTime.ParseExact(value, "dd-MM-yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

@@ -199,6 +199,7 @@ namespace ValroDor.WaterGems.DataLib
             var listTimeseries = timeSeries;
 
 
+            pressureResultsReader.Close();
             // Saves all node series together in one file, replacing the previous one.
             serializeToStream("AllNodePressureResults.dat", listTimeseries);
         }
@@ -263,6 +264,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSeries;
         }
         /// <summary>
@@ -313,6 +315,7 @@ namespace ValroDor.WaterGems.DataLib
             }
             var returnSerie = timeSerie;
 
+            pressureResultsReader.Close();
             // Always the same file name, so saving another node's pressure replaces this one.
             serializeToStream("NodePressureResults.dat", returnSerie);
         }
@@ -356,6 +359,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSerie;
         }
 
@@ -421,6 +425,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var listTimeseries = timeSeries;
+            pressureResultsReader.Close();
             serializeToStream("AllNodeDemandResults.dat", listTimeseries);
 
         }
@@ -477,6 +482,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSeries;
         }
 
@@ -522,6 +528,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var returnSerie = serie;
+            pressureResultsReader.Close();
             serializeToStream("FlowDemandedForAllTimeSteps.dat", returnSerie);
         }
 
@@ -563,6 +570,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var returnSerie = serie;
+            pressureResultsReader.Close();
             serializeToStream("FlowStoredForAllTimeSteps.dat", returnSerie);
         }
 
@@ -606,6 +614,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var returnSerie = serie;
+            pressureResultsReader.Close();
             serializeToStream("FlowSuppliedForAllTimeSteps.dat", returnSerie);
         }
 
@@ -671,6 +680,7 @@ namespace ValroDor.WaterGems.DataLib
                 timeSeries.Add(serie);
             }
             var listTimeseries = timeSeries;
+            pressureResultsReader.Close();
             serializeToStream("AllNodeHydraulicGradeResults.dat", listTimeseries);
         }
 
@@ -727,6 +737,7 @@ namespace ValroDor.WaterGems.DataLib
                 timeSeries.Add(serie);
             }
 
+            pressureResultsReader.Close();
             return timeSeries;
         }
 
@@ -776,6 +787,7 @@ namespace ValroDor.WaterGems.DataLib
 
             }
             var returnSerie = timeSerie;
+            pressureResultsReader.Close();
             // Same fixed file name for every node, so the last node requested wins.
             serializeToStream("NodeDemandResults.dat", returnSerie);
         }
@@ -819,6 +831,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSerie;
         }
         /// <summary>
@@ -867,6 +880,7 @@ namespace ValroDor.WaterGems.DataLib
 
             }
             var returnSerie = timeSerie;
+            pressureResultsReader.Close();
             // Same fixed file name for every node, so the last node requested wins.
             serializeToStream("NodeHydraulicGradeResults.dat", returnSerie);
 
@@ -915,6 +929,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSerie;
         }
         public void GetNodeLevelResults(string nodeID)
@@ -976,9 +991,8 @@ namespace ValroDor.WaterGems.DataLib
                     timeSerie.AddSeriesValue(tsv);
 
                 }
-                // The reader is closed only on the path where the node was found.
-                pressureResultsReader.Close();
             }
+            pressureResultsReader.Close();
 
             var returnSerie = timeSerie;
             // Same fixed file name for every node, so the last node requested wins.
@@ -1031,8 +1045,8 @@ namespace ValroDor.WaterGems.DataLib
                     timeSerie.AddSeriesValue(tsv);
 
                 }
-                pressureResultsReader.Close();
             }
+            pressureResultsReader.Close();
 
 
 
@@ -1088,12 +1102,12 @@ namespace ValroDor.WaterGems.DataLib
 
             for (var i = 0; i < times.Length; i++)
             {
-                // Each level is divided by the spread between the largest and smallest level of
-                // the whole run. Example: levels 2, 5 and 8 give a spread of 6, and 5 maps to
-                // about 83.3. A level that never changes makes the divisor zero. Double division
+                // Each level's height above the lowest is divided by the spread between the largest and
+                // smallest level of the whole run. Example: levels 2, 5 and 8 give a spread of 6, and 5
+                // maps to 50. A level that never changes makes the divisor zero. Double division
                 // then yields NaN or infinity rather than throwing. No steps at all makes Max
                 // throw InvalidOperationException.
-                double p = 100 * results[i] / (results.Max() - results.Min());
+                double p = 100 * (results[i] - results.Min()) / (results.Max() - results.Min());
                 var timeSpan = TimeSpan.FromSeconds(times[i]);
 
                 var tsv = new TimeSerieValue();
@@ -1105,6 +1119,7 @@ namespace ValroDor.WaterGems.DataLib
 
             }
             var returnSerie = timeSerie;
+            pressureResultsReader.Close();
             // Same fixed file name for every node, so the last node requested wins.
             serializeToStream("NodePercentFullResults.dat", returnSerie);
         }
@@ -1150,6 +1165,7 @@ namespace ValroDor.WaterGems.DataLib
 
             }
             var returnSerie = timeSerie;
+            pressureResultsReader.Close();
             // Same fixed file name for every node, so the last node requested wins.
             serializeToStream("NodeWaterQualityResults.dat", returnSerie);
         }
@@ -1190,6 +1206,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSerie;
         }
         public void GetAllNodeWaterQualityResults()
@@ -1249,6 +1266,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var listTimeseries = timeSeries;
+            pressureResultsReader.Close();
             serializeToStream("AllNodeWaterQualityResults.dat", listTimeseries);
         }
 
@@ -1305,6 +1323,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSeries;
         }
 
@@ -1368,6 +1387,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var listTimeseries = timeSeries;
+            pressureResultsReader.Close();
             serializeToStream("AllLinkFlowResults.dat", listTimeseries);
         }
 
@@ -1424,6 +1444,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSeries;
         }
 
@@ -1487,6 +1508,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var listTimeseries = timeSeries;
+            pressureResultsReader.Close();
             serializeToStream("AllLinkHeadlossResults.dat", listTimeseries);
         }
 
@@ -1545,6 +1567,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSeries;
         }
         public void GetLinkFlowResults(string linkId)
@@ -1596,6 +1619,7 @@ namespace ValroDor.WaterGems.DataLib
                 timeSerie.AddSeriesValue(tsv);
             }
             var returnSerie = timeSerie;
+            pressureResultsReader.Close();
             // Same fixed file name for every link, so the last link requested wins.
             serializeToStream("LinkFlowResults.dat", returnSerie);
         }
@@ -1643,6 +1667,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSerie;
         }
 
@@ -1707,6 +1732,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var listTimeseries = timeSeries;
+            pressureResultsReader.Close();
             serializeToStream("AllLinkVelocityResults.dat", listTimeseries);
         }
 
@@ -1769,6 +1795,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSeries;
         }
 
@@ -1808,6 +1835,7 @@ namespace ValroDor.WaterGems.DataLib
                 timeSerie.AddSeriesValue(tsv);
             }
             var returnSerie = timeSerie;
+            pressureResultsReader.Close();
             // Same fixed file name for every link, so the last link requested wins.
             serializeToStream("LinkVelocityResults.dat", returnSerie);
         }
@@ -1845,6 +1873,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSerie;
         }
 
@@ -1886,6 +1915,7 @@ namespace ValroDor.WaterGems.DataLib
                 timeSerie.AddSeriesValue(tsv);
             }
             var returnSerie = timeSerie;
+            pressureResultsReader.Close();
             // Same fixed file name for every link, so the last link requested wins.
             serializeToStream("LinkHeadlossResults.dat", returnSerie);
         }
@@ -1925,6 +1955,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSerie;
         }
         public void GetLinkWaterQualityResults(string linkId)
@@ -1966,6 +1997,7 @@ namespace ValroDor.WaterGems.DataLib
                 timeSerie.AddSeriesValue(tsv);
             }
             var returnSerie = timeSerie;
+            pressureResultsReader.Close();
             // Same fixed file name for every link, so the last link requested wins.
             serializeToStream("LinkWaterQualityResults.dat", returnSerie);
         }
@@ -2005,6 +2037,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSerie;
         }
         public void GetAllLinkWaterQualityResults()
@@ -2067,6 +2100,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
             var listTimeseries = timeSeries;
+            pressureResultsReader.Close();
             // All link series are saved together in one file.
             serializeToStream("AllLinkWaterQualityResults.dat", listTimeseries);
 
@@ -2126,6 +2160,7 @@ namespace ValroDor.WaterGems.DataLib
             }
 
 
+            pressureResultsReader.Close();
             return timeSeries;
         }
 
@@ -2152,6 +2187,7 @@ namespace ValroDor.WaterGems.DataLib
                 linkIdList.Add(id);
             }
             var returnSerie = linkIdList;
+            pressureResultsReader.Close();
             // Saves the link ids alone, not any results.
             serializeToStream("Links.dat", returnSerie);
         }
@@ -2179,6 +2215,7 @@ namespace ValroDor.WaterGems.DataLib
                 linkIdList.Add(id);
             }
 
+            pressureResultsReader.Close();
             return linkIdList;
         }
 
@@ -2210,6 +2247,7 @@ namespace ValroDor.WaterGems.DataLib
                 nodeIdList.Add(id);
             }
             var returnSerie = nodeIdList;
+            pressureResultsReader.Close();
             // Junction and tank ids are saved together as one list.
             serializeToStream("Nodes.dat", returnSerie);
         }
@@ -2242,6 +2280,7 @@ namespace ValroDor.WaterGems.DataLib
                 nodeIdList.Add(id);
             }
 
+            pressureResultsReader.Close();
             return nodeIdList;
         }
 
@@ -2259,6 +2298,7 @@ namespace ValroDor.WaterGems.DataLib
                     out setting, out reaction, out f, out calculationFlags);
 
             }
+            teste.Close();
         }
         #endregion
 

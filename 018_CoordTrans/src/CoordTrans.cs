@@ -234,17 +234,29 @@ namespace CoordTrans
             break;
         }
 
+        // A rectangular origin gives its WGS84 latitude/longitude first, so every destination
+        // that reads dot.geo reads this point.
+        if (origin == Conversions.MiliTaresPort || origin == Conversions.Melrrica)
+        {
+          dot.geo = coordtrans.MP_rectToWGS(dot);
+        }
+        else if (origin == Conversions.SphericalMercator)
+        {
+          dot.geo = coordtrans.convertSMtoWGS(dot.rect);
+        }
+
         //convert values into wuanted ones
         switch (destination)
         {
           case Conversions.MiliTaresPort:
-            // WGSToMPT_rect reads dot.geo, which only the WGS84 origin fills here.
             dot = coordtrans.WGSToMPT_rect(dot);
             break;
           case Conversions.Melrrica:
-            // dot.geo receives WGS84 latitude/longitude from the grid in dot.rect, and dot.rect
-            // keeps the input values.
-            dot.geo = coordtrans.MP_rectToWGS(dot);
+            // The metric grid is the military grid less the offset the Melrrica origin adds;
+            // dot.geo keeps WGS84 latitude/longitude.
+            dot.rect = coordtrans.WGSToMPT_rect(dot).rect;
+            dot.rect.x -= 200000.000;
+            dot.rect.y -= 300000.000;
             break;
           case Conversions.SphericalMercator:
             dot.rect = coordtrans.convertWGSToSM(dot.geo);
@@ -256,15 +268,7 @@ namespace CoordTrans
             dot.geo = coordtrans.TM06_RectToETRS(dot.rect);
             break;
           case Conversions.WGS84:
-            // For a WGS84 origin neither branch runs, so dot.geo is returned as parsed.
-            if (origin == Conversions.MiliTaresPort || origin == Conversions.Melrrica)
-            {
-              dot.geo = coordtrans.MP_rectToWGS(dot);
-            }
-            else if (origin == Conversions.SphericalMercator)
-            {
-              dot.geo = coordtrans.convertSMtoWGS(dot.rect);
-            }
+            // dot.geo already holds WGS84: as parsed, or from the rectangular origin above.
             break;
         }
 

@@ -86,14 +86,16 @@ namespace ValroDor.TimeSeries.Domain
         }
 
         /// <summary>
-        /// Interpolates linearly between the two pattern points around the time of day of the date.
+        /// Interpolates linearly between the two pattern points around the date's offset into its cycle.
         /// </summary>
         public virtual double GetValue(DateTime date)
         {
-            // The day offset is subtracted in full, leaving zero, so only the time of day counts.
-            TimeSpan cicleStartDate = new DateTime(date.Year, date.Month, date.Day) - CyclicValuesStartDate;
-            cicleStartDate -= TimeSpan.FromDays(cicleStartDate.TotalDays);
-            var valueOffSetMinutes = date.Hour * 60 + date.Minute + date.Second / 60d + cicleStartDate.TotalMinutes;
+            // The whole cycles since CyclicValuesStartDate are taken off, as GetValues finds the
+            // cycle holding its start; the last offset is the cycle length.
+            TimeSpan cyclicSpan = TimeSpan.FromMinutes(CyclicValues.Last().OffSetMinutes);
+            TimeSpan cicleStartDate = date - CyclicValuesStartDate;
+            cicleStartDate -= TimeSpan.FromMinutes(Math.Floor(cicleStartDate.TotalMinutes / cyclicSpan.TotalMinutes) * cyclicSpan.TotalMinutes);
+            var valueOffSetMinutes = cicleStartDate.TotalMinutes;
             for (int i = 1; i < CyclicValues.Count; i++)
             {
                 if (valueOffSetMinutes < CyclicValues[i].OffSetMinutes)

@@ -335,9 +335,11 @@ namespace Galretor.MohidHandler.Base
                         string content = tr.ReadToEnd();
                         tr.Close();
                         // The marker "<BeginModelPriority>" is 20 characters long, so adding 20
-                        // skips past it to the list that follows.
-                        content = content.Substring(content.IndexOf("<BeginModelPriority>") + 20);
-                        content = content.Substring(0, content.IndexOf("<EndModelPriority>"));
+                        // skips past it to the list that follows. Without both markers the list is
+                        // empty, which the check below reports.
+                        int begin = content.IndexOf("<BeginModelPriority>");
+                        int end = begin < 0 ? -1 : content.IndexOf("<EndModelPriority>", begin);
+                        content = end < 0 ? "" : content.Substring(begin + 20, end - begin - 20);
                         serviceMapping.DomainsPriority = content.Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                         // The list is reversed, so the last domain in the file comes first.
                         Array.Reverse(serviceMapping.DomainsPriority);

@@ -483,9 +483,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.PopUps
             }
             catch (Exception)
             {
-                Thread.Sleep(2000);
-                // Text that cannot be parsed resets the drag to 0 after a two-second pause on the
-                // UI thread.
+                // Text that cannot be parsed resets the drag to 0.
                 WindDrag = 0;
             }
         }
@@ -533,9 +531,9 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.PopUps
 
         /// <summary>
         /// Mirrors the first step of calculateGridDimension and reports whether the current
-        /// resolution would give more than 1000 cells per side. Date and time edits recompute the
-        /// grid only when this returns true; otherwise GridX, GridY and GridDim keep their earlier
-        /// values.
+        /// resolution would give more than 1000 cells per side, or a grid other than the current
+        /// one. Date and time edits recompute the grid only when this returns true; otherwise
+        /// GridX, GridY and GridDim already fit the run length.
         /// </summary>
         private bool changeResolution()
         {
@@ -548,7 +546,7 @@ namespace ValroDor.Controls.WPF.EmissionSimulation.PopUps
                 int tempGrid = (int)(2.0 * endTime.Value.TotalSeconds * 0.5) / SpatialResolution;
 
                 // 1000 cells per side gives 1 000 000 cells in the square grid.
-                if (tempGrid > 1000) /* 1 000 000 cells*/
+                if (tempGrid > 1000 || tempGrid != GridX) /* 1 000 000 cells*/
                 {
                     c = true;
                 }

@@ -160,7 +160,13 @@ namespace ValroDor.Controls.WPF.Maps.Alarms
             dialog.UpdateRisks();
             if (Dialogs.Current.ShowLockedScreenDialog(dialog).Value)
             {
+                // The update thread pairs risks, combinators and displays by index, so it stops
+                // while they are rebuilt for the new selection, and CreateRisks starts it again.
+                stopUpdating();
                 ContainedRisks = new List<Risk>(dialog.SelectedRisks);
+                combinations.Clear();
+                ContainedDisplays.Clear();
+                CreateRisks();
             }
         }
 

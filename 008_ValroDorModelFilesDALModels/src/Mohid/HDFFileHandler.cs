@@ -2692,10 +2692,10 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                             // Get Link Info
 
                             string[] files2 = Directory.GetFiles(Path.GetDirectoryName(filePathName));
-                            // The ".swm" check selects which results reader is used. In the other
-                            // branch only flow and velocity are filled, and the loop below also
-                            // reads depth, Froude number and capacity.
-                            string indsmFile = files2.Where(s => Path.GetFileName(s).Contains(Path.GetFileNameWithoutExtension(s)) && Path.GetExtension(s).Equals(".swm")).FirstOrDefault();
+                            // The ".swm" check (a SWMM results file named after this model) selects
+                            // which results reader is used. In the other branch only flow and
+                            // velocity are filled, and the loop below writes 0 for the rest.
+                            string indsmFile = files2.Where(s => Path.GetFileName(s).Contains(Path.GetFileNameWithoutExtension(filePathName)) && Path.GetExtension(s).Equals(".swm")).FirstOrDefault();
                             if (!string.IsNullOrEmpty(indsmFile))
                             {
                                 // Flow
@@ -2740,7 +2740,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                             // Get Node Info
 
                             string[] files2 = Directory.GetFiles(Path.GetDirectoryName(filePathName));
-                            string indsmFile = files2.Where(s => Path.GetFileName(s).Contains(Path.GetFileNameWithoutExtension(s)) && Path.GetExtension(s).Equals(".swm")).FirstOrDefault();
+                            string indsmFile = files2.Where(s => Path.GetFileName(s).Contains(Path.GetFileNameWithoutExtension(filePathName)) && Path.GetExtension(s).Equals(".swm")).FirstOrDefault();
                             if (!string.IsNullOrEmpty(indsmFile))
                             {
                                 // Depth
@@ -2766,7 +2766,9 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                     }
 
                     // Link and node values are matched to elements by position, so every result
-                    // list needs at least as many series as there are pipes or nodes.
+                    // list that was filled needs at least as many series as there are pipes or
+                    // nodes; without SWMM results, depth, Froude number, capacity and the node
+                    // values stay 0.
                     for (int t = 0; t < count; t++)
                     {
                         float[] flowLink = new float[pipesTemp.Count + 1];
@@ -2781,6 +2783,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                             flowLink[m] = (float)auxSerie1.Values[t].Value;
                             TimeSerie auxSerie2 = linkVelocityRes[m];
                             velLink[m] = (float)auxSerie2.Values[t].Value;
+                            if (linkDepthRes.Count == 0) continue;
                             TimeSerie auxSerie3 = linkDepthRes[m];
                             depthLink[m] = (float)auxSerie3.Values[t].Value;
                             TimeSerie auxSerie4 = linkFroudeNumberRes[m];
@@ -2800,7 +2803,7 @@ namespace ValroDor.ModelFiles.DAL.Models.Mohid
                         float[] inflowNode = new float[nodesTemp.Count + 1];
                         float[] floodingNode = new float[nodesTemp.Count + 1];
 
-                        for (m = 0; m < nodesTemp.Count; m++)
+                        for (m = 0; m < nodesTemp.Count && nodeDepthRes.Count > 0; m++)
                         {
                             TimeSerie auxSerie1 = nodeDepthRes[m];
                             depthNode[m] = (float)auxSerie1.Values[t].Value;

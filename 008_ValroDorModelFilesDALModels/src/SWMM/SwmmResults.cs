@@ -108,9 +108,6 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
         /// <returns></returns>
         private List<TimeSerie> subcatchmentResults(string[] results)
         {
-            // This changes the calling thread's culture permanently and not only for this method.
-            // Convert.ToDouble relies on it (the dates are read with swimCulture).
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             List<TimeSerie> finalTSList = new List<TimeSerie>();
             TimeSerie timeSeriesPrecipitation = new TimeSerie() { Name = "Precipitation" };
             TimeSerie timeSeriesLosses = new TimeSerie() { Name = "Losses" };
@@ -135,13 +132,12 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 runoff = results[i + 4];
                 DateTime TSdate = this.toDate(currentDate);
                 precitationValue.DateTime = TSdate;
-                // string.ToString(IFormatProvider) returns the same string. The parse culture
-                // actually comes from the thread culture set above.
-                precitationValue.Value = Convert.ToDouble(precipitation.ToString(this.swimCulture));
+                // Numbers, like the dates, are read with swimCulture, leaving the thread's culture as it is.
+                precitationValue.Value = Convert.ToDouble(precipitation, this.swimCulture);
                 lossesValue.DateTime = TSdate;
-                lossesValue.Value = Convert.ToDouble(losses.ToString(this.swimCulture));
+                lossesValue.Value = Convert.ToDouble(losses, this.swimCulture);
                 runoffValue.DateTime = TSdate;
-                runoffValue.Value = Convert.ToDouble(runoff.ToString(this.swimCulture));
+                runoffValue.Value = Convert.ToDouble(runoff, this.swimCulture);
                 timeSeriesPrecipitation.AddSeriesValue(precitationValue);
                 timeSeriesLosses.AddSeriesValue(lossesValue);
                 timeSeriesRunoff.AddSeriesValue(runoffValue);
@@ -159,7 +155,6 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
         /// <returns></returns>
         private List<TimeSerie> linkResults(string[] results)
         {
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US"); 
             List<TimeSerie> finalTSList = new List<TimeSerie>();
             TimeSerie timeSeriesFlow = new TimeSerie() { Name = "Flow" };
             TimeSerie timeSeriesVelocity = new TimeSerie() { Name = "Velocity" };
@@ -183,13 +178,13 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 percent = results[i + 5];
                 DateTime TSdate = this.toDate(currentDate);
                 flowValue.DateTime = TSdate;
-                flowValue.Value = Convert.ToDouble(flow.ToString(this.swimCulture));
+                flowValue.Value = Convert.ToDouble(flow, this.swimCulture);
                 velocityValue.DateTime = TSdate;
-                velocityValue.Value = Convert.ToDouble(velocity.ToString(this.swimCulture));
+                velocityValue.Value = Convert.ToDouble(velocity, this.swimCulture);
                 depthValue.DateTime = TSdate;
-                depthValue.Value = Convert.ToDouble(depth.ToString(this.swimCulture));
+                depthValue.Value = Convert.ToDouble(depth, this.swimCulture);
                 percentValue.DateTime = TSdate;
-                percentValue.Value = Convert.ToDouble(percent.ToString(this.swimCulture));
+                percentValue.Value = Convert.ToDouble(percent, this.swimCulture);
                 timeSeriesFlow.AddSeriesValue(flowValue);
                 timeSeriesVelocity.AddSeriesValue(velocityValue);
                 timeSeriesDepth.AddSeriesValue(depthValue);
@@ -209,7 +204,6 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
         /// <returns></returns>
         private List<TimeSerie> nodeResults(string[] results)
         {
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US"); 
             List<TimeSerie> finalTSList = new List<TimeSerie>();
             TimeSerie timeSeriesInflow = new TimeSerie() { Name = "Inflow" };
             TimeSerie timeSeriesFlood = new TimeSerie() { Name = "Flooding" };
@@ -233,13 +227,13 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 hydaulic = results[i + 5];
                 DateTime TSdate = this.toDate(currentDate);
                 inflowValue.DateTime = TSdate;
-                inflowValue.Value = Convert.ToDouble(inflow.ToString(this.swimCulture));
+                inflowValue.Value = Convert.ToDouble(inflow, this.swimCulture);
                 floodValue.DateTime = TSdate;
-                floodValue.Value = Convert.ToDouble(flood.ToString(this.swimCulture));
+                floodValue.Value = Convert.ToDouble(flood, this.swimCulture);
                 depthValue.DateTime = TSdate;
-                depthValue.Value = Convert.ToDouble(depth.ToString(this.swimCulture));
+                depthValue.Value = Convert.ToDouble(depth, this.swimCulture);
                 headValue.DateTime = TSdate;
-                headValue.Value = Convert.ToDouble(hydaulic.ToString(this.swimCulture));
+                headValue.Value = Convert.ToDouble(hydaulic, this.swimCulture);
                 timeSeriesInflow.AddSeriesValue(inflowValue);
                 timeSeriesFlood.AddSeriesValue(floodValue);
                 timeSeriesDepth.AddSeriesValue(depthValue);
@@ -254,7 +248,6 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
 
         private TimeSerie specificTimeSerie(string[] results, string variable, string category)
         {
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US"); 
             TimeSerie finalTS = new TimeSerie();
             int variableType = this.determineVariableType(category, variable);
             string currentDate = string.Empty;
@@ -268,7 +261,7 @@ namespace ValroDor.ModelFiles.DAL.Models.SWMM
                 currentVariable = results[i + variableType];
                 DateTime TSdate = this.toDate(currentDate);
                 currentTSval.DateTime = TSdate;
-                currentTSval.Value = Convert.ToDouble(currentVariable.ToString(this.swimCulture));
+                currentTSval.Value = Convert.ToDouble(currentVariable, this.swimCulture);
                 finalTS.AddSeriesValue(currentTSval);
             }
             return finalTS;

@@ -82,14 +82,18 @@ namespace ValroDor.Tests.EmissionSimulation
             Assert.Equal(ModelEngineExitStatus.SUCCESS, handler.ExitStatus);
             Assert.Equal(start.AddHours(2), handler.Status.EstimatedEndDate);
             Assert.Equal(100, handler.Status.PercentageCompleted);
+            // A folder without Nomfich.dat after that run: no run, and not reported as a success.
+            handler.ExecuteEngine(Path.Combine(run.WorkingDirectory, "data"));
+            Assert.Equal(ModelEngineExitStatus.INVALID_DIRECTORY, handler.ExitStatus);
             Directory.Delete(Path.GetDirectoryName(project), true);
         }
 
         [Fact]
         public void TableRowTimeTextSetsTheInstant()
         {
-            var row = new TableChartData(DateTime.MinValue, "Density", 850, "kg/m3") { InstantToSring = "01-03-2026 10:30" };
-            Assert.Equal(new DateTime(2026, 3, 1, 10, 30, 0), row.Instant);
+            var row = new TableChartData(DateTime.MinValue, "Density", 850, "kg/m3") { InstantToSring = "01-03-2026 14:30" };
+            Assert.Equal(new DateTime(2026, 3, 1, 14, 30, 0), row.Instant);
+            Assert.Equal("01-03-2026 14:30", row.InstantToSring);
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using ValroDor.ModelFiles.DAL.Models.SWMM;
 using Xunit;
 
@@ -153,7 +155,19 @@ namespace ValroDor.Tests.ModelFiles
             var report = new SwmmResults();
             var node = report.GetAllTimeSeries(rpt, "J2", "Node");
             Assert.Equal(new[] { 0.5, 0.6 }, node[2].Values.Select(v => v.Value));
-            Assert.Equal(new[] { 10.5, 10.6 }, report.GetSpecificTimeSerie(rpt, "J2", "Node", "Head").Values.Select(v => v.Value));
+            // On a thread whose culture writes a decimal comma the report still reads as SWMM
+            // writes it, and the thread keeps its culture.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-PT");
+            try
+            {
+                Assert.Equal(new[] { 10.5, 10.6 }, report.GetSpecificTimeSerie(rpt, "J2", "Node", "Head").Values.Select(v => v.Value));
+                Assert.Equal("pt-PT", Thread.CurrentThread.CurrentCulture.Name);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             Assert.Null(report.GetSpecificTimeSerie(rpt, "J2", "Node", "Level"));
         }
     }

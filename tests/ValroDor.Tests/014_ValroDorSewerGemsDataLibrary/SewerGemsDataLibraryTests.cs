@@ -6,6 +6,7 @@ using System.Threading;
 using Haestad.Domain;
 using Haestad.SewerGEMS.Calculations;
 using Haestad.Support.Support;
+using ValroDor.ModelFiles.DAL.Models.Mohid;
 using ValroDor.SewerGems.DataLibrary;
 using Xunit;
 
@@ -19,6 +20,20 @@ namespace ValroDor.Tests.SewerGemsDataLibrary
             string dir = Path.Combine(Path.GetTempPath(), "sgtest-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return Path.Combine(dir, "sewer.stsw");
+        }
+
+        // The element types a sewer model holds.
+        private static DomainDataSet SewerTypes()
+        {
+            var ds = new DomainDataSet();
+            ds.AddElementType(1, "BaseNode");
+            ds.AddElementType(2, "Manhole", "BaseNode");
+            ds.AddElementType(3, "Outfall", "BaseNode");
+            ds.AddElementType(4, "StandardPump");
+            ds.AddElementType(5, "Conduit");
+            ds.AddElementType(6, "Catchment");
+            ds.AddElementType(7, "Pond");
+            return ds;
         }
 
         [Fact]
@@ -46,14 +61,7 @@ namespace ValroDor.Tests.SewerGemsDataLibrary
         public void ImporterReadsActiveNodesLinksAndAreas()
         {
             string path = NewPath();
-            var ds = new DomainDataSet();
-            ds.AddElementType(1, "BaseNode");
-            ds.AddElementType(2, "Manhole", "BaseNode");
-            ds.AddElementType(3, "Outfall", "BaseNode");
-            ds.AddElementType(4, "StandardPump");
-            ds.AddElementType(5, "Conduit");
-            ds.AddElementType(6, "Catchment");
-            ds.AddElementType(7, "Pond");
+            DomainDataSet ds = SewerTypes();
             int mh = ds.AddElement("Manhole", "MH-1", "HMIGeometry", new GeometryPoint(1, 2), "HMIActiveTopologyIsActive", true);
             ds.AddElement("Manhole", "MH-2", "HMIGeometry", new GeometryPoint(0, 0), "HMIActiveTopologyIsActive", false);
             int of = ds.AddElement("Outfall", "OF-1", "HMIGeometry", new GeometryPoint(3, 4), "HMIActiveTopologyIsActive", true);
@@ -99,6 +107,30 @@ namespace ValroDor.Tests.SewerGemsDataLibrary
                 Assert.Equal(2.5, flow.Values[1].Value);
                 Assert.Equal(new[] { 0.1, 0.3 }, results.GetSWMMAllNodeDepthResults().Select(s => s.Values[0].Value));
             }
+        }
+
+        [Fact]
+        public void NetworkExportBesideAnotherModelsSwmmResultsWritesTheModelsFlows()
+        {
+            string path = NewPath();
+            DomainDataSet ds = SewerTypes();
+            int up = ds.AddElement("Manhole", "MH-1", "HMIGeometry", new GeometryPoint(1, 2), "HMIActiveTopologyIsActive", true);
+            int down = ds.AddElement("Manhole", "MH-2", "HMIGeometry", new GeometryPoint(3, 4), "HMIActiveTopologyIsActive", true);
+            int conduit = ds.AddElement("Conduit", "CO-1", "HMITopologyStartNodeID", up, "HMITopologyStopNodeID", down, "HMIActiveTopologyIsActive", true,
+                "HMIGeometry", new[] { new GeometryPoint(1, 2), new GeometryPoint(3, 4) });
+            DataSourceBase.Register(path, ds);
+            var output = new SewerResults { TimeSteps = new[] { 0.0, 300.0 } };
+            output.LinkIDs.Add(conduit);
+            output.Set("Flow", conduit, 1.5, 2.5);
+            output.Set("Velocity", conduit, 0.5, 0.5);
+            output.Save(Path.ChangeExtension(path, ".out"));
+            // SWMM results of another model in the same folder.
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(path), "other.swm"), "");
+            string hdf = Path.Combine(Path.GetDirectoryName(path), "network.hdf5");
+
+            HDFFileHandler.CreateNetworkBasedHDFFile_SewerGems(hdf, new[] { path }, null, new DateTime(2020, 1, 1));
+
+            Assert.Equal(2.5, HDFFileHandler.GetNetworkData(hdf, null, "ResultsLinks/Flow/Flow_00002", null).ReachValues[0], 6);
         }
     }
 }

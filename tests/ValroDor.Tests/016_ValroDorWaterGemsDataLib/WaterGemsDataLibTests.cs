@@ -1,12 +1,14 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using Haestad.Calculations.Pressure.ResultsReader;
 using Haestad.Domain;
 using Haestad.LicensingFacade;
 using Haestad.Support.Support;
 using Haestad.Support.Units;
 using ValroDor.ModelFiles.DAL.Models.Mohid;
+using ValroDor.TimeSeries.Domain;
 using ValroDor.WaterGems.DataLib;
 using Xunit;
 
@@ -120,6 +122,26 @@ namespace ValroDor.Tests.WaterGemsDataLib
 
             using (var results = new WaterCadResults(path, null))
                 Assert.Equal(0.3048, results.GetTSAllLinkVelocityResults().Single().Values[0].Value, 6);
+        }
+
+        [Fact]
+        public void PercentFullRunsFromTheLowestToTheHighestLevel()
+        {
+            DomainDataSet ds;
+            string path = NewModel(out ds);
+            string tank;
+            using (var importer = new WaterCadImporter(path))
+                tank = importer.GetTanks(false).Single().ElementId.ToString();
+            var output = new PressureResults { TimeSteps = new[] { 0.0, 3600.0, 7200.0 } };
+            output.NodeIDs.Add(tank);
+            output.HydraulicGrade[tank] = new[] { 20.0, 30.0, 40.0 };
+            output.Save(Path.ChangeExtension(path, ".out"));
+            File.WriteAllLines(Path.Combine(Path.GetDirectoryName(path), "Dates.txt"), new[] { Start.Ticks.ToString(), Start.Ticks.ToString() });
+
+            using (var results = new WaterCadResults(path, null))
+                results.GetNodePercentFullResults(tank);
+            using (var stream = File.OpenRead(Path.Combine(Path.GetTempPath(), "ValroDor.WaterGems.DataLib", "NodePercentFullResults.dat")))
+                Assert.Equal(new[] { 0.0, 50.0, 100.0 }, ((TimeSerie)new BinaryFormatter().Deserialize(stream)).Values.Select(v => Math.Round(v.Value, 6)));
         }
 
         [Fact]

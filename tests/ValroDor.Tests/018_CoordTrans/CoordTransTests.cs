@@ -32,5 +32,25 @@ namespace ValroDor.Tests.CoordTransTests
             Assert.Equal(military.LongitudeDouble, melrrica.LongitudeDouble, 9);
             Assert.Equal(military.LatitudeDouble, melrrica.LatitudeDouble, 9);
         }
+
+        [Fact]
+        public void RectangularOriginsAndTheMetricGridConvertTheGivenPoint()
+        {
+            var grid = coordtrans.Convert(-9.14, 38.71, Conversions.WGS84, Conversions.MiliTaresPort).rect;
+            var sm = coordtrans.Convert(-9.14, 38.71, Conversions.WGS84, Conversions.SphericalMercator).rect;
+            // Another point first, so nothing of it may be read back.
+            coordtrans.Convert(-8.0, 41.0, Conversions.WGS84, Conversions.WGS84);
+
+            var fromMercator = coordtrans.Convert(sm.x, sm.y, Conversions.SphericalMercator, Conversions.MiliTaresPort).rect;
+            Assert.InRange(fromMercator.x, grid.x - 0.01, grid.x + 0.01);
+            Assert.InRange(fromMercator.y, grid.y - 0.01, grid.y + 0.01);
+            coordtrans.Convert(-8.0, 41.0, Conversions.WGS84, Conversions.WGS84);
+            var fromMilitary = coordtrans.Convert(grid.x, grid.y, Conversions.MiliTaresPort, Conversions.SphericalMercator).rect;
+            Assert.InRange(fromMilitary.x, sm.x - 1, sm.x + 1);
+            Assert.InRange(fromMilitary.y, sm.y - 1, sm.y + 1);
+            var metric = coordtrans.Convert(-9.14, 38.71, Conversions.WGS84, Conversions.Melrrica).rect;
+            Assert.Equal(grid.x - 200000, metric.x, 3);
+            Assert.Equal(grid.y - 300000, metric.y, 3);
+        }
     }
 }

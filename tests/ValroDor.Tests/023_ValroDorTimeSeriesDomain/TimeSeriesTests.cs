@@ -65,10 +65,14 @@ namespace ValroDor.Tests.TimeSeries
         }
 
         [Fact]
-        public void CyclicTimeSerie_InterpolatesOnTimeOfDayAndExpandsCycles()
+        public void CyclicTimeSerie_InterpolatesOnTheOffsetIntoItsCycleAndExpandsCycles()
         {
             CyclicTimeSerie serie = DailyCycle();
             Assert.Equal(3, serie.GetValue(new DateTime(2020, 1, 5, 6, 0, 0)), 9);
+            // A cycle starting at 06:00 is 6 hours in at noon.
+            serie.CyclicValuesStartDate = new DateTime(2020, 1, 1, 6, 0, 0);
+            Assert.Equal(3, serie.GetValue(new DateTime(2020, 1, 5, 12, 0, 0)), 9);
+            serie.CyclicValuesStartDate = new DateTime(2020, 1, 1);
 
             var values = serie.GetValues(new DateTime(2020, 1, 2, 3, 0, 0), new DateTime(2020, 1, 2, 13, 0, 0));
 

@@ -20,12 +20,11 @@ namespace ValroDor.Tests.MohidBaseTests
 
         public void Dispose() { Directory.Delete(root, true); }
 
-        [Fact]
-        public void BuildsCopiesAndHandsThemOutOneAtATime()
+        void Project(string lagrangian)
         {
             Write("ref/Coast/Base/exe/Tree.dat", "Automatic Generated Tree File\n+..\\exe\n");
             Write("ref/Coast/Base/exe/MohidWater.exe", "");
-            Write("ref/Coast/Base/data/Lagrangian_1.dat", "<BeginModelPriority>\nBase\n<EndModelPriority>\n");
+            Write("ref/Coast/Base/data/Lagrangian_1.dat", lagrangian);
             Write("ref/Coast/Base/data/Model_1.dat", "");
             Directory.CreateDirectory(Path.Combine(root, "ref/Coast/Base/res"));
             Directory.CreateDirectory(Path.Combine(root, "ref/Coast/GeneralData"));
@@ -34,6 +33,12 @@ namespace ValroDor.Tests.MohidBaseTests
                 WorkingDir = Path.Combine(root, "work"), ResultsDir = Path.Combine(root, "res") };
             index.Mappings.Add(new ServiceMapping { ProjectName = "Coast", BaseDomain = "Base" });
             index.Save(Path.Combine(root, "index.xml"));
+        }
+
+        [Fact]
+        public void BuildsCopiesAndHandsThemOutOneAtATime()
+        {
+            Project("<BeginModelPriority>\nBase\n<EndModelPriority>\n");
             var mohid = new MohidBase();
             Assert.True(mohid.IsValidConfiguration());
             ServiceMapping mapping = mohid.GetServiceMapping("Coast");
@@ -47,6 +52,13 @@ namespace ValroDor.Tests.MohidBaseTests
             Assert.Equal(Path.Combine(first.Directory, "Base\\exe\\MohidWater.exe"), first.MohidEngine);
             mohid.Unlock(first);
             Assert.Same(first, mohid.getFreeWorkingArea("Coast"));
+        }
+
+        [Fact]
+        public void ALagrangianFileWithoutTheDomainPriorityIsReportedInvalid()
+        {
+            Project("Base\n");
+            Assert.False(new MohidBase().IsValidConfiguration());
         }
     }
 }
