@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Threading;
 
 using Galretor.Controls.Utilities;
 using ValroDor.Oil.Domain;
